@@ -1,0 +1,10 @@
+namespace CyraTor.Enums
+{
+    /// <summary>
+    /// Only one feed source is defined, so every feed has this value.
+    /// </summary>
+    public enum FeedType
+    {
+        Cync = 1
+    }
+}

@@ -1,0 +1,8 @@
+using DormeVik.Classes;
+
+namespace DormeVik.Extensions
+{
+	public static class DelegationCollectionExtensions
+	{
+	}
+}

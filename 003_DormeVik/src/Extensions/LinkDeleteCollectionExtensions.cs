@@ -1,0 +1,43 @@
+using DormeVik.Classes;
+using DormeVik.Classes.Delegates;
+using DranoVex.Extensions;
+using DranoVex.Views;
+using System.Text;
+
+namespace DormeVik.Extensions {
+	/// <summary>
+	/// Extension methods that load LinkDelete rows.
+	/// </summary>
+	public static class LinkDeleteCollectionExtensions {
+		/// <summary>
+		/// A standardSeq of -1, or any negative value, reads all rows. Otherwise only rows for that
+		/// standard are read. Results are ordered by Link rather than Seq and replace the current
+		/// items.
+		/// </summary>
+		public static void ReadItems(this LinkDeleteCollection collection, int standardSeq = -1, ConnectionInformation connectionInformation = null) {
+			connectionInformation = connectionInformation ?? DXD.CLIENT.ConnectionInformation;
+			using (var command = BaseWorker.GetDbCommand(connectionInformation)) {
+				var sb = new StringBuilder();
+				sb.AppendLine("SELECT * ");
+				sb.AppendLine("FROM LinkDelete ");
+				if (standardSeq > -1) {
+					// The parameter is added only with its clause, so the command never carries an
+					// unused parameter.
+					sb.AppendLine("WHERE standardSeq = @standardSeq ");
+					BaseWorker.AddCommandParameter(connectionInformation, command, "@standardSeq", standardSeq);
+				}
+				sb.AppendLine("ORDER BY Link;");
+				command.CommandText = sb.ToString();
+				using (var connection = BaseWorker.GetDbConnection(connectionInformation)) {
+					command.Connection = connection;
+					connection.Open();
+					var reader = command.ExecuteReader();
+					collection.Items.Clear();
+					collection.Items.AddRange(reader.DataReaderToList<LinkDeleteItem>());
+					connection.Close();
+					connection.Dispose();
+				}
+			}
+		}
+	}
+}

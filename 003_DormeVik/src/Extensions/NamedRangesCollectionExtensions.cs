@@ -1,0 +1,45 @@
+#region Using Directives
+
+using DormeVik.Classes.Delegates;
+using DormeVik.Classes;
+using DranoVex.ToolClasses;
+using DranoVex.Views;
+using System.Linq;
+
+#endregion
+
+namespace DormeVik.Extensions
+{    
+    /// <summary>
+    /// Provides access to all named ranges stored in the Data Cache
+    /// </summary>
+    public static class NamedRangesCollectionExtensions
+    {
+        /// <summary>
+        /// Reads all the items in the collection from the database.
+        /// </summary>
+        /// <param name="collection">The collection this extension applies to.</param>
+        /// <param name="connectionInformation">The database connection to use.</param>
+        public static void ReadItems(this DranoVex.Views.NamedRangeCollection collection, ConnectionInformation connectionInformation = null)
+		{
+			// Progress is reported under the collection's type name before the read.
+			CollectionEventDelegate.EmitProgress(collection.GetType().Name, EnumsClass.COLLECTION_STATUSES.READ);
+
+			connectionInformation = connectionInformation ?? DXD.CLIENT.ConnectionInformation;
+
+			// API connections load no named ranges. The caller's collection is left unchanged and
+			// NONE is not emitted.
+			if (connectionInformation.ConnectionType == EnumsClass.CONNECTION_TYPES.API)
+			{
+				collection = new DranoVex.Views.NamedRangeCollection();
+				return;
+			}
+			else
+			{
+				CompanySetupWorker.GetCompanyNamedRanges(connectionInformation, collection);
+			}
+
+			CollectionEventDelegate.EmitProgress(collection.GetType().Name, EnumsClass.COLLECTION_STATUSES.NONE);
+		}
+    }
+}

@@ -1,0 +1,11 @@
+using DormeVik.Classes;
+using DranoVex.Views;
+
+
+
+namespace DormeVik.Extensions
+{
+	public static class ProprietorsCollectionExtensions
+	{
+	}
+}

@@ -1,0 +1,10 @@
+using DormeVik.Classes;
+using DranoVex.Views;
+
+
+namespace DormeVik.Extensions
+{
+	public static class SeqYearMapCollectionExtensions
+	{
+	}
+}

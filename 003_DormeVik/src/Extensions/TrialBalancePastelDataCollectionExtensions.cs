@@ -1,0 +1,9 @@
+using DormeVik.Classes;
+using DranoVex.Views;
+
+namespace DormeVik.Extensions
+{
+	public static class TrialBalancePastelDataCollectionExtensions
+	{
+	}
+}

@@ -1,0 +1,1184 @@
+namespace DormeVik.Reports
+{
+    using DormeVik.Classes;
+    using System;
+
+    public class rptFilePrepared : GrapeCity.ActiveReports.SectionReport
+    {
+        private int iItems;
+        private int iReviewed;
+        private ReportDetailsClass reportDetails;
+        private bool bFirstPage = true;
+
+        /// <summary>
+        /// reportDetails is read when the report header formats, so it must be set before the
+        /// report runs.
+        /// </summary>
+        public rptFilePrepared(ReportDetailsClass reportDetailsIn)
+        {
+            InitializeComponent();
+            this.reportDetails = reportDetailsIn;
+        }
+
+        /// <summary>
+        /// With 0.45 in margins, an 8.5 in page leaves 7.6 in, which fits the 7.33 in print width.
+        /// </summary>
+        private void rptFileReview_ReportStart(object sender, EventArgs e)
+        {
+            this.PageSettings.Margins.Top = (float)(0.45);
+            this.PageSettings.Margins.Bottom = (float)(0.45);
+            this.PageSettings.Margins.Left = (float)(0.45);
+            this.PageSettings.Margins.Right = (float)(0.45);
+        }
+        #region ActiveReports Designer generated code
+
+        /// <summary>
+        /// Sections nest by add order: Group is the outer group and Menu the inner one. Rows must
+        /// arrive sorted that way, or a group prints again each time its value returns. Each Group
+        /// ends with a page break.
+        /// </summary>
+        private void InitializeComponent()
+        {
+            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(rptFilePrepared));
+            this.pageHeader = new GrapeCity.ActiveReports.SectionReportModel.PageHeader();
+            this.lblReportNamePS = new GrapeCity.ActiveReports.SectionReportModel.Shape();
+            this.label1 = new GrapeCity.ActiveReports.SectionReportModel.Label();
+            this.lblReportName2 = new GrapeCity.ActiveReports.SectionReportModel.Label();
+            this.label16 = new GrapeCity.ActiveReports.SectionReportModel.Label();
+            this.label14 = new GrapeCity.ActiveReports.SectionReportModel.Label();
+            this.label11 = new GrapeCity.ActiveReports.SectionReportModel.Label();
+            this.line3 = new GrapeCity.ActiveReports.SectionReportModel.Line();
+            this.line4 = new GrapeCity.ActiveReports.SectionReportModel.Line();
+            this.label22 = new GrapeCity.ActiveReports.SectionReportModel.Label();
+            this.label24 = new GrapeCity.ActiveReports.SectionReportModel.Label();
+            this.picture2 = new GrapeCity.ActiveReports.SectionReportModel.Picture();
+            this.label5 = new GrapeCity.ActiveReports.SectionReportModel.Label();
+            this.label12 = new GrapeCity.ActiveReports.SectionReportModel.Label();
+            this.detail = new GrapeCity.ActiveReports.SectionReportModel.Detail();
+            this.lblItem = new GrapeCity.ActiveReports.SectionReportModel.Label();
+            this.txtDateReviewed = new GrapeCity.ActiveReports.SectionReportModel.TextBox();
+            this.txtReviewedBy = new GrapeCity.ActiveReports.SectionReportModel.TextBox();
+            this.chkPrepared = new GrapeCity.ActiveReports.SectionReportModel.CheckBox();
+            this.lineSep = new GrapeCity.ActiveReports.SectionReportModel.Line();
+            this.txtNote = new GrapeCity.ActiveReports.SectionReportModel.TextBox();
+            this.label8 = new GrapeCity.ActiveReports.SectionReportModel.Label();
+            this.chkNotApplicable = new GrapeCity.ActiveReports.SectionReportModel.CheckBox();
+            this.chkException = new GrapeCity.ActiveReports.SectionReportModel.CheckBox();
+            this.pageFooter = new GrapeCity.ActiveReports.SectionReportModel.PageFooter();
+            this.reportInfo1 = new GrapeCity.ActiveReports.SectionReportModel.ReportInfo();
+            this.lblDatePrinted = new GrapeCity.ActiveReports.SectionReportModel.Label();
+            this.reportHeader1 = new GrapeCity.ActiveReports.SectionReportModel.ReportHeader();
+            this.shape1 = new GrapeCity.ActiveReports.SectionReportModel.Shape();
+            this.lblYearEnd = new GrapeCity.ActiveReports.SectionReportModel.Label();
+            this.lblDatePrintedHeader = new GrapeCity.ActiveReports.SectionReportModel.Label();
+            this.lblReportNameHeader = new GrapeCity.ActiveReports.SectionReportModel.Label();
+            this.label19 = new GrapeCity.ActiveReports.SectionReportModel.Label();
+            this.label25 = new GrapeCity.ActiveReports.SectionReportModel.Label();
+            this.label26 = new GrapeCity.ActiveReports.SectionReportModel.Label();
+            this.lblClient = new GrapeCity.ActiveReports.SectionReportModel.Label();
+            this.picture1 = new GrapeCity.ActiveReports.SectionReportModel.Picture();
+            this.line6 = new GrapeCity.ActiveReports.SectionReportModel.Line();
+            this.line7 = new GrapeCity.ActiveReports.SectionReportModel.Line();
+            this.lblEnd = new GrapeCity.ActiveReports.SectionReportModel.Label();
+            this.label32 = new GrapeCity.ActiveReports.SectionReportModel.Label();
+            this.label27 = new GrapeCity.ActiveReports.SectionReportModel.Label();
+            this.lblPreparedBy = new GrapeCity.ActiveReports.SectionReportModel.Label();
+            this.label28 = new GrapeCity.ActiveReports.SectionReportModel.Label();
+            this.lblReviewedBy = new GrapeCity.ActiveReports.SectionReportModel.Label();
+            this.label2 = new GrapeCity.ActiveReports.SectionReportModel.Label();
+            this.label3 = new GrapeCity.ActiveReports.SectionReportModel.Label();
+            this.label4 = new GrapeCity.ActiveReports.SectionReportModel.Label();
+            this.label7 = new GrapeCity.ActiveReports.SectionReportModel.Label();
+            this.label9 = new GrapeCity.ActiveReports.SectionReportModel.Label();
+            this.label10 = new GrapeCity.ActiveReports.SectionReportModel.Label();
+            this.reportFooter1 = new GrapeCity.ActiveReports.SectionReportModel.ReportFooter();
+            this.line1 = new GrapeCity.ActiveReports.SectionReportModel.Line();
+            this.line5 = new GrapeCity.ActiveReports.SectionReportModel.Line();
+            this.label13 = new GrapeCity.ActiveReports.SectionReportModel.Label();
+            this.lblReviewed = new GrapeCity.ActiveReports.SectionReportModel.Label();
+            this.groupHeader1 = new GrapeCity.ActiveReports.SectionReportModel.GroupHeader();
+            this.lblPreparedGroup = new GrapeCity.ActiveReports.SectionReportModel.Label();
+            this.line8 = new GrapeCity.ActiveReports.SectionReportModel.Line();
+            this.line9 = new GrapeCity.ActiveReports.SectionReportModel.Line();
+            this.groupFooter1 = new GrapeCity.ActiveReports.SectionReportModel.GroupFooter();
+            this.groupHeader2 = new GrapeCity.ActiveReports.SectionReportModel.GroupHeader();
+            this.label6 = new GrapeCity.ActiveReports.SectionReportModel.Label();
+            this.line2 = new GrapeCity.ActiveReports.SectionReportModel.Line();
+            this.groupFooter2 = new GrapeCity.ActiveReports.SectionReportModel.GroupFooter();
+            ((System.ComponentModel.ISupportInitialize)(this.label1)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.lblReportName2)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.label16)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.label14)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.label11)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.label22)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.label24)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.picture2)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.label5)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.label12)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.lblItem)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.txtDateReviewed)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.txtReviewedBy)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.chkPrepared)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.txtNote)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.label8)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.chkNotApplicable)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.chkException)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.reportInfo1)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.lblDatePrinted)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.lblYearEnd)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.lblDatePrintedHeader)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.lblReportNameHeader)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.label19)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.label25)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.label26)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.lblClient)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.picture1)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.lblEnd)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.label32)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.label27)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.lblPreparedBy)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.label28)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.lblReviewedBy)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.label2)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.label3)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.label4)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.label7)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.label9)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.label10)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.label13)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.lblReviewed)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.lblPreparedGroup)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.label6)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this)).BeginInit();
+            // 
+            // pageHeader
+            // 
+            this.pageHeader.Controls.AddRange(new GrapeCity.ActiveReports.SectionReportModel.ARControl[] {
+            this.lblReportNamePS,
+            this.label1,
+            this.lblReportName2,
+            this.label16,
+            this.label14,
+            this.label11,
+            this.line3,
+            this.line4,
+            this.label22,
+            this.label24,
+            this.picture2,
+            this.label5,
+            this.label12});
+            this.pageHeader.Height = 1.24594F;
+            this.pageHeader.Name = "pageHeader";
+            this.pageHeader.Format += new System.EventHandler(this.pageHeader_Format);
+            // 
+            // lblReportNamePS
+            // 
+            this.lblReportNamePS.Height = 0.3937008F;
+            this.lblReportNamePS.Left = 0F;
+            this.lblReportNamePS.Name = "lblReportNamePS";
+            this.lblReportNamePS.RoundingRadius = new GrapeCity.ActiveReports.Controls.CornersRadius(50F, null, null, null, null);
+            this.lblReportNamePS.Style = GrapeCity.ActiveReports.SectionReportModel.ShapeType.RoundRect;
+            this.lblReportNamePS.Top = 0.2091535F;
+            this.lblReportNamePS.Width = 6.517799F;
+            // 
+            // label1
+            // 
+            this.label1.Height = 0.2337598F;
+            this.label1.HyperLink = null;
+            this.label1.Left = 6.496063F;
+            this.label1.Name = "label1";
+            this.label1.Style = "font-family: Calibri; font-size: 8pt; font-weight: bold; text-align: left; vertical-align: middle; ddo-char-set: 0";
+            this.label1.Text = "Date Prepared";
+            this.label1.Top = 0.7504922F;
+            this.label1.Width = 0.7618112F;
+            // 
+            // lblReportName2
+            // 
+            this.lblReportName2.Height = 0.3321851F;
+            this.lblReportName2.HyperLink = null;
+            this.lblReportName2.Left = 0F;
+            this.lblReportName2.Name = "lblReportName2";
+            this.lblReportName2.Style = "font-family: Calibri; font-size: 14pt; font-weight: bold; text-align: center; vertical-align: middle; ddo-char-set: 0";
+            this.lblReportName2.Text = "File Prepared Report";
+            this.lblReportName2.Top = 0.246063F;
+            this.lblReportName2.Width = 6.505496F;
+            // 
+            // label16
+            // 
+            this.label16.Height = 0.2337598F;
+            this.label16.HyperLink = null;
+            this.label16.Left = 4.564469F;
+            this.label16.Name = "label16";
+            this.label16.Style = "font-family: Calibri; font-size: 8pt; font-weight: bold; text-align: justify; vertical-align: middle; ddo-char-set: 0";
+            this.label16.Text = "Prepared By";
+            this.label16.Top = 0.7504922F;
+            this.label16.Width = 0.8243112F;
+            // 
+            // label14
+            // 
+            this.label14.Height = 0.2337598F;
+            this.label14.HyperLink = null;
+            this.label14.Left = 0.9965551F;
+            this.label14.Name = "label14";
+            this.label14.Style = "font-family: Calibri; font-size: 8pt; font-weight: bold; vertical-align: middle; ddo-char-set: 0";
+            this.label14.Text = "Item";
+            this.label14.Top = 0.7627953F;
+            this.label14.Width = 0.5905513F;
+            // 
+            // label11
+            // 
+            this.label11.Height = 0.2337598F;
+            this.label11.HyperLink = null;
+            this.label11.Left = 0F;
+            this.label11.Name = "label11";
+            this.label11.Style = "font-family: Calibri; font-size: 8pt; font-weight: bold; vertical-align: middle; ddo-char-set: 0";
+            this.label11.Text = "Prepared";
+            this.label11.Top = 0.7627953F;
+            this.label11.Width = 0.5223916F;
+            // 
+            // line3
+            // 
+            this.line3.Height = 0F;
+            this.line3.Left = 0F;
+            this.line3.LineWeight = 1F;
+            this.line3.Name = "line3";
+            this.line3.Top = 0.7627953F;
+            this.line3.Width = 7.246555F;
+            this.line3.X1 = 0F;
+            this.line3.X2 = 7.246555F;
+            this.line3.Y1 = 0.7627953F;
+            this.line3.Y2 = 0.7627953F;
+            // 
+            // line4
+            // 
+            this.line4.Height = 0F;
+            this.line4.Left = 0F;
+            this.line4.LineWeight = 1F;
+            this.line4.Name = "line4";
+            this.line4.Top = 0.9965551F;
+            this.line4.Width = 7.246555F;
+            this.line4.X1 = 0F;
+            this.line4.X2 = 7.246555F;
+            this.line4.Y1 = 0.9965551F;
+            this.line4.Y2 = 0.9965551F;
+            // 
+            // label22
+            // 
+            this.label22.Height = 0.1845472F;
+            this.label22.HyperLink = null;
+            this.label22.Left = 5.201362F;
+            this.label22.Name = "label22";
+            this.label22.Style = "font-family: Calibri; font-size: 8.25pt; text-align: right; vertical-align: middle; ddo-char-set: 0";
+            this.label22.Text = "Processed by";
+            this.label22.Top = 0F;
+            this.label22.Width = 0.6520669F;
+            // 
+            // label24
+            // 
+            this.label24.Height = 0.1845472F;
+            this.label24.HyperLink = null;
+            this.label24.Left = 5.865732F;
+            this.label24.Name = "label24";
+            this.label24.Style = "font-family: Calibri; font-size: 8.25pt; font-weight: bold; text-align: right; vertical-align: middle; ddo-char-set: 0";
+            this.label24.Text = "JalraVia ™";
+            this.label24.Top = 0F;
+            this.label24.Width = 0.6397638F;
+            // 
+            // picture2
+            // 
+            this.picture2.Height = 0.6889764F;
+            this.picture2.ImageData = ((System.IO.Stream)(resources.GetObject("picture2.ImageData")));
+            this.picture2.Left = 6.590715F;
+            this.picture2.Name = "picture2";
+            this.picture2.SizeMode = GrapeCity.ActiveReports.SectionReportModel.SizeModes.Stretch;
+            this.picture2.Top = 0F;
+            this.picture2.Width = 0.6889765F;
+            // 
+            // label5
+            // 
+            this.label5.Height = 0.2337599F;
+            this.label5.HyperLink = null;
+            this.label5.Left = 0.7258859F;
+            this.label5.Name = "label5";
+            this.label5.Style = "font-family: Calibri; font-size: 8pt; font-weight: bold; text-align: left; vertical-align: middle; ddo-char-set: 0";
+            this.label5.Text = "N/A";
+            this.label5.Top = 0.7627953F;
+            this.label5.Width = 0.2706691F;
+            // 
+            // label12
+            // 
+            this.label12.Height = 0.2337599F;
+            this.label12.HyperLink = null;
+            this.label12.Left = 0.5413386F;
+            this.label12.Name = "label12";
+            this.label12.Style = "color: Black; font-family: Calibri; font-size: 8pt; font-weight: bold; text-align: left; vertical-align: middle; ddo-char-set: 0";
+            this.label12.Text = "E";
+            this.label12.Top = 0.7627953F;
+            this.label12.Width = 0.1107284F;
+            // 
+            // detail
+            // 
+            this.detail.Controls.AddRange(new GrapeCity.ActiveReports.SectionReportModel.ARControl[] {
+            this.lblItem,
+            this.txtDateReviewed,
+            this.txtReviewedBy,
+            this.chkPrepared,
+            this.lineSep,
+            this.txtNote,
+            this.label8,
+            this.chkNotApplicable,
+            this.chkException});
+            this.detail.Height = 0.4895833F;
+            this.detail.Name = "detail";
+            this.detail.Format += new System.EventHandler(this.detail_Format);
+            // 
+            // lblItem
+            // 
+            this.lblItem.DataField = "Item";
+            this.lblItem.Height = 0.1599409F;
+            this.lblItem.HyperLink = null;
+            this.lblItem.Left = 0.9965551F;
+            this.lblItem.MultiLine = false;
+            this.lblItem.Name = "lblItem";
+            this.lblItem.Style = "font-family: Calibri; font-size: 8pt; font-weight: normal; vertical-align: bottom; ddo-char-set: 0";
+            this.lblItem.Text = "Item";
+            this.lblItem.Top = 0.06151575F;
+            this.lblItem.Width = 3.741142F;
+            // 
+            // txtDateReviewed
+            // 
+            this.txtDateReviewed.DataField = "DatePrepared";
+            this.txtDateReviewed.Height = 0.1599409F;
+            this.txtDateReviewed.Left = 6.434547F;
+            this.txtDateReviewed.Name = "txtDateReviewed";
+            this.txtDateReviewed.OutputFormat = resources.GetString("txtDateReviewed.OutputFormat");
+            this.txtDateReviewed.Style = "font-family: Calibri; font-size: 8pt; font-weight: normal; text-align: left; vertical-align: bottom; ddo-char-set: 0";
+            this.txtDateReviewed.Text = "Date Prepared";
+            this.txtDateReviewed.Top = 0.06151575F;
+            this.txtDateReviewed.Width = 0.9166667F;
+            // 
+            // txtReviewedBy
+            // 
+            this.txtReviewedBy.DataField = "PreparedBy";
+            this.txtReviewedBy.Height = 0.1599409F;
+            this.txtReviewedBy.Left = 4.564469F;
+            this.txtReviewedBy.Name = "txtReviewedBy";
+            this.txtReviewedBy.OutputFormat = resources.GetString("txtReviewedBy.OutputFormat");
+            this.txtReviewedBy.Style = "font-family: Calibri; font-size: 8pt; font-weight: normal; text-align: left; vertical-align: bottom; ddo-char-set: 0";
+            this.txtReviewedBy.Text = "Reviewed By";
+            this.txtReviewedBy.Top = 0.06151575F;
+            this.txtReviewedBy.Width = 1.855561F;
+            // 
+            // chkPrepared
+            // 
+            this.chkPrepared.DataField = "Prepared";
+            this.chkPrepared.Height = 0.1666667F;
+            this.chkPrepared.Left = 0.1353347F;
+            this.chkPrepared.Name = "chkPrepared";
+            this.chkPrepared.Style = "";
+            this.chkPrepared.Text = "";
+            this.chkPrepared.Top = 0.03690945F;
+            this.chkPrepared.Width = 0.1770833F;
+            // 
+            // lineSep
+            // 
+            this.lineSep.Height = 0F;
+            this.lineSep.Left = 0F;
+            this.lineSep.LineColor = System.Drawing.Color.Silver;
+            this.lineSep.LineWeight = 1F;
+            this.lineSep.Name = "lineSep";
+            this.lineSep.Top = 0.4375F;
+            this.lineSep.Width = 7.246555F;
+            this.lineSep.X1 = 0F;
+            this.lineSep.X2 = 7.246555F;
+            this.lineSep.Y1 = 0.4375F;
+            this.lineSep.Y2 = 0.4375F;
+            // 
+            // txtNote
+            // 
+            this.txtNote.DataField = "Note";
+            this.txtNote.Height = 0.1875F;
+            this.txtNote.Left = 0.9965551F;
+            this.txtNote.Name = "txtNote";
+            this.txtNote.OutputFormat = resources.GetString("txtNote.OutputFormat");
+            this.txtNote.Style = "font-family: Calibri; font-size: 8pt; font-weight: bold; text-align: left; vertical-align: bottom; ddo-char-set: 0";
+            this.txtNote.Text = "Note";
+            this.txtNote.Top = 0.246063F;
+            this.txtNote.Width = 6F;
+            // 
+            // label8
+            // 
+            this.label8.Height = 0.1599409F;
+            this.label8.HyperLink = null;
+            this.label8.Left = 0.03428559F;
+            this.label8.MultiLine = false;
+            this.label8.Name = "label8";
+            this.label8.Style = "font-family: Calibri; font-size: 8pt; font-weight: bold; text-align: right; vertical-align: bottom; ddo-char-set: 0";
+            this.label8.Text = "Note:";
+            this.label8.Top = 0.2484826F;
+            this.label8.Width = 0.470308F;
+            // 
+            // chkNotApplicable
+            // 
+            this.chkNotApplicable.DataField = "NotApplicable";
+            this.chkNotApplicable.Height = 0.1722441F;
+            this.chkNotApplicable.Left = 0.738189F;
+            this.chkNotApplicable.Name = "chkNotApplicable";
+            this.chkNotApplicable.Style = "color: DarkRed";
+            this.chkNotApplicable.Text = "";
+            this.chkNotApplicable.Top = 0.03690945F;
+            this.chkNotApplicable.Width = 0.1968505F;
+            // 
+            // chkException
+            // 
+            this.chkException.DataField = "Exception";
+            this.chkException.Height = 0.1666667F;
+            this.chkException.Left = 0.4429134F;
+            this.chkException.Name = "chkException";
+            this.chkException.Style = "color: DarkRed";
+            this.chkException.Text = "";
+            this.chkException.Top = 0.03690945F;
+            this.chkException.Width = 0.1770833F;
+            // 
+            // pageFooter
+            // 
+            this.pageFooter.Controls.AddRange(new GrapeCity.ActiveReports.SectionReportModel.ARControl[] {
+            this.reportInfo1,
+            this.lblDatePrinted});
+            this.pageFooter.Name = "pageFooter";
+            this.pageFooter.Format += new System.EventHandler(this.pageFooter_Format);
+            // 
+            // reportInfo1
+            // 
+            this.reportInfo1.FormatString = "Page{PageNumber} of {PageCount} ";
+            this.reportInfo1.Height = 0.1968504F;
+            this.reportInfo1.Left = 0F;
+            this.reportInfo1.Name = "reportInfo1";
+            this.reportInfo1.Style = "background-color: WhiteSmoke; font-family: Calibri; font-size: 8.25pt; font-weight: bold; text-align: center; ddo-char-set: 0";
+            this.reportInfo1.Top = 0.03125F;
+            this.reportInfo1.Width = 7.289207F;
+            // 
+            // lblDatePrinted
+            // 
+            this.lblDatePrinted.Height = 0.1968504F;
+            this.lblDatePrinted.HyperLink = null;
+            this.lblDatePrinted.Left = 5.339567F;
+            this.lblDatePrinted.Name = "lblDatePrinted";
+            this.lblDatePrinted.Style = "font-family: Calibri; font-size: 8.25pt; text-align: right; ddo-char-set: 0";
+            this.lblDatePrinted.Text = "Date Printed";
+            this.lblDatePrinted.Top = 0.03125F;
+            this.lblDatePrinted.Width = 1.894685F;
+            // 
+            // reportHeader1
+            // 
+            this.reportHeader1.Controls.AddRange(new GrapeCity.ActiveReports.SectionReportModel.ARControl[] {
+            this.shape1,
+            this.lblYearEnd,
+            this.lblDatePrintedHeader,
+            this.lblReportNameHeader,
+            this.label19,
+            this.label25,
+            this.label26,
+            this.lblClient,
+            this.picture1,
+            this.line6,
+            this.line7,
+            this.lblEnd,
+            this.label32,
+            this.label27,
+            this.lblPreparedBy,
+            this.label28,
+            this.lblReviewedBy,
+            this.label2,
+            this.label3,
+            this.label4,
+            this.label7,
+            this.label9,
+            this.label10});
+            this.reportHeader1.Height = 1.957185F;
+            this.reportHeader1.Name = "reportHeader1";
+            this.reportHeader1.Format += new System.EventHandler(this.reportHeader1_Format);
+            // 
+            // shape1
+            // 
+            this.shape1.Height = 0.3937008F;
+            this.shape1.Left = 0F;
+            this.shape1.Name = "shape1";
+            this.shape1.RoundingRadius = new GrapeCity.ActiveReports.Controls.CornersRadius(50F, null, null, null, null);
+            this.shape1.Style = GrapeCity.ActiveReports.SectionReportModel.ShapeType.RoundRect;
+            this.shape1.Top = 0.2583661F;
+            this.shape1.Width = 6.517799F;
+            // 
+            // lblYearEnd
+            // 
+            this.lblYearEnd.Border.BottomStyle = GrapeCity.ActiveReports.BorderLineStyle.Solid;
+            this.lblYearEnd.Border.LeftStyle = GrapeCity.ActiveReports.BorderLineStyle.Solid;
+            this.lblYearEnd.Border.RightStyle = GrapeCity.ActiveReports.BorderLineStyle.Solid;
+            this.lblYearEnd.Border.TopStyle = GrapeCity.ActiveReports.BorderLineStyle.Solid;
+            this.lblYearEnd.Height = 0.1968504F;
+            this.lblYearEnd.HyperLink = null;
+            this.lblYearEnd.Left = 5.720964F;
+            this.lblYearEnd.Name = "lblYearEnd";
+            this.lblYearEnd.Style = "font-family: Calibri; font-size: 8.25pt; text-align: justify; vertical-align: bottom; ddo-char-set: 0";
+            this.lblYearEnd.Text = "";
+            this.lblYearEnd.Top = 0.7504922F;
+            this.lblYearEnd.Width = 1.537894F;
+            // 
+            // lblDatePrintedHeader
+            // 
+            this.lblDatePrintedHeader.Border.BottomStyle = GrapeCity.ActiveReports.BorderLineStyle.Solid;
+            this.lblDatePrintedHeader.Border.LeftStyle = GrapeCity.ActiveReports.BorderLineStyle.Solid;
+            this.lblDatePrintedHeader.Border.RightStyle = GrapeCity.ActiveReports.BorderLineStyle.Solid;
+            this.lblDatePrintedHeader.Border.TopStyle = GrapeCity.ActiveReports.BorderLineStyle.Solid;
+            this.lblDatePrintedHeader.Height = 0.1968504F;
+            this.lblDatePrintedHeader.HyperLink = null;
+            this.lblDatePrintedHeader.Left = 5.720964F;
+            this.lblDatePrintedHeader.Name = "lblDatePrintedHeader";
+            this.lblDatePrintedHeader.Style = "font-family: Calibri; font-size: 8.25pt; text-align: left; vertical-align: bottom; ddo-char-set: 0";
+            this.lblDatePrintedHeader.Text = "";
+            this.lblDatePrintedHeader.Top = 1.021161F;
+            this.lblDatePrintedHeader.Width = 1.537894F;
+            // 
+            // lblReportNameHeader
+            // 
+            this.lblReportNameHeader.Height = 0.3321851F;
+            this.lblReportNameHeader.HyperLink = null;
+            this.lblReportNameHeader.Left = 0F;
+            this.lblReportNameHeader.Name = "lblReportNameHeader";
+            this.lblReportNameHeader.Style = "font-family: Calibri; font-size: 14pt; font-weight: bold; text-align: center; vertical-align: middle; ddo-char-set: 0";
+            this.lblReportNameHeader.Text = "File Prepared Report";
+            this.lblReportNameHeader.Top = 0.2952756F;
+            this.lblReportNameHeader.Width = 6.505496F;
+            // 
+            // label19
+            // 
+            this.label19.Height = 0.1845472F;
+            this.label19.HyperLink = null;
+            this.label19.Left = 4.90215F;
+            this.label19.Name = "label19";
+            this.label19.Style = "font-family: Calibri; font-size: 8.25pt; text-align: right; vertical-align: middle; ddo-char-set: 0";
+            this.label19.Text = "Processed by";
+            this.label19.Top = 0.0492126F;
+            this.label19.Width = 0.9512795F;
+            // 
+            // label25
+            // 
+            this.label25.Height = 0.1845472F;
+            this.label25.HyperLink = null;
+            this.label25.Left = 5.767307F;
+            this.label25.Name = "label25";
+            this.label25.Style = "font-family: Calibri; font-size: 8.25pt; font-weight: bold; text-align: right; vertical-align: middle; ddo-char-set: 0";
+            this.label25.Text = "JalraVia ™";
+            this.label25.Top = 0.0492126F;
+            this.label25.Width = 0.7381892F;
+            // 
+            // label26
+            // 
+            this.label26.Border.BottomStyle = GrapeCity.ActiveReports.BorderLineStyle.Solid;
+            this.label26.Border.LeftStyle = GrapeCity.ActiveReports.BorderLineStyle.Solid;
+            this.label26.Border.RightStyle = GrapeCity.ActiveReports.BorderLineStyle.Solid;
+            this.label26.Border.TopStyle = GrapeCity.ActiveReports.BorderLineStyle.Solid;
+            this.label26.Height = 0.1968504F;
+            this.label26.HyperLink = null;
+            this.label26.Left = 0F;
+            this.label26.Name = "label26";
+            this.label26.Padding = new GrapeCity.ActiveReports.PaddingEx(0, 0, 2, 0);
+            this.label26.Style = "background-color: WhiteSmoke; font-family: Calibri; font-size: 8.25pt; text-align: right; vertical-align: bottom; ddo-char-set: 0";
+            this.label26.Text = "Client";
+            this.label26.Top = 0.7504922F;
+            this.label26.Width = 0.9104331F;
+            // 
+            // lblClient
+            // 
+            this.lblClient.Border.BottomStyle = GrapeCity.ActiveReports.BorderLineStyle.Solid;
+            this.lblClient.Border.LeftStyle = GrapeCity.ActiveReports.BorderLineStyle.Solid;
+            this.lblClient.Border.RightStyle = GrapeCity.ActiveReports.BorderLineStyle.Solid;
+            this.lblClient.Border.TopStyle = GrapeCity.ActiveReports.BorderLineStyle.Solid;
+            this.lblClient.Height = 0.1968504F;
+            this.lblClient.HyperLink = null;
+            this.lblClient.Left = 0.9473426F;
+            this.lblClient.Name = "lblClient";
+            this.lblClient.Style = "font-family: Calibri; font-size: 8.25pt; text-align: justify; vertical-align: bottom; ddo-char-set: 0";
+            this.lblClient.Text = "";
+            this.lblClient.Top = 0.7504922F;
+            this.lblClient.Width = 3.781185F;
+            // 
+            // picture1
+            // 
+            this.picture1.Height = 0.6889764F;
+            this.picture1.ImageData = ((System.IO.Stream)(resources.GetObject("picture1.ImageData")));
+            this.picture1.Left = 6.590715F;
+            this.picture1.Name = "picture1";
+            this.picture1.SizeMode = GrapeCity.ActiveReports.SectionReportModel.SizeModes.Stretch;
+            this.picture1.Top = 0F;
+            this.picture1.Width = 0.6889765F;
+            // 
+            // line6
+            // 
+            this.line6.Height = 0F;
+            this.line6.Left = 0F;
+            this.line6.LineWeight = 1F;
+            this.line6.Name = "line6";
+            this.line6.Top = 1.427165F;
+            this.line6.Width = 7.246555F;
+            this.line6.X1 = 0F;
+            this.line6.X2 = 7.246555F;
+            this.line6.Y1 = 1.427165F;
+            this.line6.Y2 = 1.427165F;
+            // 
+            // line7
+            // 
+            this.line7.Height = 0F;
+            this.line7.Left = 0F;
+            this.line7.LineWeight = 1F;
+            this.line7.Name = "line7";
+            this.line7.Top = 1.660925F;
+            this.line7.Width = 7.246555F;
+            this.line7.X1 = 0F;
+            this.line7.X2 = 7.246555F;
+            this.line7.Y1 = 1.660925F;
+            this.line7.Y2 = 1.660925F;
+            // 
+            // lblEnd
+            // 
+            this.lblEnd.Border.BottomStyle = GrapeCity.ActiveReports.BorderLineStyle.Solid;
+            this.lblEnd.Border.LeftStyle = GrapeCity.ActiveReports.BorderLineStyle.Solid;
+            this.lblEnd.Border.RightStyle = GrapeCity.ActiveReports.BorderLineStyle.Solid;
+            this.lblEnd.Border.TopStyle = GrapeCity.ActiveReports.BorderLineStyle.Solid;
+            this.lblEnd.Height = 0.1968504F;
+            this.lblEnd.HyperLink = null;
+            this.lblEnd.Left = 4.767323F;
+            this.lblEnd.Name = "label31";
+            this.lblEnd.Padding = new GrapeCity.ActiveReports.PaddingEx(0, 0, 2, 0);
+            this.lblEnd.Style = "background-color: WhiteSmoke; font-family: Calibri; font-size: 8.25pt; text-align: right; vertical-align: bottom; ddo-char-set: 0";
+            this.lblEnd.Text = "Year End";
+            this.lblEnd.Top = 0.7503937F;
+            this.lblEnd.Width = 0.9106302F;
+            // 
+            // label32
+            // 
+            this.label32.Border.BottomStyle = GrapeCity.ActiveReports.BorderLineStyle.Solid;
+            this.label32.Border.LeftStyle = GrapeCity.ActiveReports.BorderLineStyle.Solid;
+            this.label32.Border.RightStyle = GrapeCity.ActiveReports.BorderLineStyle.Solid;
+            this.label32.Border.TopStyle = GrapeCity.ActiveReports.BorderLineStyle.Solid;
+            this.label32.Height = 0.1968504F;
+            this.label32.HyperLink = null;
+            this.label32.Left = 4.767323F;
+            this.label32.Name = "label32";
+            this.label32.Padding = new GrapeCity.ActiveReports.PaddingEx(0, 0, 2, 0);
+            this.label32.Style = "background-color: WhiteSmoke; font-family: Calibri; font-size: 8.25pt; text-align: right; vertical-align: bottom; ddo-char-set: 0";
+            this.label32.Text = "Date Printed";
+            this.label32.Top = 1.021062F;
+            this.label32.Width = 0.9106302F;
+            // 
+            // label27
+            // 
+            this.label27.Border.BottomStyle = GrapeCity.ActiveReports.BorderLineStyle.Solid;
+            this.label27.Border.LeftStyle = GrapeCity.ActiveReports.BorderLineStyle.Solid;
+            this.label27.Border.RightStyle = GrapeCity.ActiveReports.BorderLineStyle.Solid;
+            this.label27.Border.TopStyle = GrapeCity.ActiveReports.BorderLineStyle.Solid;
+            this.label27.Height = 0.1968505F;
+            this.label27.HyperLink = null;
+            this.label27.Left = 0F;
+            this.label27.Name = "label27";
+            this.label27.Padding = new GrapeCity.ActiveReports.PaddingEx(0, 0, 2, 0);
+            this.label27.Style = "background-color: WhiteSmoke; font-family: Calibri; font-size: 8.25pt; text-align: right; vertical-align: bottom; ddo-char-set: 0";
+            this.label27.Text = "Prepared By";
+            this.label27.Top = 1.020833F;
+            this.label27.Width = 0.9104331F;
+            // 
+            // lblPreparedBy
+            // 
+            this.lblPreparedBy.Border.BottomStyle = GrapeCity.ActiveReports.BorderLineStyle.Solid;
+            this.lblPreparedBy.Border.LeftStyle = GrapeCity.ActiveReports.BorderLineStyle.Solid;
+            this.lblPreparedBy.Border.RightStyle = GrapeCity.ActiveReports.BorderLineStyle.Solid;
+            this.lblPreparedBy.Border.TopStyle = GrapeCity.ActiveReports.BorderLineStyle.Solid;
+            this.lblPreparedBy.Height = 0.1968504F;
+            this.lblPreparedBy.HyperLink = null;
+            this.lblPreparedBy.Left = 0.9369259F;
+            this.lblPreparedBy.Name = "lblPrintedBy";
+            this.lblPreparedBy.Style = "font-family: Calibri; font-size: 8.25pt; text-align: justify; vertical-align: bottom; ddo-char-set: 0";
+            this.lblPreparedBy.Text = "";
+            this.lblPreparedBy.Top = 1.020833F;
+            this.lblPreparedBy.Width = 1.41437F;
+            // 
+            // label28
+            // 
+            this.label28.Border.BottomStyle = GrapeCity.ActiveReports.BorderLineStyle.Solid;
+            this.label28.Border.LeftStyle = GrapeCity.ActiveReports.BorderLineStyle.Solid;
+            this.label28.Border.RightStyle = GrapeCity.ActiveReports.BorderLineStyle.Solid;
+            this.label28.Border.TopStyle = GrapeCity.ActiveReports.BorderLineStyle.Solid;
+            this.label28.Height = 0.1968505F;
+            this.label28.HyperLink = null;
+            this.label28.Left = 2.40625F;
+            this.label28.Name = "label28";
+            this.label28.Padding = new GrapeCity.ActiveReports.PaddingEx(0, 0, 2, 0);
+            this.label28.Style = "background-color: WhiteSmoke; font-family: Calibri; font-size: 8.25pt; text-align: right; vertical-align: bottom; ddo-char-set: 0";
+            this.label28.Text = "Reviewed By";
+            this.label28.Top = 1.024976F;
+            this.label28.Width = 0.9104331F;
+            // 
+            // lblReviewedBy
+            // 
+            this.lblReviewedBy.Border.BottomStyle = GrapeCity.ActiveReports.BorderLineStyle.Solid;
+            this.lblReviewedBy.Border.LeftStyle = GrapeCity.ActiveReports.BorderLineStyle.Solid;
+            this.lblReviewedBy.Border.RightStyle = GrapeCity.ActiveReports.BorderLineStyle.Solid;
+            this.lblReviewedBy.Border.TopStyle = GrapeCity.ActiveReports.BorderLineStyle.Solid;
+            this.lblReviewedBy.Height = 0.1968504F;
+            this.lblReviewedBy.HyperLink = null;
+            this.lblReviewedBy.Left = 3.353592F;
+            this.lblReviewedBy.Name = "lblReviewedBy";
+            this.lblReviewedBy.Style = "font-family: Calibri; font-size: 8.25pt; text-align: justify; vertical-align: bottom; ddo-char-set: 0";
+            this.lblReviewedBy.Text = "";
+            this.lblReviewedBy.Top = 1.024976F;
+            this.lblReviewedBy.Width = 1.364519F;
+            // 
+            // label2
+            // 
+            this.label2.Height = 0.2337598F;
+            this.label2.HyperLink = null;
+            this.label2.Left = 6.496063F;
+            this.label2.Name = "label2";
+            this.label2.Style = "font-family: Calibri; font-size: 8pt; font-weight: bold; text-align: left; vertical-align: middle; ddo-char-set: 0";
+            this.label2.Text = "Date Prepared";
+            this.label2.Top = 1.439469F;
+            this.label2.Width = 0.8243112F;
+            // 
+            // label3
+            // 
+            this.label3.Height = 0.2337598F;
+            this.label3.HyperLink = null;
+            this.label3.Left = 4.564469F;
+            this.label3.Name = "label3";
+            this.label3.Style = "font-family: Calibri; font-size: 8pt; font-weight: bold; text-align: justify; vertical-align: middle; ddo-char-set: 0";
+            this.label3.Text = "Prepared By";
+            this.label3.Top = 1.439469F;
+            this.label3.Width = 0.8243112F;
+            // 
+            // label4
+            // 
+            this.label4.Height = 0.2337598F;
+            this.label4.HyperLink = null;
+            this.label4.Left = 0.9965551F;
+            this.label4.Name = "label4";
+            this.label4.Style = "font-family: Calibri; font-size: 8pt; font-weight: bold; vertical-align: middle; ddo-char-set: 0";
+            this.label4.Text = "Item";
+            this.label4.Top = 1.427083F;
+            this.label4.Width = 0.5905513F;
+            // 
+            // label7
+            // 
+            this.label7.Height = 0.2337598F;
+            this.label7.HyperLink = null;
+            this.label7.Left = 0F;
+            this.label7.Name = "label7";
+            this.label7.Style = "font-family: Calibri; font-size: 8pt; font-weight: bold; vertical-align: middle; ddo-char-set: 0";
+            this.label7.Text = "Prepared";
+            this.label7.Top = 1.427083F;
+            this.label7.Width = 0.5223916F;
+            // 
+            // label9
+            // 
+            this.label9.Height = 0.2337598F;
+            this.label9.HyperLink = null;
+            this.label9.Left = 0.7258859F;
+            this.label9.Name = "label9";
+            this.label9.Style = "font-family: Calibri; font-size: 8pt; font-weight: bold; text-align: left; vertical-align: middle; ddo-char-set: 0";
+            this.label9.Text = "N/A";
+            this.label9.Top = 1.427083F;
+            this.label9.Width = 0.2706691F;
+            // 
+            // label10
+            // 
+            this.label10.Height = 0.2337599F;
+            this.label10.HyperLink = null;
+            this.label10.Left = 0.5413386F;
+            this.label10.Name = "label10";
+            this.label10.Style = "font-family: Calibri; font-size: 8pt; font-weight: bold; text-align: left; vertical-align: middle; ddo-char-set: 0";
+            this.label10.Text = "E";
+            this.label10.Top = 1.427083F;
+            this.label10.Width = 0.1107283F;
+            // 
+            // reportFooter1
+            // 
+            this.reportFooter1.Controls.AddRange(new GrapeCity.ActiveReports.SectionReportModel.ARControl[] {
+            this.line1,
+            this.line5,
+            this.label13,
+            this.lblReviewed});
+            this.reportFooter1.Height = 0.5104167F;
+            this.reportFooter1.Name = "reportFooter1";
+            this.reportFooter1.Format += new System.EventHandler(this.reportFooter1_Format);
+            // 
+            // line1
+            // 
+            this.line1.Height = 0F;
+            this.line1.Left = 0F;
+            this.line1.LineWeight = 1F;
+            this.line1.Name = "line1";
+            this.line1.Top = 0.21875F;
+            this.line1.Width = 7.246555F;
+            this.line1.X1 = 0F;
+            this.line1.X2 = 7.246555F;
+            this.line1.Y1 = 0.21875F;
+            this.line1.Y2 = 0.21875F;
+            // 
+            // line5
+            // 
+            this.line5.Height = 0F;
+            this.line5.Left = 0F;
+            this.line5.LineWeight = 3F;
+            this.line5.Name = "line5";
+            this.line5.Top = 0.4629264F;
+            this.line5.Width = 7.246555F;
+            this.line5.X1 = 0F;
+            this.line5.X2 = 7.246555F;
+            this.line5.Y1 = 0.4629264F;
+            this.line5.Y2 = 0.4629264F;
+            // 
+            // label13
+            // 
+            this.label13.Height = 0.1599409F;
+            this.label13.HyperLink = null;
+            this.label13.Left = 0.06627351F;
+            this.label13.MultiLine = false;
+            this.label13.Name = "label13";
+            this.label13.Style = "font-family: Calibri; font-size: 8pt; font-weight: bold; text-align: right; vertical-align: bottom; ddo-char-set: 0";
+            this.label13.Text = "Prepared:";
+            this.label13.Top = 0.2604167F;
+            this.label13.Width = 0.782808F;
+            // 
+            // lblReviewed
+            // 
+            this.lblReviewed.Height = 0.1599409F;
+            this.lblReviewed.HyperLink = null;
+            this.lblReviewed.Left = 1.070954F;
+            this.lblReviewed.MultiLine = false;
+            this.lblReviewed.Name = "lblReviewed";
+            this.lblReviewed.Style = "font-family: Calibri; font-size: 8pt; font-weight: bold; text-align: right; vertical-align: bottom; ddo-char-set: 0";
+            this.lblReviewed.Text = "items";
+            this.lblReviewed.Top = 0.2484826F;
+            this.lblReviewed.Width = 0.470308F;
+            // 
+            // groupHeader1
+            // 
+            this.groupHeader1.Controls.AddRange(new GrapeCity.ActiveReports.SectionReportModel.ARControl[] {
+            this.lblPreparedGroup,
+            this.line8,
+            this.line9});
+            this.groupHeader1.DataField = "Group";
+            this.groupHeader1.Height = 0.375F;
+            this.groupHeader1.Name = "groupHeader1";
+            // 
+            // lblPreparedGroup
+            // 
+            this.lblPreparedGroup.DataField = "Group";
+            this.lblPreparedGroup.Height = 0.2328576F;
+            this.lblPreparedGroup.HyperLink = null;
+            this.lblPreparedGroup.Left = 9.934108E-09F;
+            this.lblPreparedGroup.MultiLine = false;
+            this.lblPreparedGroup.Name = "lblPreparedGroup";
+            this.lblPreparedGroup.Style = "background-color: Gainsboro; font-family: Calibri; font-size: 9pt; font-weight: bold; vertical-align: bottom; ddo-char-set: 1";
+            this.lblPreparedGroup.Text = "Menu";
+            this.lblPreparedGroup.Top = 0.1145833F;
+            this.lblPreparedGroup.Width = 7.241142F;
+            // 
+            // line8
+            // 
+            this.line8.Height = 0F;
+            this.line8.Left = 0F;
+            this.line8.LineWeight = 3F;
+            this.line8.Name = "line8";
+            this.line8.Top = 0.3413714F;
+            this.line8.Width = 7.246555F;
+            this.line8.X1 = 0F;
+            this.line8.X2 = 7.246555F;
+            this.line8.Y1 = 0.3413714F;
+            this.line8.Y2 = 0.3413714F;
+            // 
+            // line9
+            // 
+            this.line9.Height = 0F;
+            this.line9.Left = 0F;
+            this.line9.LineWeight = 3F;
+            this.line9.Name = "line9";
+            this.line9.Top = 0.1069964F;
+            this.line9.Width = 7.246555F;
+            this.line9.X1 = 0F;
+            this.line9.X2 = 7.246555F;
+            this.line9.Y1 = 0.1069964F;
+            this.line9.Y2 = 0.1069964F;
+            // 
+            // groupFooter1
+            // 
+            this.groupFooter1.Height = 0.3020833F;
+            this.groupFooter1.Name = "groupFooter1";
+            this.groupFooter1.NewPage = GrapeCity.ActiveReports.SectionReportModel.NewPage.After;
+            // 
+            // groupHeader2
+            // 
+            this.groupHeader2.Controls.AddRange(new GrapeCity.ActiveReports.SectionReportModel.ARControl[] {
+            this.label6,
+            this.line2});
+            this.groupHeader2.DataField = "Menu";
+            this.groupHeader2.Height = 0.375F;
+            this.groupHeader2.Name = "groupHeader2";
+            // 
+            // label6
+            // 
+            this.label6.DataField = "Menu";
+            this.label6.Height = 0.1599409F;
+            this.label6.HyperLink = null;
+            this.label6.Left = 0F;
+            this.label6.MultiLine = false;
+            this.label6.Name = "label6";
+            this.label6.Style = "font-family: Calibri; font-size: 9pt; font-weight: bold; vertical-align: bottom; ddo-char-set: 1";
+            this.label6.Text = "Menu";
+            this.label6.Top = 0.125F;
+            this.label6.Width = 2.730725F;
+            // 
+            // line2
+            // 
+            this.line2.Height = 0F;
+            this.line2.Left = 0F;
+            this.line2.LineWeight = 3F;
+            this.line2.Name = "line2";
+            this.line2.Top = 0.2997048F;
+            this.line2.Width = 7.246555F;
+            this.line2.X1 = 0F;
+            this.line2.X2 = 7.246555F;
+            this.line2.Y1 = 0.2997048F;
+            this.line2.Y2 = 0.2997048F;
+            // 
+            // groupFooter2
+            // 
+            this.groupFooter2.Height = 0F;
+            this.groupFooter2.Name = "groupFooter2";
+            // 
+            // rptFilePrepared
+            // 
+            this.MasterReport = false;
+            this.PageSettings.PaperHeight = 11F;
+            this.PageSettings.PaperWidth = 8.5F;
+            this.PrintWidth = 7.331857F;
+            this.Sections.Add(this.reportHeader1);
+            this.Sections.Add(this.pageHeader);
+            this.Sections.Add(this.groupHeader1);
+            this.Sections.Add(this.groupHeader2);
+            this.Sections.Add(this.detail);
+            this.Sections.Add(this.groupFooter2);
+            this.Sections.Add(this.groupFooter1);
+            this.Sections.Add(this.pageFooter);
+            this.Sections.Add(this.reportFooter1);
+            this.StyleSheet.Add(new DDCssLib.StyleSheetRule("font-family: Arial; font-style: normal; text-decoration: none; font-weight: normal; font-size: 10pt; color: Black", "Normal"));
+            this.StyleSheet.Add(new DDCssLib.StyleSheetRule("font-size: 16pt; font-weight: bold", "Heading1", "Normal"));
+            this.StyleSheet.Add(new DDCssLib.StyleSheetRule("font-family: Times New Roman; font-size: 14pt; font-weight: bold; font-style: italic", "Heading2", "Normal"));
+            this.StyleSheet.Add(new DDCssLib.StyleSheetRule("font-size: 13pt; font-weight: bold", "Heading3", "Normal"));
+            this.ReportStart += new System.EventHandler(this.rptFileReview_ReportStart);
+            ((System.ComponentModel.ISupportInitialize)(this.label1)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.lblReportName2)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.label16)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.label14)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.label11)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.label22)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.label24)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.picture2)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.label5)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.label12)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.lblItem)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.txtDateReviewed)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.txtReviewedBy)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.chkPrepared)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.txtNote)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.label8)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.chkNotApplicable)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.chkException)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.reportInfo1)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.lblDatePrinted)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.lblYearEnd)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.lblDatePrintedHeader)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.lblReportNameHeader)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.label19)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.label25)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.label26)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.lblClient)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.picture1)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.lblEnd)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.label32)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.label27)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.lblPreparedBy)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.label28)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.lblReviewedBy)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.label2)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.label3)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.label4)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.label7)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.label9)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.label10)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.label13)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.lblReviewed)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.lblPreparedGroup)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.label6)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this)).EndInit();
+        }
+
+        private GrapeCity.ActiveReports.SectionReportModel.PageHeader pageHeader;
+        private GrapeCity.ActiveReports.SectionReportModel.Detail detail;
+        private GrapeCity.ActiveReports.SectionReportModel.PageFooter pageFooter;
+        private GrapeCity.ActiveReports.SectionReportModel.ReportHeader reportHeader1;
+        private GrapeCity.ActiveReports.SectionReportModel.ReportFooter reportFooter1;
+        private GrapeCity.ActiveReports.SectionReportModel.Shape shape1;
+        private GrapeCity.ActiveReports.SectionReportModel.Label lblYearEnd;
+        private GrapeCity.ActiveReports.SectionReportModel.Label lblDatePrintedHeader;
+        private GrapeCity.ActiveReports.SectionReportModel.Label lblReportNameHeader;
+        private GrapeCity.ActiveReports.SectionReportModel.Label label19;
+        private GrapeCity.ActiveReports.SectionReportModel.Label label25;
+        private GrapeCity.ActiveReports.SectionReportModel.Label label26;
+        private GrapeCity.ActiveReports.SectionReportModel.Label lblClient;
+        private GrapeCity.ActiveReports.SectionReportModel.Picture picture1;
+        private GrapeCity.ActiveReports.SectionReportModel.Line line6;
+        private GrapeCity.ActiveReports.SectionReportModel.Line line7;
+        private GrapeCity.ActiveReports.SectionReportModel.Label lblEnd;
+        private GrapeCity.ActiveReports.SectionReportModel.Label label32;
+        private GrapeCity.ActiveReports.SectionReportModel.Label label27;
+        private GrapeCity.ActiveReports.SectionReportModel.Label lblPreparedBy;
+        private GrapeCity.ActiveReports.SectionReportModel.Label label28;
+        private GrapeCity.ActiveReports.SectionReportModel.Label lblReviewedBy;
+        private GrapeCity.ActiveReports.SectionReportModel.Shape lblReportNamePS;
+        private GrapeCity.ActiveReports.SectionReportModel.Label label1;
+        private GrapeCity.ActiveReports.SectionReportModel.Label lblReportName2;
+        private GrapeCity.ActiveReports.SectionReportModel.Label label16;
+        private GrapeCity.ActiveReports.SectionReportModel.Label label14;
+        private GrapeCity.ActiveReports.SectionReportModel.Label label11;
+        private GrapeCity.ActiveReports.SectionReportModel.Line line3;
+        private GrapeCity.ActiveReports.SectionReportModel.Line line4;
+        private GrapeCity.ActiveReports.SectionReportModel.Label label22;
+        private GrapeCity.ActiveReports.SectionReportModel.Label label24;
+        private GrapeCity.ActiveReports.SectionReportModel.Picture picture2;
+        private GrapeCity.ActiveReports.SectionReportModel.Label lblItem;
+        private GrapeCity.ActiveReports.SectionReportModel.TextBox txtDateReviewed;
+        private GrapeCity.ActiveReports.SectionReportModel.TextBox txtReviewedBy;
+        private GrapeCity.ActiveReports.SectionReportModel.ReportInfo reportInfo1;
+        private GrapeCity.ActiveReports.SectionReportModel.Label lblDatePrinted;
+        private GrapeCity.ActiveReports.SectionReportModel.GroupHeader groupHeader1;
+        private GrapeCity.ActiveReports.SectionReportModel.GroupFooter groupFooter1;
+        private GrapeCity.ActiveReports.SectionReportModel.Label label2;
+        private GrapeCity.ActiveReports.SectionReportModel.Label label3;
+        private GrapeCity.ActiveReports.SectionReportModel.Label label4;
+        private GrapeCity.ActiveReports.SectionReportModel.Label label7;
+        private GrapeCity.ActiveReports.SectionReportModel.CheckBox chkPrepared;
+        private GrapeCity.ActiveReports.SectionReportModel.Line lineSep;
+        private GrapeCity.ActiveReports.SectionReportModel.TextBox txtNote;
+        private GrapeCity.ActiveReports.SectionReportModel.Label label8;
+        private GrapeCity.ActiveReports.SectionReportModel.Line line1;
+        private GrapeCity.ActiveReports.SectionReportModel.Line line5;
+        private GrapeCity.ActiveReports.SectionReportModel.Label label13;
+        private GrapeCity.ActiveReports.SectionReportModel.Label lblReviewed;
+        private GrapeCity.ActiveReports.SectionReportModel.Label label5;
+        private GrapeCity.ActiveReports.SectionReportModel.CheckBox chkNotApplicable;
+        private GrapeCity.ActiveReports.SectionReportModel.Label lblPreparedGroup;
+        private GrapeCity.ActiveReports.SectionReportModel.Line line8;
+        private GrapeCity.ActiveReports.SectionReportModel.Line line9;
+        private GrapeCity.ActiveReports.SectionReportModel.GroupHeader groupHeader2;
+        private GrapeCity.ActiveReports.SectionReportModel.Label label6;
+        private GrapeCity.ActiveReports.SectionReportModel.Line line2;
+        private GrapeCity.ActiveReports.SectionReportModel.GroupFooter groupFooter2;
+        private GrapeCity.ActiveReports.SectionReportModel.CheckBox chkException;
+        private GrapeCity.ActiveReports.SectionReportModel.Label label9;
+        private GrapeCity.ActiveReports.SectionReportModel.Label label12;
+        private GrapeCity.ActiveReports.SectionReportModel.Label label10;
+
+        private void reportHeader1_Format(object sender, EventArgs e)
+        {
+            // The two leading spaces keep the text clear of the boxed borders.
+            this.lblClient.Text = ("  " + this.reportDetails.ClientName);
+            this.lblYearEnd.Text = ("  " + this.reportDetails.TaxYearEndDate.ToString("dd MMMM yyyy"));
+            this.lblDatePrintedHeader.Text = ("  " + DateTime.Now.ToString("dd MMMM yyyy"));
+            this.lblPreparedBy.Text = ("  " + this.reportDetails.PreparedBy);
+            this.lblReviewedBy.Text = ("  " + this.reportDetails.ReviewedBy);
+            // Only the caption changes here. The date shown still comes from TaxYearEndDate.
+            if (this.reportDetails.OverrideDates)
+            {
+                this.lblEnd.Text = "Period End";
+            }
+        }
+
+        private void pageFooter_Format(object sender, EventArgs e)
+        {
+            // This is read again on every page, so it can differ from the header date and from
+            // other pages.
+            this.lblDatePrinted.Text = DateTime.Now.ToString("dd MMMM yyyy HH:mm:ss");
+        }
+
+        /// <summary>
+        /// The report header already carries the column headings, so the page header is hidden on
+        /// the first page only.
+        /// </summary>
+        private void pageHeader_Format(object sender, EventArgs e)
+        {
+            // This depends on the first Format call being page one. The flag is never set back to
+            // true.
+            if (this.bFirstPage == true)
+            {
+                this.pageHeader.Visible = false;
+                this.bFirstPage = false;
+            }
+            else
+            {
+                this.pageHeader.Visible = true;
+            }
+        }
+
+        /// <summary>
+        /// Runs once per data row. Only rows with an Item value are counted or resized, so blank
+        /// rows keep the designer height and add nothing to the totals.
+        /// </summary>
+        private void detail_Format(object sender, EventArgs e)
+        {
+            if (this.lblItem.Value != null)
+            {
+                this.iItems++;
+
+                if (this.chkPrepared.Checked == false)
+                {
+                    // An unprepared item prints no preparer or date, even if the row carries them.
+                    this.txtReviewedBy.Text = string.Empty;
+                    this.txtDateReviewed.Text = string.Empty;
+                }
+                else
+                {
+                    // This count is the only figure the report footer prints. Example: 12 rows
+                    // with 9 ticked prints "9 item(s) ".
+                    this.iReviewed++;
+                }
+
+                if (this.txtNote.Text.Length > 0)
+                {
+                    // The note sits at 0.246 in and ends near 0.434 in, and the separator is at
+                    // 0.4375 in, so 0.5 in keeps both inside the row.
+                    this.detail.Height = 0.5F;
+                }
+                else
+                {
+                    // Without a note, 0.2 in keeps just the item line, which ends near 0.22 in.
+                    this.detail.Height = 0.2F;
+                }
+            }
+        }
+
+        /// <summary>
+        /// This runs after every detail row, so the count is final here.
+        /// </summary>
+        private void reportFooter1_Format(object sender, EventArgs e)
+        {
+            this.lblReviewed.Text = this.iReviewed.ToString() + " item(s) ";
+        }
+
+        #endregion
+
+        protected override void Dispose(bool disposing)
+        {
+            base.Dispose(disposing);
+        }
+    }
+}

@@ -1,0 +1,8 @@
+namespace BraneRen
+{
+  public class Constants
+  {
+    public const string Namespace = "https://alvodex.example/services/";
+  }
+
+}

@@ -1,0 +1,56 @@
+using System;
+
+namespace BraneRen
+{
+  [System.Diagnostics.DebuggerStepThroughAttribute()]
+  [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Runtime.Serialization", "3.0.0.0")]
+  [System.Runtime.Serialization.DataContractAttribute(Name="Token", Namespace="http://schemas.datacontract.org/2004/07/BraneRen")]
+    public class Token : object, System.Runtime.Serialization.IExtensibleDataObject
+  {
+      
+      private System.Runtime.Serialization.ExtensionDataObject extensionDataField;
+      
+      private System.DateTime TokenExpiryFieldField;
+      
+      private string TokenFieldField;
+      
+      [global::System.Runtime.Serialization.DataMemberAttribute(IsRequired=true)]
+      public System.DateTime TokenExpiryField
+      {
+        get
+        {
+          return this.TokenExpiryFieldField;
+        }
+        set
+        {
+          this.TokenExpiryFieldField = value;
+        }
+      }
+      
+      [global::System.Runtime.Serialization.DataMemberAttribute(IsRequired=true)]
+      public string TokenField
+      {
+        get
+        {
+          return this.TokenFieldField;
+        }
+        set
+        {
+          this.TokenFieldField = value;
+        }
+      }
+      
+      public System.Runtime.Serialization.ExtensionDataObject ExtensionData
+    {
+        get
+        {
+            return this.extensionDataField;
+        }
+        set
+        {
+            this.extensionDataField = value;
+        }
+    }
+  }
+
+}

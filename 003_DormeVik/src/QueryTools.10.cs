@@ -7,7 +7,7 @@ using System.Text;
 
 namespace DormeVik
 {
-	public class QueryTools
+	public partial class QueryTools
 	{
 		/// <summary>
 		/// Builds one multi-row INSERT wrapped in a transaction; with an empty dictionary no row

@@ -5,7 +5,7 @@ using DranoVex;
 
 namespace DormeVik
 {
-    public class QueryTools
+    public partial class QueryTools
     {
         /// <summary>
         /// Returns the CREATE TABLE statement for the given table name, or empty text when the name

@@ -17,7 +17,7 @@ namespace DormeVik
     /// Holds the SQL script builders for the XBRLMapping table. Each builder returns the script
     /// text and leaves running it to the caller.
     /// </summary>
-    public class QueryTools
+    public partial class QueryTools
     {
         /// <summary>
         /// Returns a script that fills XBRLMapping for one reporting framework, chosen by

@@ -5,9 +5,6 @@ namespace DormeVik.Clickatell {
     using System.Xml.Serialization;
     
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "4.8.9032.0")]
-    public delegate void authCompletedEventHandler(object sender, authCompletedEventArgs e);
-    
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "4.8.9032.0")]
     public delegate void delmsgCompletedEventHandler(object sender, delmsgCompletedEventArgs e);
     
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "4.8.9032.0")]
@@ -21,9 +18,6 @@ namespace DormeVik.Clickatell {
     
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "4.8.9032.0")]
     public delegate void ind_pushCompletedEventHandler(object sender, ind_pushCompletedEventArgs e);
-    
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "4.8.9032.0")]
-    public delegate void pingCompletedEventHandler(object sender, pingCompletedEventArgs e);
     
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "4.8.9032.0")]
     public delegate void querymsgCompletedEventHandler(object sender, querymsgCompletedEventArgs e);

@@ -15,8 +15,6 @@ namespace DormeVik.ToolClasses
 {
     public partial class SpreadTools
     {
-        public delegate void PreviewEventHandler(int percentage, string description, bool debug);
-
         /// <summary>
         /// Returns the heading text or Excel formula for a report sheet. The formulas rely on
         /// defined names in the workbook such as Director2, Consoli and DisclosureType. When

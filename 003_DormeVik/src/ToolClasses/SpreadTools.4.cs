@@ -18,7 +18,7 @@ using SpreadsheetGear.Shapes;
 
 namespace DormeVik.ToolClasses
 {
-    public class SpreadTools
+    public partial class SpreadTools
     {
         public static Dictionary<string, int> GetReportWorksheetLetterHeadsDictionary(IWorkbook workbook, ConnectionInformation connectionInformation)
         {

@@ -12,7 +12,7 @@ using Infragistics.Win;
 using Infragistics.Win.UltraWinToolbars;
 using Infragistics.Win.UltraWinGrid;
 using Infragistics.Win.UltraWinStatusBar;
-using Infragistics.Shared;
+using ColumnStyle = Infragistics.Win.UltraWinGrid.ColumnStyle;
 using System.Drawing.Drawing2D;
 using Infragistics.Win.AppStyling;
 using Microsoft.VisualBasic.FileIO;
@@ -20,12 +20,10 @@ using System.ComponentModel;
 using System.Threading.Tasks;
 using CyraTor.Workers;
 using System.Globalization;
-using CyraTor.JalraviaService;
 using System.Diagnostics.Tracing;
 using DormeVik;
 using System.Linq;
 using static DormeVik.DatabaseWorker;
-using SelvaVia.JalraviaService;
 using CyraTor.Arguments;
 using SelvaVia.Popups;
 using System.Runtime.CompilerServices;
@@ -34,7 +32,6 @@ using DormeVik.ToolClasses;
 using DranoVex.Views;
 using DormeVik.Classes;
 using CyraTor.Models;
-using CyraTor.Classes;
 using DormeVik.Classes.Arguments;
 using DormeVik.Extensions;
 using SelvaVia.Extensions;
@@ -212,7 +209,7 @@ namespace PrineLin
             LoadMethodologies(DXS.APPLICATION.TemplatesFolder + "\\Methodologies");
             // A REMOTE list type with a missing or unreachable folder asks before falling back to
             // local clients, and answering No loads no list. NONE also loads local clients.
-            if (DXS.APPLICATION.clientListType == DormeVik.Classes.EnumsClass.CLIENT_TYPES.REMOTE)
+            if (DXS.APPLICATION.clientListType == DormeVik.Classes.EnumsClass.CLIENT_TYPES.REMOTE_CLIENTS)
             {
                 if (!string.IsNullOrEmpty(DXS.APPLICATION.RemoteClientsFolder))
                 {
@@ -220,25 +217,25 @@ namespace PrineLin
                     {
                         if (MessageBox.Show("Network Folder is not available"+ Environment.NewLine + "Please Check Remote Clients Folder" + Environment.NewLine + "Do you wish to Load local clients?", "Network Folder Error", MessageBoxButtons.YesNo, MessageBoxIcon.Warning) == DialogResult.Yes)
                         {
-                            LoadClients(DormeVik.Classes.EnumsClass.CLIENT_TYPES.LOCAL, null);
+                            LoadClients(DormeVik.Classes.EnumsClass.CLIENT_TYPES.LOCAL_CLIENTS, null);
                         }
                     }
                     else
                     {
-                        LoadClients(DormeVik.Classes.EnumsClass.CLIENT_TYPES.REMOTE, DXS.APPLICATION.RemoteClientsFolder);
+                        LoadClients(DormeVik.Classes.EnumsClass.CLIENT_TYPES.REMOTE_CLIENTS, DXS.APPLICATION.RemoteClientsFolder);
                     }
                 }
                 else
                 {
                     if (MessageBox.Show("Network Folder is not Set" + Environment.NewLine + "Please Check Remote Clients Folder" + Environment.NewLine + "Do you wish to Load local clients?", "Network Folder Error", MessageBoxButtons.YesNo, MessageBoxIcon.Warning) == DialogResult.Yes)
                     {
-                        LoadClients(DormeVik.Classes.EnumsClass.CLIENT_TYPES.LOCAL, null);
+                        LoadClients(DormeVik.Classes.EnumsClass.CLIENT_TYPES.LOCAL_CLIENTS, null);
                     }
                 }             
             }
-            else if (DXS.APPLICATION.clientListType == DormeVik.Classes.EnumsClass.CLIENT_TYPES.NONE)
+            else if (DXS.APPLICATION.clientListType == DormeVik.Classes.EnumsClass.CLIENT_TYPES.CLIENT)
             {
-                LoadClients(DormeVik.Classes.EnumsClass.CLIENT_TYPES.LOCAL, null);
+                LoadClients(DormeVik.Classes.EnumsClass.CLIENT_TYPES.LOCAL_CLIENTS, null);
             }
             else
             {
@@ -308,11 +305,11 @@ namespace PrineLin
                 if (openFolder.ShowDialog() == DialogResult.OK)
                 {
                     DXS.APPLICATION.RemoteClientsFolder = openFolder.SelectedPath;
-                    LoadClients(DormeVik.Classes.EnumsClass.CLIENT_TYPES.REMOTE, DXS.APPLICATION.RemoteClientsFolder, looseFiles);
+                    LoadClients(DormeVik.Classes.EnumsClass.CLIENT_TYPES.REMOTE_CLIENTS, DXS.APPLICATION.RemoteClientsFolder, looseFiles);
                 }
                 else
                 {
-                    LoadClients(DormeVik.Classes.EnumsClass.CLIENT_TYPES.LOCAL, null);
+                    LoadClients(DormeVik.Classes.EnumsClass.CLIENT_TYPES.LOCAL_CLIENTS, null);
                 }
             }
             catch
@@ -346,19 +343,19 @@ namespace PrineLin
             // headers.
             switch (clientListType)
             {
-                case DormeVik.Classes.EnumsClass.CLIENT_TYPES.NONE:
+                case DormeVik.Classes.EnumsClass.CLIENT_TYPES.CLIENT:
                     ugClients.Text = PresentationTools.GridHeader(PresentationTools.LocalizedText("Client: (Client)" + loggedInPrac));
                     break;
-                case DormeVik.Classes.EnumsClass.CLIENT_TYPES.LOCAL:
+                case DormeVik.Classes.EnumsClass.CLIENT_TYPES.LOCAL_CLIENTS:
                     ugClients.Text = PresentationTools.GridHeader(PresentationTools.LocalizedText("Clients: (Local)" + loggedInPrac));
                     break;
-                case DormeVik.Classes.EnumsClass.CLIENT_TYPES.REMOTE:
+                case DormeVik.Classes.EnumsClass.CLIENT_TYPES.REMOTE_CLIENTS:
                     ugClients.Text = PresentationTools.GridHeader(PresentationTools.LocalizedText("Clients: (Remote)" + loggedInPrac));
                     break;
-                case DormeVik.Classes.EnumsClass.CLIENT_TYPES.FIRM_SQLSERVER:
+                case DormeVik.Classes.EnumsClass.CLIENT_TYPES.LOCAL_SQL:
                     ugClients.Text = PresentationTools.GridHeader(PresentationTools.LocalizedText("Firm WebSync Clients"));
                     break;
-                case DormeVik.Classes.EnumsClass.CLIENT_TYPES.CUSTOMER_SQLSERVER:
+                case DormeVik.Classes.EnumsClass.CLIENT_TYPES.HOSTED_SQL:
                     ugClients.Text = PresentationTools.GridHeader(PresentationTools.LocalizedText("WebSync Clients"));
                     break;
                 case DormeVik.Classes.EnumsClass.CLIENT_TYPES.CLOUD:
@@ -370,14 +367,14 @@ namespace PrineLin
             // and cloud types clear it.
             switch (clientListType)
             {
-                case DormeVik.Classes.EnumsClass.CLIENT_TYPES.NONE:
-                case DormeVik.Classes.EnumsClass.CLIENT_TYPES.LOCAL:
-                case DormeVik.Classes.EnumsClass.CLIENT_TYPES.REMOTE:
+                case DormeVik.Classes.EnumsClass.CLIENT_TYPES.CLIENT:
+                case DormeVik.Classes.EnumsClass.CLIENT_TYPES.LOCAL_CLIENTS:
+                case DormeVik.Classes.EnumsClass.CLIENT_TYPES.REMOTE_CLIENTS:
                 case DormeVik.Classes.EnumsClass.CLIENT_TYPES.CLOUD:
                     DXD.APPLICATION.LookupConnectionInformation = null;
                     break;
-                case DormeVik.Classes.EnumsClass.CLIENT_TYPES.FIRM_SQLSERVER:
-                case DormeVik.Classes.EnumsClass.CLIENT_TYPES.CUSTOMER_SQLSERVER:
+                case DormeVik.Classes.EnumsClass.CLIENT_TYPES.LOCAL_SQL:
+                case DormeVik.Classes.EnumsClass.CLIENT_TYPES.HOSTED_SQL:
                     DXD.APPLICATION.LookupConnectionInformation = ConnectionInformationTools.SQLServerConnectionInformation("Jalravia", clientListType);
                     break;
             }
@@ -389,7 +386,7 @@ namespace PrineLin
             DirectoryInfo di;
             if (folder != null)
                 di = new DirectoryInfo(folder);
-            else if (clientListType == DormeVik.Classes.EnumsClass.CLIENT_TYPES.REMOTE)
+            else if (clientListType == DormeVik.Classes.EnumsClass.CLIENT_TYPES.REMOTE_CLIENTS)
                 di = new DirectoryInfo(DXS.APPLICATION.RemoteClientsFolder);
             else if (DXS.APPLICATION.ClientsFolder.Length > 0)
                 di = new DirectoryInfo(DXS.APPLICATION.ClientsFolder);
@@ -403,7 +400,7 @@ namespace PrineLin
                 // and have the period digit at index 5. "2024_Acme" gives year 2024, period 12
                 // (the "A" fails to parse, so the default stays) and client "Acme". "2024-6_Acme"
                 // gives period 6. A non-numeric year leaves i at 0 and nothing is added.
-                case DormeVik.Classes.EnumsClass.CLIENT_TYPES.NONE:
+                case DormeVik.Classes.EnumsClass.CLIENT_TYPES.CLIENT:
                     {
                         DXD.COLLECTIONS.ClientCollection.Items.Clear();
                         DirectoryInfo d = new DirectoryInfo(folder);
@@ -447,11 +444,11 @@ namespace PrineLin
                         }
                         break;
                     }
-                case DormeVik.Classes.EnumsClass.CLIENT_TYPES.LOCAL:
-                case DormeVik.Classes.EnumsClass.CLIENT_TYPES.REMOTE:
+                case DormeVik.Classes.EnumsClass.CLIENT_TYPES.LOCAL_CLIENTS:
+                case DormeVik.Classes.EnumsClass.CLIENT_TYPES.REMOTE_CLIENTS:
                     {
                         StatusTools.StartLoading("loading", "loading", false);
-                        DXD.COLLECTIONS.ClientCollection.ReadItems(DormeVik.Classes.EnumsClass.CONNECTION_TYPES.NONE, di: di, looseFiles: looseFiles);
+                        DXD.COLLECTIONS.ClientCollection.ReadItems(DormeVik.Classes.EnumsClass.CONNECTION_TYPES.SQLITE, di: di, looseFiles: looseFiles);
                         
                         StatusTools.DoneLoading();
                         ugClients.DataSource = DXD.COLLECTIONS.ClientCollection.Items;
@@ -461,20 +458,20 @@ namespace PrineLin
                             clientPropertiesWorker.RunWorkerAsync(clientListType);
                         break;
                     }
-                case DormeVik.Classes.EnumsClass.CLIENT_TYPES.CUSTOMER_SQLSERVER:
-                case DormeVik.Classes.EnumsClass.CLIENT_TYPES.FIRM_SQLSERVER:
+                case DormeVik.Classes.EnumsClass.CLIENT_TYPES.HOSTED_SQL:
+                case DormeVik.Classes.EnumsClass.CLIENT_TYPES.LOCAL_SQL:
                     {
                         StatusTools.StartLoading("loading", "loading", false);
                         ConnectionInformation connInfo = null;
-                        if (clientListType == DormeVik.Classes.EnumsClass.CLIENT_TYPES.FIRM_SQLSERVER)
+                        if (clientListType == DormeVik.Classes.EnumsClass.CLIENT_TYPES.LOCAL_SQL)
                         {
-                            connInfo = DormeVik.ToolClasses.ConnectionInformationTools.SQLServerConnectionInformation("Jalravia", DormeVik.Classes.EnumsClass.CLIENT_TYPES.FIRM_SQLSERVER);
+                            connInfo = DormeVik.ToolClasses.ConnectionInformationTools.SQLServerConnectionInformation("Jalravia", DormeVik.Classes.EnumsClass.CLIENT_TYPES.LOCAL_SQL);
                         }
                         else
                         {
-                            connInfo = ConnectionInformationTools.SQLServerConnectionInformation("Jalravia", DormeVik.Classes.EnumsClass.CLIENT_TYPES.CUSTOMER_SQLSERVER);
+                            connInfo = ConnectionInformationTools.SQLServerConnectionInformation("Jalravia", DormeVik.Classes.EnumsClass.CLIENT_TYPES.HOSTED_SQL);
                         }
-                        DXD.COLLECTIONS.ClientCollection.ReadItems(DormeVik.Classes.EnumsClass.CONNECTION_TYPES.SQLSERVER, connectionInformation: connInfo);
+                        DXD.COLLECTIONS.ClientCollection.ReadItems(DormeVik.Classes.EnumsClass.CONNECTION_TYPES.SQL_SERVER, connectionInformation: connInfo);
                         StatusTools.DoneLoading();
                         ugClients.DataSource = DXD.COLLECTIONS.ClientCollection.Items;
                         if (!clientPropertiesWorker.IsBusy)
@@ -487,7 +484,7 @@ namespace PrineLin
                         // Cloud frameworks and methodologies are set up before the client list is
                         // read.
                         LoadFrameworksAndMethodologies();
-                        DXD.COLLECTIONS.ClientCollection.ReadItems(DormeVik.Classes.EnumsClass.CONNECTION_TYPES.CLOUD);
+                        DXD.COLLECTIONS.ClientCollection.ReadItems(DormeVik.Classes.EnumsClass.CONNECTION_TYPES.API);
                         StatusTools.DoneLoading();
                         ugClients.DataSource = DXD.COLLECTIONS.ClientCollection.Items;
                         if (!clientPropertiesWorker.IsBusy)
@@ -549,11 +546,11 @@ namespace PrineLin
                 e.Layout.Grid.DisplayLayout.Bands[0].Columns["Period"].DefaultCellValue = 12;
 
                 e.Layout.Grid.Rows.TemplateAddRow.Cells["Locked"].Appearance.ForegroundAlpha = Alpha.Transparent;
-                e.Layout.Grid.Rows.TemplateAddRow.Cells["Locked"].Appearance.ImageBackground = ImageTools.GetScaledImage(DormeVik.Classes.EnumsClass.IMAGE_TYPES.GREY_LOCK);
+                e.Layout.Grid.Rows.TemplateAddRow.Cells["Locked"].Appearance.ImageBackground = ImageTools.GetScaledImage(DormeVik.Classes.EnumsClass.IMAGE_TYPES.LOCK);
                 e.Layout.Grid.Rows.TemplateAddRow.Cells["Delegation"].Appearance.ForegroundAlpha = Alpha.Transparent;
                 e.Layout.Grid.Rows.TemplateAddRow.Cells["Delegation"].Appearance.ImageBackground = ImageTools.GetScaledImage(DormeVik.Classes.EnumsClass.IMAGE_TYPES.DELEGATION);
                 e.Layout.Grid.Rows.TemplateAddRow.Cells["ReadOnly"].Appearance.ForegroundAlpha = Alpha.Transparent;
-                e.Layout.Grid.Rows.TemplateAddRow.Cells["ReadOnly"].Appearance.ImageBackground = ImageTools.GetScaledImage(DormeVik.Classes.EnumsClass.IMAGE_TYPES.READONLY);
+                e.Layout.Grid.Rows.TemplateAddRow.Cells["ReadOnly"].Appearance.ImageBackground = ImageTools.GetScaledImage(DormeVik.Classes.EnumsClass.IMAGE_TYPES.READ_ONLY);
 
                 e.Layout.Bands[0].Columns["Client"].Header.Caption = PresentationTools.LocalizedText("Client");
                 e.Layout.Bands[0].Columns["Client"].CellAppearance.TextHAlign = HAlign.Left;
@@ -813,13 +810,13 @@ namespace PrineLin
                     switch (DXS.APPLICATION.clientListType)
                     {
                             
-                        case DormeVik.Classes.EnumsClass.CLIENT_TYPES.NONE:
-                        case DormeVik.Classes.EnumsClass.CLIENT_TYPES.LOCAL:
-                        case DormeVik.Classes.EnumsClass.CLIENT_TYPES.REMOTE:
+                        case DormeVik.Classes.EnumsClass.CLIENT_TYPES.CLIENT:
+                        case DormeVik.Classes.EnumsClass.CLIENT_TYPES.LOCAL_CLIENTS:
+                        case DormeVik.Classes.EnumsClass.CLIENT_TYPES.REMOTE_CLIENTS:
                             DXS.APPLICATION.selectedClient.RefreshClientProperties(DXS.APPLICATION.clientListType);
                             break;
-                        case DormeVik.Classes.EnumsClass.CLIENT_TYPES.FIRM_SQLSERVER:
-                        case DormeVik.Classes.EnumsClass.CLIENT_TYPES.CUSTOMER_SQLSERVER:
+                        case DormeVik.Classes.EnumsClass.CLIENT_TYPES.LOCAL_SQL:
+                        case DormeVik.Classes.EnumsClass.CLIENT_TYPES.HOSTED_SQL:
                             // SQL Server clients are looked up by Seq. When no customer is found,
                             // the properties are not refreshed.
                             CustomerItem fooCustomer = CustomersWorker.GetCustomer(DXD.APPLICATION.LookupConnectionInformation, DXS.APPLICATION.selectedClient.Seq);
@@ -1002,11 +999,11 @@ namespace PrineLin
                         }
                         // The add row's icons are reapplied each time a cell is left.
                         ugClients.Rows.TemplateAddRow.Cells["Locked"].Appearance.ForegroundAlpha = Alpha.Transparent;
-                        ugClients.Rows.TemplateAddRow.Cells["Locked"].Appearance.ImageBackground = ImageTools.GetScaledImage(DormeVik.Classes.EnumsClass.IMAGE_TYPES.GREY_LOCK);
+                        ugClients.Rows.TemplateAddRow.Cells["Locked"].Appearance.ImageBackground = ImageTools.GetScaledImage(DormeVik.Classes.EnumsClass.IMAGE_TYPES.LOCK);
                         ugClients.Rows.TemplateAddRow.Cells["Delegation"].Appearance.ForegroundAlpha = Alpha.Transparent;
                         ugClients.Rows.TemplateAddRow.Cells["Delegation"].Appearance.ImageBackground = ImageTools.GetScaledImage(DormeVik.Classes.EnumsClass.IMAGE_TYPES.DELEGATION);
                         ugClients.Rows.TemplateAddRow.Cells["ReadOnly"].Appearance.ForegroundAlpha = Alpha.Transparent;
-                        ugClients.Rows.TemplateAddRow.Cells["ReadOnly"].Appearance.ImageBackground = ImageTools.GetScaledImage(DormeVik.Classes.EnumsClass.IMAGE_TYPES.READONLY);
+                        ugClients.Rows.TemplateAddRow.Cells["ReadOnly"].Appearance.ImageBackground = ImageTools.GetScaledImage(DormeVik.Classes.EnumsClass.IMAGE_TYPES.READ_ONLY);
                     }
                 }
             }
@@ -1042,7 +1039,7 @@ namespace PrineLin
                                     e.Row.Cells["Locked"].Appearance.ForegroundAlpha = Alpha.Transparent;
                                     if (client.Locked)
                                     {
-                                        e.Row.Cells["Locked"].Appearance.ImageBackground = ImageTools.GetScaledImage(DormeVik.Classes.EnumsClass.IMAGE_TYPES.GREY_LOCK);
+                                        e.Row.Cells["Locked"].Appearance.ImageBackground = ImageTools.GetScaledImage(DormeVik.Classes.EnumsClass.IMAGE_TYPES.LOCK);
                                     }
                                     else
                                     {
@@ -1062,7 +1059,7 @@ namespace PrineLin
                                     e.Row.Cells["ReadOnly"].Appearance.ForegroundAlpha = Alpha.Transparent;
                                     if (client.ReadOnly)
                                     {
-                                        e.Row.Cells["ReadOnly"].Appearance.ImageBackground = ImageTools.GetScaledImage(DormeVik.Classes.EnumsClass.IMAGE_TYPES.READONLY);
+                                        e.Row.Cells["ReadOnly"].Appearance.ImageBackground = ImageTools.GetScaledImage(DormeVik.Classes.EnumsClass.IMAGE_TYPES.READ_ONLY);
                                     }
                                     else
                                     {
@@ -1293,7 +1290,7 @@ namespace PrineLin
                         // differ between clients. Inactive entries are skipped, and the first
                         // active entry with a given name wins.
                         DXD.DICTIONARIES.FrameworkDictionary.Clear();
-                        foreach (CyraTor.Models.Framework foo in FrameworkWorker.GetFrameworks(cloudConnection.CloudConnectionInformation, DXC.VARIABLES.CountryGuid))
+                        foreach (CyraTor.Models.Framework foo in CyraTor.Workers.FrameworkWorker.GetFrameworks(cloudConnection.CloudConnectionInformation, DXC.VARIABLES.CountryGuid))
                         {
                             if (!DXD.DICTIONARIES.FrameworkDictionary.ContainsKey(foo.Name))
                             {
@@ -1302,7 +1299,7 @@ namespace PrineLin
                             }
                         }
                         DXD.DICTIONARIES.MethodologyDictionary.Clear();
-                        foreach (CyraTor.Models.Methodology foo in MethodologyWorker.GetMethodologies(cloudConnection.CloudConnectionInformation, DXC.VARIABLES.CountryGuid))
+                        foreach (CyraTor.Models.Methodology foo in CyraTor.Workers.MethodologyWorker.GetMethodologies(cloudConnection.CloudConnectionInformation, DXC.VARIABLES.CountryGuid))
                         {
                             if (!DXD.DICTIONARIES.MethodologyDictionary.ContainsKey(foo.Name))
                             {
@@ -1337,7 +1334,7 @@ namespace PrineLin
                             // files exported to a fresh temp folder and measured there. File-based
                             // clients are measured from the copy. Both branches use the same
                             // 450000000 limit, so change them together.
-                            if (sourceConnectionInformation.ConnectionType != DormeVik.Classes.EnumsClass.CONNECTION_TYPES.NONE)
+                            if (sourceConnectionInformation.ConnectionType != DormeVik.Classes.EnumsClass.CONNECTION_TYPES.SQLITE)
                             {
                                 if (diTempServerClient.Exists)
                                 {
@@ -1611,7 +1608,7 @@ namespace PrineLin
 
             // Server-backed clients zip the exported server files; file-based clients zip the
             // temporary copy.
-            if (sourceConnectionInformation.ConnectionType != DormeVik.Classes.EnumsClass.CONNECTION_TYPES.NONE)
+            if (sourceConnectionInformation.ConnectionType != DormeVik.Classes.EnumsClass.CONNECTION_TYPES.SQLITE)
             {
                 fooZipFilesInfo = FileTools.CreateWebSyncZipFile(Serverfiles, auditProgramFileCollection, auditProgramCollection, noMethodolgy, "All.zip");
             }
@@ -1628,7 +1625,7 @@ namespace PrineLin
             foreach (string file in fooZipFilesInfo)
             {
                 FileInfo fooInfo = new FileInfo(file);
-                var result = TemplateWorker.SaveAllFiles(destinationConnectionInformation.CloudConnectionInformation, fooInfo.FullName.Replace(file+@"\", string.Empty), fooInfo.OpenRead());
+                TemplateWorker.SaveAllFiles(destinationConnectionInformation.CloudConnectionInformation, fooInfo.FullName.Replace(file+@"\", string.Empty), fooInfo.OpenRead());
             }
 
             StatusTools.StartLoading("uploading files", "uploading files", true);
@@ -1752,7 +1749,7 @@ namespace PrineLin
                         }
                     case "LocalClients":
                         {
-                            LoadClients(DormeVik.Classes.EnumsClass.CLIENT_TYPES.LOCAL, null);
+                            LoadClients(DormeVik.Classes.EnumsClass.CLIENT_TYPES.LOCAL_CLIENTS, null);
                             break;
                         }
                     case "RemoteClients":
@@ -1760,7 +1757,7 @@ namespace PrineLin
                             // Uses the saved remote folder when there is one; otherwise asks for
                             // it.
                             if (!string.IsNullOrEmpty(DXS.APPLICATION.RemoteClientsFolder))
-                                LoadClients(DormeVik.Classes.EnumsClass.CLIENT_TYPES.REMOTE, DXS.APPLICATION.RemoteClientsFolder);
+                                LoadClients(DormeVik.Classes.EnumsClass.CLIENT_TYPES.REMOTE_CLIENTS, DXS.APPLICATION.RemoteClientsFolder);
                             else
                                 cmdRemoteClients();
                             break;
@@ -1901,7 +1898,7 @@ namespace PrineLin
             {
                 return true;
             }
-            DXS.APPLICATION.clientListType = DormeVik.Classes.EnumsClass.CLIENT_TYPES.LOCAL;
+            DXS.APPLICATION.clientListType = DormeVik.Classes.EnumsClass.CLIENT_TYPES.LOCAL_CLIENTS;
             return false;
         }
 
@@ -1975,19 +1972,19 @@ namespace PrineLin
 
             switch (DXS.APPLICATION.clientListType)
             {
-                case DormeVik.Classes.EnumsClass.CLIENT_TYPES.NONE:
+                case DormeVik.Classes.EnumsClass.CLIENT_TYPES.CLIENT:
                     DXL.FORMS.mainForm.ugClients.Text = PresentationTools.GridHeader(PresentationTools.LocalizedText("Client: (Client)" + loggedInPrac));
                     break;
-                case DormeVik.Classes.EnumsClass.CLIENT_TYPES.LOCAL:
+                case DormeVik.Classes.EnumsClass.CLIENT_TYPES.LOCAL_CLIENTS:
                     DXL.FORMS.mainForm.ugClients.Text = PresentationTools.GridHeader(PresentationTools.LocalizedText("Clients: (Local)" + loggedInPrac));
                     break;
-                case DormeVik.Classes.EnumsClass.CLIENT_TYPES.REMOTE:
+                case DormeVik.Classes.EnumsClass.CLIENT_TYPES.REMOTE_CLIENTS:
                     DXL.FORMS.mainForm.ugClients.Text = PresentationTools.GridHeader(PresentationTools.LocalizedText("Clients: (Server)" + loggedInPrac));
                     break;
-                case DormeVik.Classes.EnumsClass.CLIENT_TYPES.FIRM_SQLSERVER:
+                case DormeVik.Classes.EnumsClass.CLIENT_TYPES.LOCAL_SQL:
                     DXL.FORMS.mainForm.ugClients.Text = PresentationTools.GridHeader(PresentationTools.LocalizedText("Firm WebSync Clients"));
                     break;
-                case DormeVik.Classes.EnumsClass.CLIENT_TYPES.CUSTOMER_SQLSERVER:
+                case DormeVik.Classes.EnumsClass.CLIENT_TYPES.HOSTED_SQL:
                     DXL.FORMS.mainForm.ugClients.Text = PresentationTools.GridHeader(PresentationTools.LocalizedText("WebSync Clients"));
                     break;
                 case DormeVik.Classes.EnumsClass.CLIENT_TYPES.CLOUD:

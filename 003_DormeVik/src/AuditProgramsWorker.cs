@@ -5,13 +5,8 @@ using System.Linq;
 using System.Text;
 using DranoVex.Views;
 using DranoVex.Extensions;
-using DormeVik.Classes.AmountEngineClasses;
 using DormeVik.Extensions;
 using DormeVik.Classes.ToolClasses;
-using DranoVex.Classes.Common;
-using DormeVik.Classes.ReferenceDataClasses;
-using CyraTor.Data.API;
-using CyraTor.Data.API.Request;
 
 namespace DormeVik
 {

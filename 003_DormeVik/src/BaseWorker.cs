@@ -711,7 +711,7 @@ namespace DormeVik
         /// <summary>
         /// An empty SQL string returns 0 without opening a connection.
         /// </summary>
-        public static int ExecuteCommand(ConnectionInformation connectionInformation, string sql, bool suppressErrorPopup)
+        public static int ExecuteCommand(ConnectionInformation connectionInformation, string sql, bool suppressErrorPopup = false)
         {
             int rowsAffected = 0;
             if (sql.Length > 0)
@@ -813,7 +813,7 @@ namespace DormeVik
         /// The command is disposed on both success and failure. Errors are always rethrown; the
         /// flag only controls the popup.
         /// </summary>
-        public static int ExecuteCommand(ConnectionInformation connectionInformation, IDbCommand command, bool suppressErrorPopup)
+        public static int ExecuteCommand(ConnectionInformation connectionInformation, IDbCommand command, bool suppressErrorPopup = false)
         {
             string connectionString = string.Empty;
             int rowsAffected = 0;
@@ -897,7 +897,7 @@ namespace DormeVik
         /// Returns defaultValue when the result is empty, null, DBNull or not an integer. For
         /// example, "42" gives 42, while "3.5" gives the default.
         /// </summary>
-        public static int ExecuteScalar(ConnectionInformation connectionInformation, string sql, int defaultValue, bool suppressErrors)
+        public static int ExecuteScalar(ConnectionInformation connectionInformation, string sql, int defaultValue = 0, bool suppressErrors = false)
         {
             int value = defaultValue;
             if (int.TryParse(ExecuteScalar(connectionInformation, sql, defaultValue.ToString(), suppressErrors), out value))
@@ -913,7 +913,7 @@ namespace DormeVik
         /// DBNull.ToString() is empty, so a NULL result also falls back to defaultValue. With
         /// suppressErrors set, a database error returns defaultValue.
         /// </summary>
-        public static string ExecuteScalar(ConnectionInformation connectionInformation, string sql, string defaultValue, bool suppressErrors)
+        public static string ExecuteScalar(ConnectionInformation connectionInformation, string sql, string defaultValue, bool suppressErrors = false)
         {
             string queryResult = string.Empty;
             switch (connectionInformation.ConnectionType)
@@ -999,7 +999,7 @@ namespace DormeVik
             return queryResult;
         }
 
-        public static int ExecuteScalar(ConnectionInformation connectionInformation, IDbCommand command, int defaultValue, bool suppressErrors)
+        public static int ExecuteScalar(ConnectionInformation connectionInformation, IDbCommand command, int defaultValue = 0, bool suppressErrors = false)
         {
             int value = defaultValue;
             if (int.TryParse(ExecuteScalar(connectionInformation, command, defaultValue.ToString(), suppressErrors), out value))
@@ -1011,7 +1011,7 @@ namespace DormeVik
                 return defaultValue;
             }
         }
-        public static string ExecuteScalar(ConnectionInformation connectionInformation, IDbCommand command, string defaultValue, bool suppressErrors)
+        public static string ExecuteScalar(ConnectionInformation connectionInformation, IDbCommand command, string defaultValue, bool suppressErrors = false)
         {
             string queryResult = string.Empty;
             string connectionString = string.Empty;

@@ -7,7 +7,6 @@ using DormeVik.Extensions;
 using DormeVik.ToolClasses;
 using DranoVex.Structures;
 using DranoVex.Views;
-using DXD = DormeVik.Classes.Globals;
 
 namespace DormeVik
 {
@@ -27,7 +26,7 @@ namespace DormeVik
          // current client's settings.
          if (connectionInformation.ConnectionType == EnumsClass.CONNECTION_TYPES.API)
          {
-            return Globals.CLIENT.COMPANY_SETTINGS.Framework;
+            return DXD.CLIENT.COMPANY_SETTINGS.Framework;
          }
 
          string retVal;
@@ -72,7 +71,7 @@ namespace DormeVik
       {
          if (connectionInformation.ConnectionType == EnumsClass.CONNECTION_TYPES.API)
          {
-            return Globals.CLIENT.COMPANY_SETTINGS.Methodology;
+            return DXD.CLIENT.COMPANY_SETTINGS.Methodology;
          }
 
          string retVal;
@@ -1368,9 +1367,9 @@ namespace DormeVik
             // When no tax years are passed in, the globally loaded collection is used.
             if(taxYearCollection == null)
             {
-               taxYearCollection = Globals.COLLECTIONS.TaxYearCollection;
+               taxYearCollection = DXD.COLLECTIONS.TaxYearCollection;
             }
-            CyraTor.Workers.ClientWorker.UpdateSettings(connectionInformation.CloudConnectionInformation, companySettings, taxYearCollection, disclosureTypeCollection, Globals.CLIENT.SelectedTaxYear);
+            CyraTor.Workers.ClientWorker.UpdateSettings(connectionInformation.CloudConnectionInformation, companySettings, taxYearCollection, disclosureTypeCollection, DXD.CLIENT.SelectedTaxYear);
          }
          else
          {
@@ -1852,7 +1851,7 @@ namespace DormeVik
          string value)
       {
             // If duplicate rows exist for a name, only the first one is updated.
-            var companySettingItemList = Globals.COLLECTIONS.CompanySettingCollection.Items
+            var companySettingItemList = DXD.COLLECTIONS.CompanySettingCollection.Items
                .Where(x => x.Setting == setting).ToList();
             if (companySettingItemList.Count > 0)
             {
@@ -1862,7 +1861,7 @@ namespace DormeVik
             else
             {
                var newCompanySettingItem =
-                  Globals.COLLECTIONS.CompanySettingCollection.Items.AddNew();
+                  DXD.COLLECTIONS.CompanySettingCollection.Items.AddNew();
                newCompanySettingItem.Setting = setting;
                newCompanySettingItem.Value = value;
                newCompanySettingItem.CreateItem(connectionInformation);
@@ -1891,8 +1890,8 @@ namespace DormeVik
       /// </summary>
       public static string GetCompanySetting(ConnectionInformation connectionInformation, string setting)
       {
-         if (Globals.CLIENT.ConnectionInformation == connectionInformation &&
-             Globals.COLLECTIONS.CompanySettingCollection.Items.Count > 0)
+         if (DXD.CLIENT.ConnectionInformation == connectionInformation &&
+             DXD.COLLECTIONS.CompanySettingCollection.Items.Count > 0)
          {
             return GetCompanySetting(setting);
          }
@@ -1906,7 +1905,7 @@ namespace DormeVik
       /// </summary>
       public static string GetCompanySetting(string setting)
       {
-         var companySettingItemCollection = Globals.COLLECTIONS.CompanySettingCollection.Items
+         var companySettingItemCollection = DXD.COLLECTIONS.CompanySettingCollection.Items
             .Where(x => x.Setting.Equals(setting)).ToList();
          if (companySettingItemCollection.Count > 0)
          {

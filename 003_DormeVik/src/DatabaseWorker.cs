@@ -10,8 +10,8 @@ using CyraTor;
 using CyraTor.Extensions;
 using DranoVex.Extensions;
 using DranoVex.Views;
+using ComponentCollection = DranoVex.Views.ComponentCollection;
 using DormeVik.Extensions;
-using DormeVik.Models;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 using Newtonsoft.Json.Serialization;
@@ -1257,7 +1257,7 @@ namespace DormeVik
             ApiDataStoreEntryWorker.CreateApiDataStoreEntry(destinationConnectionInformation.CloudConnectionInformation, sourceDictionary, true, noMethodolgy);
         }
 
-        private static void NewIDs(ConnectionInformation connectionInformation)
+        internal static void NewIDs(ConnectionInformation connectionInformation)
         {
             string newId = string.Empty;
             string addId = "SET Id = (lower(hex(randomblob(4))) || '-' || lower(hex(randomblob(2))) || '-4' || substr(lower(hex(randomblob(2))), 2) || '-' || substr('89ab', abs(random()) % 4 + 1, 1) || substr(lower(hex(randomblob(2))), 2) || '-' || lower(hex(randomblob(6)))); ";

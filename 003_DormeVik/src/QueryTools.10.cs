@@ -1,4 +1,3 @@
-using DormeVik.Classes.BackupRestore;
 using DormeVik.Classes.Common;
 using DormeVik.Classes.ToolClasses;
 using DranoVex.Views;

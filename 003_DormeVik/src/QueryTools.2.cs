@@ -17,7 +17,7 @@ namespace DormeVik
         /// against a database that already holds that table fails with a "table already exists"
         /// error. Callers have to check for the table first or catch that error.
         /// </summary>
-        private static string getSQLiteTable(string tablename)
+        internal static string getSQLiteTable(string tablename)
         {
             // A single builder per call. Every branch appends whole lines, so each statement spans
             // several lines ended by Environment.NewLine; SQLite treats the breaks and trailing

@@ -10,7 +10,7 @@ namespace DormeVik
         /// string, never null, so callers must treat an empty result as an unknown table rather
         /// than as a script to run.
         /// </summary>
-        private static string getSqlServerTable(string tablename)
+        internal static string getSqlServerTable(string tablename)
         {
             // Every case appends only to this builder and stops at its break, so the script holds
             // exactly one table definition and never text from another case.

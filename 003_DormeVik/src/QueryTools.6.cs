@@ -12,7 +12,7 @@ namespace DormeVik
 		/// than an error. Matching is by exact, case-sensitive string, so "cycles" also yields
 		/// nothing. Each call builds a new list, so callers may change it freely.
 		/// </summary>
-		static List<string> getSeedDataForTable(string tablename)
+		internal static List<string> getSeedDataForTable(string tablename)
 		{
 			List<string> retval = new List<string>();
 

@@ -5,17 +5,14 @@ using System.Linq;
 using System.Text;
 using DormeVik.Extensions;
 using DormeVik.Classes;
-using DranoVex.Enumeration;
 using DranoVex.Extensions;
 using System.Collections.Generic;
-using CyraTor.Classes;
 using System.Timers;
 
 using DranoVex.Views;
 
 using CyraTor.Workers;
 
-using DranoVex.Models;
 
 #endregion
 
@@ -140,7 +137,7 @@ namespace DormeVik
                 {
                     var sb = new StringBuilder();
 
-                    if (connectionInformation.ConnectionType == ConnectionType.Sqlite)
+                    if (connectionInformation.ConnectionType == EnumsClass.CONNECTION_TYPES.SQLITE)
                     {
                         // SQLite spells the length function LENGTH, and the other engine in use
                         // spells it LEN. The two SELECT heads differ only in this.
@@ -359,7 +356,7 @@ namespace DormeVik
                 {
                     var sb = new StringBuilder();
 
-                    if (connectionInformation.ConnectionType == ConnectionType.Sqlite)
+                    if (connectionInformation.ConnectionType == EnumsClass.CONNECTION_TYPES.SQLITE)
                     {
                         // SQLite joins strings with ||, while the other engine uses +. The SELECT
                         // and ORDER BY clauses must both be changed together when a column is
@@ -392,7 +389,7 @@ namespace DormeVik
 
                     AddCommandParameter(connectionInformation, command, "@iReportTaxYear", iReportTaxYear);
 
-                    if (connectionInformation.ConnectionType == ConnectionType.Sqlite)
+                    if (connectionInformation.ConnectionType == EnumsClass.CONNECTION_TYPES.SQLITE)
                     {
                         sb.Append(
                             "ORDER BY (CATB.AccountNo || ' '|| CATB.Name), (VATB.AccountNo || ' ' || VATB.Name), CashBook.TransactionDate, (CBTB.AccountNo || CBTB.Name) ");

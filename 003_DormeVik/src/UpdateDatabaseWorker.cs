@@ -4,12 +4,10 @@ using System.Data;
 using System.Data.SqlClient;
 using System.Text;
 using System.Windows.Forms;
-using DormeVik.DataClasses;
 using DormeVik.ToolClasses;
 using DormeVik.Classes;
 using DormeVik.Extensions;
 using System.IO;
-using DormeVik.WarehouseCase;
 
 namespace DormeVik
 {

@@ -1903,11 +1903,11 @@ namespace DormeVik
 
                     if (framework == "CET" || framework == "TVET")
                     {
-                        InsertSetting(connectionInformation, "COMBINE_NOTES", "False");
-                        InsertSetting(connectionInformation, "AUTO_LAYOUT_COVER", "False");
-                        InsertSetting(connectionInformation, "COVER_EXPANDER_COLUMN_INDEX", "D");
-                        InsertSetting(connectionInformation, "PreviewMarginLeftCover", "1");
-                        InsertSetting(connectionInformation, "PreviewMarginRightCover", "1");
+                        WarehouseWorker.SetSetting(connectionInformation, "COMBINE_NOTES", "False");
+                        WarehouseWorker.SetSetting(connectionInformation, "AUTO_LAYOUT_COVER", "False");
+                        WarehouseWorker.SetSetting(connectionInformation, "COVER_EXPANDER_COLUMN_INDEX", "D");
+                        WarehouseWorker.SetSetting(connectionInformation, "PreviewMarginLeftCover", "1");
+                        WarehouseWorker.SetSetting(connectionInformation, "PreviewMarginRightCover", "1");
                     }
                 }
                 catch

@@ -3,6 +3,7 @@ using DormeVik.Extensions;
 using DranoVex.Views;
 using Infragistics.Win;
 using Infragistics.Win.UltraWinGrid;
+using ColumnStyle = Infragistics.Win.UltraWinGrid.ColumnStyle;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;

@@ -4,7 +4,6 @@ using System.Linq;
 using System.Text;
 using DormeVik.Extensions;
 using DormeVik.Classes;
-using DranoVex.Enumeration;
 using DranoVex.Extensions;
 using DranoVex.Views;
 

@@ -1,5 +1,4 @@
 using System;
-using DranoVex.Business;
 using DranoVex.Classes;
 
 namespace DranoVex.Views

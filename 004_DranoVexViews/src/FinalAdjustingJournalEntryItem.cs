@@ -1,6 +1,5 @@
 using System;
 using System.ComponentModel;
-using DranoVex.Business;
 using DranoVex.Classes;
 
 namespace DranoVex.Views

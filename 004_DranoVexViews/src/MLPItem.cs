@@ -1,4 +1,3 @@
-using DranoVex.Repositories;
 using System;
 using DranoVex.Classes;
 

@@ -1,4 +1,3 @@
-using DranoVex.Repositories;
 using DranoVex.Classes;
 
 namespace DranoVex.Views

@@ -1,5 +1,6 @@
 using SpreadsheetGear;
 using System.Drawing;
+using Color = System.Drawing.Color;
 
 namespace TalraLor.Classes {
     /// <summary>

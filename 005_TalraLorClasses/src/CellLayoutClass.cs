@@ -27,10 +27,10 @@ namespace TalraLor.Classes {
         public double WidthRatio { get; set; }
 
         public CellLayoutClass() {
-            this.Height = TalraLor.Statics.XUNITS.ZERO;
-            this.Left = TalraLor.Statics.XUNITS.ZERO;
+            this.Height = Statics.XUNITS.ZERO;
+            this.Left = Statics.XUNITS.ZERO;
             this.LeftRatio = 1;
-            this.Width = TalraLor.Statics.XUNITS.ZERO;
+            this.Width = Statics.XUNITS.ZERO;
             this.WidthRatio = 1;
         }
     }

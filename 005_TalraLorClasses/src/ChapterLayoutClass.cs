@@ -34,16 +34,16 @@ namespace TalraLor.Classes {
         /// <summary>
         /// Maps a page index to the part of the page the chapter fills there.
         /// </summary>
-        public Dictionary<int, TalraLor.Enums.PAGE_PORTIONS> PagePortions { get; set; }
+        public Dictionary<int, Enums.PAGE_PORTIONS> PagePortions { get; set; }
 
         public ChapterLayoutClass() {
-            this.Height = TalraLor.Statics.XUNITS.ZERO;
-            this.HeightWithSubNotes = TalraLor.Statics.XUNITS.ZERO;
+            this.Height = Statics.XUNITS.ZERO;
+            this.HeightWithSubNotes = Statics.XUNITS.ZERO;
             this.ColumnPositions = new Dictionary<int, XUnit>();
             this.SpacerWidth = XUnit.Zero;
             this.Zoom = 1;
             this.ShouldSplit = false;
-            this.PagePortions = new Dictionary<int, TalraLor.Enums.PAGE_PORTIONS>();
+            this.PagePortions = new Dictionary<int, Enums.PAGE_PORTIONS>();
         }
     }
 }

@@ -12,7 +12,15 @@ namespace TalraLor.Classes
             AFS,
             AFS_PLUS,
             LEAD_SCHEDULES,
-            PROPORTIONED
+            PROPORTIONED,
+            NONE,
+            LIVE,
+            NON_DW_PREVIEW,
+            WORKING_PAPERS,
+            PAGED_FIRST_ROW,
+            PAGED_SECOND_ROW,
+            TAX_COMPUTATION,
+            TAX_COMPUTATION_PLUS
         }
 
         public enum COLUMN_LAYOUTS
@@ -89,7 +97,17 @@ namespace TalraLor.Classes
         {
             HEADER,
             CONTENT,
-            CONTENT_CONTINUED
+            CONTENT_CONTINUED,
+            TITLE,
+            FOOTER,
+            NOTES,
+            NOTES_NO_LINE,
+            NORMAL,
+            TOTAL,
+            FINANCIALREPORTS,
+            CORPORATE,
+            ANNEXURES,
+            FS
         }
         /// <summary>
         /// ALL means the whole page; the letters name its portions.

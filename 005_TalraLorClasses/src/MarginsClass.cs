@@ -1,4 +1,4 @@
-using TalraLor.Statics;
+using static TalraLor.Classes.Statics;
 using PdfSharp.Drawing;
 
 namespace TalraLor.Classes {

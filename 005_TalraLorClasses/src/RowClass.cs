@@ -112,7 +112,7 @@ namespace TalraLor.Classes
             {
 
 
-                if (rowRange != null && paragraphClass.SectionClass.SectionType != Enums.SECTION_TYPE.FS)
+                if (rowRange != null && paragraphClass.SectionClass.SectionType != Enums.SECTIONS.FS)
                 {
                     if (paragraphClass.WorksheetClass.HeaderSectionsDictionary.TryGetValue(rowRange.Worksheet.Name, out SectionClass headerSectionClass))
                     {
@@ -123,7 +123,7 @@ namespace TalraLor.Classes
 
             if (rowRange != null)
             {
-                rowRange.GetRowProperties(this);
+                this.GetRowProperties(rowRange);
 
                 // The row is keyed by RowIndex, which is only set by GetRowProperties above, so
                 // this must come after it; a second row with the same index makes Add throw.
@@ -155,7 +155,7 @@ namespace TalraLor.Classes
                 }
 
                 // Only for Notes
-                if (SectionClass.SectionType == Enums.SECTION_TYPE.FS)
+                if (SectionClass.SectionType == Enums.SECTIONS.FS)
                 {
                     // For FS sections, hidden columns are read from the first row only when no
                     // header row has already filled them, and only on notes worksheets that have a

@@ -8,7 +8,7 @@ namespace TalraLor.Classes {
         public XUnit Height { get; set; }
 
         public RowLayoutClass() {
-            this.Height = TalraLor.Statics.XUNITS.ZERO;
+            this.Height = Statics.XUNITS.ZERO;
         }
     }
 }

@@ -14,7 +14,7 @@ namespace TalraLor.Classes {
         public bool ShouldSplit { get; set; }
 
         public SectionLayoutClass() {
-            this.Height = TalraLor.Statics.XUNITS.ZERO;
+            this.Height = Statics.XUNITS.ZERO;
             this.Zoom = 1;
             this.ShouldSplit = false;
         }

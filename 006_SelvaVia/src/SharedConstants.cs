@@ -3,6 +3,7 @@ using DranoVex.Views;
 using SelvaVia.ToolClasses;
 using Infragistics.Win;
 using Infragistics.Win.UltraWinGrid;
+using Appearance = Infragistics.Win.Appearance;
 using System;
 using System.Collections.Generic;
 using System.Drawing;
@@ -74,7 +75,7 @@ namespace SelvaVia
             /// </summary>
             public static string[] LicenseServers = new string[] { PrimaryDesawareURL, SecondaryDesawareURL };
 
-            public static EnumsClass.CLIENT_TYPES clientListType = EnumsClass.CLIENT_TYPES.AUDIT;
+            public static EnumsClass.CLIENT_TYPES clientListType = EnumsClass.CLIENT_TYPES.LOCAL_CLIENTS;
             /// <summary>
             /// This starts as null, while CLIENT.CLIENT_ITEM starts as an empty ClientItem. Code
             /// reading selectedClient must handle null.
@@ -413,56 +414,56 @@ namespace SelvaVia
             /// instance is shared by every grid that uses it. Changing a property on one changes
             /// every cell bound to it.
             /// </summary>
-            public static Appearance transparentAppearance = NavigationTools.CreateAppearance("Transparent", Alpha.Transparent, EnumsClass.IMAGE_TYPES.NoBackgrounImage, Color.Transparent);
-            public static Appearance opaqueAppearance = NavigationTools.CreateAppearance("Opaque", Alpha.Opaque, EnumsClass.IMAGE_TYPES.NoBackgrounImage, Color.Transparent);
+            public static Appearance transparentAppearance = NavigationTools.CreateAppearance("Transparent", Alpha.Transparent, EnumsClass.IMAGE_TYPES.NONE, Color.Transparent);
+            public static Appearance opaqueAppearance = NavigationTools.CreateAppearance("Opaque", Alpha.Opaque, EnumsClass.IMAGE_TYPES.NONE, Color.Transparent);
 
-            public static Appearance wordAppearance = NavigationTools.CreateAppearance("Word", Alpha.Transparent, EnumsClass.IMAGE_TYPES.Word, Color.Transparent);
-            public static Appearance txAppearance = NavigationTools.CreateAppearance("Tx", Alpha.Transparent, EnumsClass.IMAGE_TYPES.Tx, Color.Transparent);
-            public static Appearance excelAppearance = NavigationTools.CreateAppearance("Excel", Alpha.Transparent, EnumsClass.IMAGE_TYPES.Excel, Color.Transparent);
-            public static Appearance leadExcelAppearance = NavigationTools.CreateAppearance("LeadExcel", Alpha.Transparent, EnumsClass.IMAGE_TYPES.LeadExcel, Color.Transparent);
-            public static Appearance pdfAppearance = NavigationTools.CreateAppearance("PDF", Alpha.Transparent, EnumsClass.IMAGE_TYPES.PDF, Color.Transparent);
-            public static Appearance imageAppearance = NavigationTools.CreateAppearance("Image", Alpha.Transparent, EnumsClass.IMAGE_TYPES.Image, Color.Transparent);
-            public static Appearance zipAppearance = NavigationTools.CreateAppearance("Zip", Alpha.Transparent, EnumsClass.IMAGE_TYPES.Zip, Color.Transparent);
+            public static Appearance wordAppearance = NavigationTools.CreateAppearance("Word", Alpha.Transparent, EnumsClass.IMAGE_TYPES.WORD, Color.Transparent);
+            public static Appearance txAppearance = NavigationTools.CreateAppearance("Tx", Alpha.Transparent, EnumsClass.IMAGE_TYPES.TX, Color.Transparent);
+            public static Appearance excelAppearance = NavigationTools.CreateAppearance("Excel", Alpha.Transparent, EnumsClass.IMAGE_TYPES.EXCEL, Color.Transparent);
+            public static Appearance leadExcelAppearance = NavigationTools.CreateAppearance("LeadExcel", Alpha.Transparent, EnumsClass.IMAGE_TYPES.EXCEL2, Color.Transparent);
+            public static Appearance pdfAppearance = NavigationTools.CreateAppearance("PDF", Alpha.Transparent, EnumsClass.IMAGE_TYPES.ACROBAT, Color.Transparent);
+            public static Appearance imageAppearance = NavigationTools.CreateAppearance("Image", Alpha.Transparent, EnumsClass.IMAGE_TYPES.IMAGE, Color.Transparent);
+            public static Appearance zipAppearance = NavigationTools.CreateAppearance("Zip", Alpha.Transparent, EnumsClass.IMAGE_TYPES.ZIP, Color.Transparent);
 
-            public static Appearance exceptionAppearance = NavigationTools.CreateAppearance("Exception", Alpha.Transparent, EnumsClass.IMAGE_TYPES.BackgroundRedQuestionMark, Color.Transparent);
-            public static Appearance lockedAppearance = NavigationTools.CreateAppearance("Locked", Alpha.Transparent, EnumsClass.IMAGE_TYPES.BackgroundGreyPadlock, Color.Transparent);
-            public static Appearance notApplicableAppearance = NavigationTools.CreateAppearance("NotApplicable", Alpha.Transparent, EnumsClass.IMAGE_TYPES.BackgroundYellowExclamationMark, Color.Transparent);
-            public static Appearance partnerReviewedAppearance = NavigationTools.CreateAppearance("PartnerReviewed", Alpha.Transparent, EnumsClass.IMAGE_TYPES.BackgroundBluePartner, Color.Transparent);
-            public static Appearance preparedAppearance = NavigationTools.CreateAppearance("Prepared", Alpha.Transparent, EnumsClass.IMAGE_TYPES.Completed, Color.Transparent);
-            public static Appearance reviewedAppearance = NavigationTools.CreateAppearance("Reviewed", Alpha.Transparent, EnumsClass.IMAGE_TYPES.BackgroundGreenRevieved, Color.Transparent);
+            public static Appearance exceptionAppearance = NavigationTools.CreateAppearance("Exception", Alpha.Transparent, EnumsClass.IMAGE_TYPES.EXCEPTION, Color.Transparent);
+            public static Appearance lockedAppearance = NavigationTools.CreateAppearance("Locked", Alpha.Transparent, EnumsClass.IMAGE_TYPES.LOCK, Color.Transparent);
+            public static Appearance notApplicableAppearance = NavigationTools.CreateAppearance("NotApplicable", Alpha.Transparent, EnumsClass.IMAGE_TYPES.NOT_APPLICABLE, Color.Transparent);
+            public static Appearance partnerReviewedAppearance = NavigationTools.CreateAppearance("PartnerReviewed", Alpha.Transparent, EnumsClass.IMAGE_TYPES.PARTNER_REVIEWED, Color.Transparent);
+            public static Appearance preparedAppearance = NavigationTools.CreateAppearance("Prepared", Alpha.Transparent, EnumsClass.IMAGE_TYPES.PREPARED, Color.Transparent);
+            public static Appearance reviewedAppearance = NavigationTools.CreateAppearance("Reviewed", Alpha.Transparent, EnumsClass.IMAGE_TYPES.REVIEWED, Color.Transparent);
 
             /// <summary>
             /// All background appearances share the name "Opaque" with opaqueAppearance and differ
             /// only by colour. The name cannot tell them apart, so pick them by field.
             /// </summary>
-            public static Appearance exceptionBackgroundAppearance = NavigationTools.CreateAppearance("Opaque", Alpha.Opaque, EnumsClass.IMAGE_TYPES.NoBackgrounImage, EnumsClass.APPEARANCE_COLORS.EXCEPTION_COLOR);
-            public static Appearance lockedBackgroundAppearance = NavigationTools.CreateAppearance("Opaque", Alpha.Opaque, EnumsClass.IMAGE_TYPES.NoBackgrounImage, EnumsClass.APPEARANCE_COLORS.LOCKED_COLOR);
-            public static Appearance notApplicableBackgroundAppearance = NavigationTools.CreateAppearance("Opaque", Alpha.Opaque, EnumsClass.IMAGE_TYPES.NoBackgrounImage, EnumsClass.APPEARANCE_COLORS.NOT_APPLICABLE_COLOR);
-            public static Appearance partnerReviewedBackgroundAppearance = NavigationTools.CreateAppearance("Opaque", Alpha.Opaque, EnumsClass.IMAGE_TYPES.NoBackgrounImage, EnumsClass.APPEARANCE_COLORS.PARTNER_REVIEWED_COLOR);
-            public static Appearance preparedBackgroundAppearance = NavigationTools.CreateAppearance("Opaque", Alpha.Opaque, EnumsClass.IMAGE_TYPES.NoBackgrounImage, EnumsClass.APPEARANCE_COLORS.PREPARED_COLOR);
-            public static Appearance reviewedBackgroundAppearance = NavigationTools.CreateAppearance("Opaque", Alpha.Opaque, EnumsClass.IMAGE_TYPES.NoBackgrounImage, EnumsClass.APPEARANCE_COLORS.REVIEWED_COLOR);
-            public static Appearance delegatedBackgroundAppearance = NavigationTools.CreateAppearance("Opaque", Alpha.Opaque, EnumsClass.IMAGE_TYPES.NoBackgrounImage, EnumsClass.APPEARANCE_COLORS.DELEGATION_COLOR);
+            public static Appearance exceptionBackgroundAppearance = NavigationTools.CreateAppearance("Opaque", Alpha.Opaque, EnumsClass.IMAGE_TYPES.NONE, EnumsClass.APPEARANCE_COLORS.EXCEPTION_COLOR);
+            public static Appearance lockedBackgroundAppearance = NavigationTools.CreateAppearance("Opaque", Alpha.Opaque, EnumsClass.IMAGE_TYPES.NONE, EnumsClass.APPEARANCE_COLORS.LOCKED_COLOR);
+            public static Appearance notApplicableBackgroundAppearance = NavigationTools.CreateAppearance("Opaque", Alpha.Opaque, EnumsClass.IMAGE_TYPES.NONE, EnumsClass.APPEARANCE_COLORS.NOT_APPLICABLE_COLOR);
+            public static Appearance partnerReviewedBackgroundAppearance = NavigationTools.CreateAppearance("Opaque", Alpha.Opaque, EnumsClass.IMAGE_TYPES.NONE, EnumsClass.APPEARANCE_COLORS.PARTNER_REVIEWED_COLOR);
+            public static Appearance preparedBackgroundAppearance = NavigationTools.CreateAppearance("Opaque", Alpha.Opaque, EnumsClass.IMAGE_TYPES.NONE, EnumsClass.APPEARANCE_COLORS.PREPARED_COLOR);
+            public static Appearance reviewedBackgroundAppearance = NavigationTools.CreateAppearance("Opaque", Alpha.Opaque, EnumsClass.IMAGE_TYPES.NONE, EnumsClass.APPEARANCE_COLORS.REVIEWED_COLOR);
+            public static Appearance delegatedBackgroundAppearance = NavigationTools.CreateAppearance("Opaque", Alpha.Opaque, EnumsClass.IMAGE_TYPES.NONE, EnumsClass.APPEARANCE_COLORS.DELEGATION_COLOR);
 
-            public static Appearance defaultBackgroundAppearance = NavigationTools.CreateAppearance("Opaque", Alpha.Opaque, EnumsClass.IMAGE_TYPES.NoBackgrounImage, EnumsClass.APPEARANCE_COLORS.DEFAULT_COLOR);
+            public static Appearance defaultBackgroundAppearance = NavigationTools.CreateAppearance("Opaque", Alpha.Opaque, EnumsClass.IMAGE_TYPES.NONE, EnumsClass.APPEARANCE_COLORS.DEFAULT_COLOR);
 
-            public static Appearance noteBackgroundAppearance = NavigationTools.CreateAppearance("Opaque", Alpha.Opaque, EnumsClass.IMAGE_TYPES.NoBackgrounImage, EnumsClass.APPEARANCE_COLORS.NOTE_COLOR);
+            public static Appearance noteBackgroundAppearance = NavigationTools.CreateAppearance("Opaque", Alpha.Opaque, EnumsClass.IMAGE_TYPES.NONE, EnumsClass.APPEARANCE_COLORS.NOTE_COLOR);
 
-            public static Appearance financialDataAppearance = NavigationTools.CreateAppearance("TrialBalance", Alpha.Transparent, EnumsClass.IMAGE_TYPES.FinancialData, Color.Transparent);
-            public static Appearance leadSchedulesAppearance = NavigationTools.CreateAppearance("LeadSchedules", Alpha.Transparent, EnumsClass.IMAGE_TYPES.LeadSchedules, Color.Transparent);
-            public static Appearance auditProgramsAppearance = NavigationTools.CreateAppearance("AuditPrograms", Alpha.Transparent, EnumsClass.IMAGE_TYPES.AuditPrograms, Color.Transparent);
+            public static Appearance financialDataAppearance = NavigationTools.CreateAppearance("TrialBalance", Alpha.Transparent, EnumsClass.IMAGE_TYPES.TRIAL_BALANCE, Color.Transparent);
+            public static Appearance leadSchedulesAppearance = NavigationTools.CreateAppearance("LeadSchedules", Alpha.Transparent, EnumsClass.IMAGE_TYPES.LEAD_SCHEDULES, Color.Transparent);
+            public static Appearance auditProgramsAppearance = NavigationTools.CreateAppearance("AuditPrograms", Alpha.Transparent, EnumsClass.IMAGE_TYPES.AUDIT_PROGRAMS, Color.Transparent);
 
-            public static Appearance completedAppearance = NavigationTools.CreateAppearance("Completed", Alpha.Transparent, EnumsClass.IMAGE_TYPES.Completed, Color.Transparent);
+            public static Appearance completedAppearance = NavigationTools.CreateAppearance("Completed", Alpha.Transparent, EnumsClass.IMAGE_TYPES.PREPARED, Color.Transparent);
             /// <summary>
             /// selectedAppearance uses the same Completed image as completedAppearance and
             /// preparedAppearance, so these appear identical in a grid.
             /// </summary>
-            public static Appearance selectedAppearance = NavigationTools.CreateAppearance("Selected", Alpha.Transparent, EnumsClass.IMAGE_TYPES.Completed, Color.Transparent);
-            public static Appearance delegatedAppearance = NavigationTools.CreateAppearance("Delegated", Alpha.Transparent, EnumsClass.IMAGE_TYPES.Delegated, Color.Transparent);
+            public static Appearance selectedAppearance = NavigationTools.CreateAppearance("Selected", Alpha.Transparent, EnumsClass.IMAGE_TYPES.PREPARED, Color.Transparent);
+            public static Appearance delegatedAppearance = NavigationTools.CreateAppearance("Delegated", Alpha.Transparent, EnumsClass.IMAGE_TYPES.DELEGATED, Color.Transparent);
             /// <summary>
             /// This carries the name "Prepared" and the Completed image, like preparedAppearance.
             /// Only its pinkish background colour, RGB 255,240,240, distinguishes it.
             /// </summary>
-            public static Appearance mandatoryAppearance = NavigationTools.CreateAppearance("Prepared", Alpha.Transparent, EnumsClass.IMAGE_TYPES.Completed, Color.FromArgb(255, 240, 240));
+            public static Appearance mandatoryAppearance = NavigationTools.CreateAppearance("Prepared", Alpha.Transparent, EnumsClass.IMAGE_TYPES.PREPARED, Color.FromArgb(255, 240, 240));
         }
     }
 }

@@ -3,11 +3,12 @@ using System.ComponentModel;
 namespace CyraTor.Enums
 {
     /// <summary>
-    /// The Description values are short codes, such as "cos" for CostOfSales. Numbering starts at
-    /// 1, so default(AccountCategory) is 0 and is not a named member.
+    /// The Description values are short codes, such as "cos" for CostOfSales. Undefine (0) and
+    /// Minority bound the categories an account map keeps; Asset is the one it falls back to.
     /// </summary>
     public enum AccountCategory
     {
+        Undefine = 0,
         [Description("cos")]
         CostOfSales = 1,
         [Description("ca")]
@@ -37,6 +38,8 @@ namespace CyraTor.Enums
         [Description("do")]
         DiscontinuedOperations = 14,
         [Description("oca")]
-        OtherComprehensiveIncome = 15
+        OtherComprehensiveIncome = 15,
+        Minority = 16,
+        Asset = 17
     }
 }

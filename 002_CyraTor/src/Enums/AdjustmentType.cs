@@ -1,10 +1,11 @@
 namespace CyraTor.Enums
 {
     /// <summary>
-    /// Numbering starts at 1, so a default value of 0 matches no adjustment type.
+    /// None (0) is the default and matches no adjustment type.
     /// </summary>
     public enum AdjustmentType
     {
+        None = 0,
         NormalAdjusting = 1,
         Drafting = 2,
         OversAndUnders = 3,

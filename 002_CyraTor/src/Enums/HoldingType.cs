@@ -133,6 +133,7 @@ namespace CyraTor.Enums
         [Description("Sub Subsidiary.19")]
         SubSubsidiary19 = 60,
         [Description("Sub Subsidiary.20")]
-        SubSubsidiary20 = 61
+        SubSubsidiary20 = 61,
+        IntlLTD = 62
     }
 }

@@ -7,6 +7,7 @@ namespace CyraTor.Enums
     /// </summary>
     public enum NoteType
     {
+        Not_Specified = 0,
         Note = 1,
         Observation = 2,
         [Description("Matter for Reporting")]

@@ -8,6 +8,8 @@ namespace CyraTor.Enums
     {
         Clerk = 0,
         Manager = 100,
-        Partner = 200
+        Partner = 200,
+        Supervisor = 300,
+        Account = 400
     }
 }

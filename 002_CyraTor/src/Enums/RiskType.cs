@@ -8,6 +8,7 @@ namespace CyraTor.Enums
     /// </summary>
     public enum RiskType
     {
+        Not_Specified = 0,
         AccountsPayable = 1,
         AccountsReceivable = 2,
         [Description("Cash and Cash Equivalent")]

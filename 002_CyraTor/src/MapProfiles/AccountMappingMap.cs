@@ -1,5 +1,4 @@
 using AutoMapper;
-using CyraTor.Commons;
 using CyraTor.Enums;
 using CyraTor.Models;
 using CyraTor.Workers;

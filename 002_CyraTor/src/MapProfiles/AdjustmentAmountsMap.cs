@@ -17,7 +17,7 @@ namespace CyraTor.MapProfiles
 		{
 			CreateMap<JournalEntryLine, AdjustmentAmountItem>()
 				.ForMember(d => d.AdjustmentDate, s => s.MapFrom(x => x.Date))
-                .ForMember(d => d.Account, s=> s.MapFrom(x=> x.Account!=null? x.Account.Code + " • " + x.Account.Name : string.Empty))
+                .ForMember(d => d.Account, s=> s.MapFrom(x=> x.Account!=null? x.Account.Account + " • " + x.Account.Name : string.Empty))
                 .ForMember(d => d.Client, s => s.MapFrom(x => x.Account != null ? x.Account.SourceClientId.ToString() : string.Empty))
                 .ForMember(d => d.MapNo, s => s.MapFrom(x => x.Account != null ? x.Account.AccountMapping.Map : string.Empty))
                 .ForMember(d => d.Details, s => s.MapFrom(x => x.Account != null ? x.Account.AccountMapping.Details : string.Empty))

@@ -14,7 +14,9 @@ namespace CyraTor.MapProfiles
         /// <summary>
         /// Two enumerated options, GovernmentGrantCashFlowAllocation and AccountingPolicies, go
         /// through MapWorker.Description, so the destination holds their descriptive text rather
-        /// than the enum value. Most other members come from the nested AfsPlusSettings, and
+        /// than the enum value. All but AdditionalProfessionalsDateOfSignature land in the nested
+        /// FinancialsPlusSettings, under the names ReverseClientPlusSettingsMap and
+        /// ReverseClientSettingsMap read back. Most come from the nested AfsPlusSettings, and
         /// FinancialsPlus comes from Framework. Renaming an enum member or its description
         /// therefore changes the stored text.
         /// </summary>
@@ -22,19 +24,19 @@ namespace CyraTor.MapProfiles
         {
             // AFS PLUS (Financials+)
             CreateMap<CompanySettings, CompanySettingsClass>()
-                .ForMember(des => des.GovernmentGrantCashFlowAllocation, opt => opt.MapFrom(x => MapWorker.Description(x.AfsPlusSettings.GovernmentGrantCashFlowAllocation)))
-                .ForMember(des => des.CurrencyDescription, opt => opt.MapFrom(x => x.CurrencyDescription))
-                .ForMember(des => des.BusinessCommencementDate, opt => opt.MapFrom(x => x.AfsPlusSettings.BusinessCommencementDate))
-                .ForMember(des => des.ExchangeListing, opt => opt.MapFrom(x => x.AfsPlusSettings.ExchangeListing))
-                .ForMember(des => des.EntityDescription, opt => opt.MapFrom(x => x.EntityDescription))
-                .ForMember(des => des.EntityDescriptionApostrophe, opt => opt.MapFrom(x => x.EntityDescriptionApostrophe))
-                .ForMember(des => des.FrameworkDescription, opt => opt.MapFrom(x => x.AfsPlusSettings.FrameworkDescription))
-                .ForMember(des => des.AuditorSignatory, opt => opt.MapFrom(x => x.AuditorSignatory))
-                .ForMember(des => des.AdditionalAuditorDateOfSignature, opt => opt.MapFrom(x => x.AdditionalAuditorDateOfSignature))
-                .ForMember(des => des.DistributionNaming, opt => opt.MapFrom(x => x.AfsPlusSettings.DistributionNaming))
-                .ForMember(des => des.FinancialsPlus, opt => opt.MapFrom(x => x.Framework.FinancialsPlus))
-                .ForMember(des => des.LegalFormOfEntity, opt => opt.MapFrom(x => x.AfsPlusSettings.LegalFormOfEntity))
-                .ForMember(des => des.AccountingPolicies, opt => opt.MapFrom(x => MapWorker.Description(x.AfsPlusSettings.AccountingPolicies)));
+                .ForPath(des => des.FinancialsPlusSettings.CashFlowGovernmentGrants, opt => opt.MapFrom(x => MapWorker.Description(x.AfsPlusSettings.GovernmentGrantCashFlowAllocation)))
+                .ForPath(des => des.FinancialsPlusSettings.CurrencyDescription, opt => opt.MapFrom(x => x.CurrencyDescription))
+                .ForPath(des => des.FinancialsPlusSettings.BusinessCommencementDate, opt => opt.MapFrom(x => x.AfsPlusSettings.BusinessCommencementDate))
+                .ForPath(des => des.FinancialsPlusSettings.ExchangeListing, opt => opt.MapFrom(x => x.AfsPlusSettings.ExchangeListing))
+                .ForPath(des => des.FinancialsPlusSettings.EntityDescription, opt => opt.MapFrom(x => x.EntityDescription))
+                .ForPath(des => des.FinancialsPlusSettings.EntityDescriptionApostrophe, opt => opt.MapFrom(x => x.EntityDescriptionApostrophe))
+                .ForPath(des => des.FinancialsPlusSettings.FrameworkDescription, opt => opt.MapFrom(x => x.AfsPlusSettings.FrameworkDescription))
+                .ForPath(des => des.FinancialsPlusSettings.FirmSignatory, opt => opt.MapFrom(x => x.AuditorSignatory))
+                .ForMember(des => des.AdditionalProfessionalsDateOfSignature, opt => opt.MapFrom(x => x.AdditionalAuditorDateOfSignature))
+                .ForPath(des => des.FinancialsPlusSettings.DistributionNaming, opt => opt.MapFrom(x => x.AfsPlusSettings.DistributionNaming))
+                .ForPath(des => des.FinancialsPlusSettings.FinancialsPlus, opt => opt.MapFrom(x => x.Framework.FinancialsPlus))
+                .ForPath(des => des.FinancialsPlusSettings.LegalFormOfEntity, opt => opt.MapFrom(x => x.AfsPlusSettings.LegalFormOfEntity))
+                .ForPath(des => des.FinancialsPlusSettings.AccountingPoliciesShow, opt => opt.MapFrom(x => MapWorker.Description(x.AfsPlusSettings.AccountingPolicies)));
         }
     }
 }

@@ -1,5 +1,6 @@
 using AutoMapper;
 using CyraTor.Enums;
+using CyraTor.Extensions;
 using CyraTor.Models;
 using DranoVex.Views;
 using System;

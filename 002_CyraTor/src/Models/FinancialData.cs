@@ -25,7 +25,7 @@ namespace CyraTor.Models
                 if (AccountMapping == null) return string.Empty;
                 if (SourceCompanyHoldingType == null) return AccountMapping.Map;
 
-                var _baseColumnName = SourceCompanyHoldingType == HoldingType.HoldingCompany ? "h." : "s.";
+                var _baseColumnName = SourceCompanyHoldingType == Enums.HoldingType.HoldingCompany ? "h." : "s.";
 
                 return $"{_baseColumnName}{AccountMapping.Map}";
             }

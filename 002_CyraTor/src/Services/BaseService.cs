@@ -1,5 +1,5 @@
 using CyraTor.Interfaces;
-using DranoVex.Models.DataModels;
+using CyraTor.Integration;
 using CyraTor.Models;
 using System;
 using System.Collections.Generic;

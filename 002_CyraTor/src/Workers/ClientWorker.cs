@@ -3,7 +3,6 @@ using CyraTor.Enums;
 using CyraTor.MapProfiles;
 using CyraTor.Models;
 using CyraTor.Services;
-using CyraTor.Structures;
 using DranoVex.Structures;
 using DranoVex.Views;
 using System;

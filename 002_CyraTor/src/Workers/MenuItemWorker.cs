@@ -17,9 +17,8 @@ namespace CyraTor.Workers
     public class MenuItemWorker
     {
         /// <summary>
-        /// Shared by every caller because it is static. GetFile and GetAllFiles overwrite it just
-        /// before starting a download, so it holds the path of the most recent call. Two downloads
-        /// running at once would overwrite each other's value.
+        /// Not read: GetFile and GetAllFiles set TemplateWorker.fileDownloadPath, the path that
+        /// TemplateService writes downloads to.
         /// </summary>
         public static string fileDownloadPath;
         public static List<string> GetMenuList(CloudConnectionInformation ConnectionInformation, string methodology)
@@ -697,7 +696,7 @@ namespace CyraTor.Workers
 
                     // Set before the service call so that the value is already in place when the
                     // download runs.
-                    fileDownloadPath = downloadPath;
+                    TemplateWorker.fileDownloadPath = downloadPath;
                     var templateService = new TemplateService(ConnectionInformation.ToAuthenticationContext);
                     // The double Result unwraps the Task<Task<bool>> from StartNew. Running the
                     // async call on a pool thread keeps its continuations off the blocked calling
@@ -726,7 +725,7 @@ namespace CyraTor.Workers
                 if (AuthWorker.CloudRefresh(ConnectionInformation) != null)
                 {
                     // Set before the download starts, as in GetFile.
-                    fileDownloadPath = downloadPath;
+                    TemplateWorker.fileDownloadPath = downloadPath;
                     var templateService = new TemplateService(ConnectionInformation.ToAuthenticationContext);
                     // This is the same blocking pattern as GetFile. The download runs on a pool
                     // thread and the outer and inner tasks are both awaited through Result.

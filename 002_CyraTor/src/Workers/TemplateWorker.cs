@@ -1,7 +1,6 @@
 using CyraTor.Models;
 using CyraTor.Services;
 using DranoVex.Views;
-using VELTATIA;
 using RestSharp;
 using System;
 using System.Collections.Generic;
@@ -40,7 +39,7 @@ namespace CyraTor.Workers
                 }
                 // The total is kept for SaveFile's size check, so every listing overwrites the
                 // figure that later uploads are tested against.
-                VARIABLES.TotalSize = m_totalSize;
+                DXC.VARIABLES.TotalSize = m_totalSize;
                 return bookmark_filenames;
             }
             else
@@ -118,9 +117,46 @@ namespace CyraTor.Workers
             }
         }
 
+        /// <summary>
+        /// The cloud keeps no document rows: a document is its file under templates, which
+        /// SaveFile uploads. So creating one records nothing and gives false, as UpdateDocument does.
+        /// </summary>
+        public static bool CreateDocument(CloudConnectionInformation cloudConnectionInformation, DocumentItem documentItem)
+        {
+            return false;
+        }
+
+        public static bool CreateDocuments(CloudConnectionInformation cloudConnectionInformation, DocumentCollection documentCollection)
+        {
+            return false;
+        }
+
         public static bool UpdateDocument(CloudConnectionInformation cloudConnectionInformation, DocumentItem documentItem)
         {
             return false;
+        }
+
+        public static bool UpdateDocuments(CloudConnectionInformation cloudConnectionInformation, DocumentCollection documentCollection)
+        {
+            return false;
+        }
+
+        /// <summary>
+        /// Deletes the document's file, Folder\FileName in the templates store.
+        /// </summary>
+        public static bool DeleteDocument(CloudConnectionInformation ConnectionInformation, DocumentItem documentItem)
+        {
+            DeleteDocument(ConnectionInformation, Path.Combine(documentItem.Folder, documentItem.FileName));
+            return true;
+        }
+
+        public static bool DeleteDocuments(CloudConnectionInformation ConnectionInformation, DocumentCollection documentCollection)
+        {
+            foreach (DocumentItem documentItem in documentCollection.Items)
+            {
+                DeleteDocument(ConnectionInformation, documentItem);
+            }
+            return true;
         }
 
         public static bool IsDocumentFileExtension(string fileName)
@@ -254,7 +290,7 @@ namespace CyraTor.Workers
             // so the list must have been fetched first or the check uses a stale or zero total.
             // Example: 449,000,000 bytes stored plus a 2,000,000 byte file gives 451,000,000,
             // which exceeds 450,000,000, so the upload is refused.
-            if ((VARIABLES.TotalSize + stream.Length) > 450000000)
+            if ((DXC.VARIABLES.TotalSize + stream.Length) > 450000000)
             {
                 System.Windows.Forms.MessageBox.Show("Warning this client is too large and this file cannot be uploaded into cloud", "Size Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 return;

@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Web.UI;
 using DranoVex.Views;
+using XBRLRelationshipClass = TalraLor.Classes.XBRLRelationshipClass;
 
 namespace DormeVik.Classes
 {

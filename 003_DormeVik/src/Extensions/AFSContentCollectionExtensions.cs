@@ -2,7 +2,6 @@ using System;
 using DormeVik.Classes;
 using DranoVex.ToolClasses;
 using DranoVex.Views;
-using DormeVik.Workers;
 
 namespace DormeVik.Extensions
 {
@@ -14,12 +13,12 @@ namespace DormeVik.Extensions
         /// </summary>
         public static void ReadItems(this AFSContentCollection collection, ConnectionInformation connectionInformation = null)
         {
-            Delegates.CollectionEventDelegate.EmitProgress(collection.GetType().Name, EnumsClass.COLLECTION_STATUSES.READ);
+            Classes.Delegates.CollectionEventDelegate.EmitProgress(collection.GetType().Name, EnumsClass.COLLECTION_STATUSES.READ);
             connectionInformation = connectionInformation ?? DXD.CLIENT.ConnectionInformation;
             if (connectionInformation.ConnectionType == EnumsClass.CONNECTION_TYPES.API)
                 throw new NotImplementedException();
             AFSPlusWorker.GetAFSContent(connectionInformation, collection);
-            Delegates.CollectionEventDelegate.EmitProgress(collection.GetType().Name, EnumsClass.COLLECTION_STATUSES.NONE);
+            Classes.Delegates.CollectionEventDelegate.EmitProgress(collection.GetType().Name, EnumsClass.COLLECTION_STATUSES.NONE);
         }
     }
 }

@@ -1,7 +1,6 @@
 using DormeVik.Classes;
 using DranoVex.ToolClasses;
 using DranoVex.Views;
-using DormeVik.Workers;
 using System.Collections.Generic;
 using DranoVex.Extensions;
 
@@ -15,11 +14,11 @@ namespace DormeVik.Extensions
         /// </summary>
         public static void ReadItems(this AFSNoteCollection collection, ConnectionInformation connectionInformation = null)
         {
-            Delegates.CollectionEventDelegate.EmitProgress(collection.GetType().Name, EnumsClass.COLLECTION_STATUSES.READ);
+            Classes.Delegates.CollectionEventDelegate.EmitProgress(collection.GetType().Name, EnumsClass.COLLECTION_STATUSES.READ);
             connectionInformation = connectionInformation ?? DXD.CLIENT.ConnectionInformation;
             if (connectionInformation.ConnectionType != EnumsClass.CONNECTION_TYPES.API)
                 AFSPlusWorker.GetAFSNotes(connectionInformation, collection);
-            Delegates.CollectionEventDelegate.EmitProgress(collection.GetType().Name, EnumsClass.COLLECTION_STATUSES.NONE);
+            Classes.Delegates.CollectionEventDelegate.EmitProgress(collection.GetType().Name, EnumsClass.COLLECTION_STATUSES.NONE);
         }
         public static void DuplicateItems(this AFSNoteCollection collection, ConnectionInformation sourceConnectionInformation = null, ConnectionInformation destinationConnectionInformation = null, bool persistGUIDs = false)
         {

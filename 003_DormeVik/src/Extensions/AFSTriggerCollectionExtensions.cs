@@ -1,7 +1,6 @@
 using DormeVik.Classes;
 using DranoVex.ToolClasses;
 using DranoVex.Views;
-using DormeVik.Workers;
 using System.Collections.Generic;
 
 namespace DormeVik.Extensions
@@ -10,7 +9,7 @@ namespace DormeVik.Extensions
     {
         public static void ReadItems(this AFSTriggerCollection collection, ConnectionInformation connectionInformation = null)
         {
-            Delegates.CollectionEventDelegate.EmitProgress(collection.GetType().Name, EnumsClass.COLLECTION_STATUSES.READ);
+            Classes.Delegates.CollectionEventDelegate.EmitProgress(collection.GetType().Name, EnumsClass.COLLECTION_STATUSES.READ);
             connectionInformation = connectionInformation ?? DXD.CLIENT.ConnectionInformation;
             // This replaces only the local parameter. The caller's collection is left unchanged
             // and nothing is read from the cloud.
@@ -18,7 +17,7 @@ namespace DormeVik.Extensions
                 collection = new AFSTriggerCollection();
             else
                 AFSPlusWorker.GetAFSTriggers(connectionInformation, collection);
-            Delegates.CollectionEventDelegate.EmitProgress(collection.GetType().Name, EnumsClass.COLLECTION_STATUSES.NONE);
+            Classes.Delegates.CollectionEventDelegate.EmitProgress(collection.GetType().Name, EnumsClass.COLLECTION_STATUSES.NONE);
         }
         public static void DuplicateItems(this AFSTriggerCollection collection, ConnectionInformation sourceConnectionInformation = null, ConnectionInformation destinationConnectionInformation = null, bool persistGUIDs = false)
         {

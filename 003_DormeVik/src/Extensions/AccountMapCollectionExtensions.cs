@@ -2,7 +2,6 @@ using System.Collections.Generic;
 using System.Linq;
 using CyraTor.Workers;
 using DormeVik.Classes;
-using DormeVik.Workers;
 using DranoVex.ToolClasses;
 using DranoVex.Views;
 using DranoVex.Extensions;
@@ -21,7 +20,7 @@ namespace DormeVik.Extensions
         /// </summary>
         public static void ReadItems(this AccountMapCollection collection, ConnectionInformation connectionInformation = null, CategoryCollection categoryCollection = null, TypeCollection typeCollection = null)
         {
-            Delegates.CollectionEventDelegate.EmitProgress(collection.GetType().Name, EnumsClass.COLLECTION_STATUSES.READ);
+            Classes.Delegates.CollectionEventDelegate.EmitProgress(collection.GetType().Name, EnumsClass.COLLECTION_STATUSES.READ);
             connectionInformation = connectionInformation ?? DXD.CLIENT.ConnectionInformation;
             if (categoryCollection == null)
                 categoryCollection = DXD.COLLECTIONS.CategoryCollection;
@@ -37,7 +36,7 @@ namespace DormeVik.Extensions
             {
                 LookUpsWorker.GetAccountMap(connectionInformation, collection);
             }
-            Delegates.CollectionEventDelegate.EmitProgress(collection.GetType().Name, EnumsClass.COLLECTION_STATUSES.NONE);
+            Classes.Delegates.CollectionEventDelegate.EmitProgress(collection.GetType().Name, EnumsClass.COLLECTION_STATUSES.NONE);
         }
         /// <summary>
         /// On the cloud there is no bulk delete, so the current items are read first and then

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using CyraTor.Workers;
 using DormeVik.Classes;
-using DormeVik.Workers;
 using DranoVex.ToolClasses;
 using DranoVex.Views;
 using System.Data;
@@ -19,7 +18,7 @@ namespace DormeVik.Extensions
     {
         public static void ReadItems(this AccountMapLeadCollection collection, ConnectionInformation connectionInformation = null)
         {
-            Delegates.CollectionEventDelegate.EmitProgress(collection.GetType().Name, EnumsClass.COLLECTION_STATUSES.READ);
+            Classes.Delegates.CollectionEventDelegate.EmitProgress(collection.GetType().Name, EnumsClass.COLLECTION_STATUSES.READ);
             connectionInformation = connectionInformation ?? DXD.CLIENT.ConnectionInformation;
             if (connectionInformation.ConnectionType == EnumsClass.CONNECTION_TYPES.API)
             {
@@ -29,7 +28,7 @@ namespace DormeVik.Extensions
             {
                 LeadSchedulesWorker.GetAccountMapLead(connectionInformation, collection);
             }
-            Delegates.CollectionEventDelegate.EmitProgress(collection.GetType().Name, EnumsClass.COLLECTION_STATUSES.NONE);
+            Classes.Delegates.CollectionEventDelegate.EmitProgress(collection.GetType().Name, EnumsClass.COLLECTION_STATUSES.NONE);
         }
         /// <summary>
         /// On the cloud each item is read and then deleted. Locally the table is emptied. The

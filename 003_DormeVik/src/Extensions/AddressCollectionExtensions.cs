@@ -1,6 +1,5 @@
 using CyraTor.Workers;
 using DormeVik.Classes;
-using DormeVik.Workers;
 using DranoVex.ToolClasses;
 using DranoVex.Views;
 
@@ -14,7 +13,7 @@ namespace DormeVik.Extensions
     {
         public static void ReadItems(this AddressCollection collection, ConnectionInformation connectionInformation = null)
         {
-            Delegates.CollectionEventDelegate.EmitProgress(collection.GetType().Name, EnumsClass.COLLECTION_STATUSES.READ);
+            Classes.Delegates.CollectionEventDelegate.EmitProgress(collection.GetType().Name, EnumsClass.COLLECTION_STATUSES.READ);
             connectionInformation = connectionInformation ?? DXD.CLIENT.ConnectionInformation;
             if (connectionInformation.ConnectionType == EnumsClass.CONNECTION_TYPES.API)
             {
@@ -24,7 +23,7 @@ namespace DormeVik.Extensions
             {
                 CompanySetupWorker.GetCompanyAddresses(connectionInformation, collection);
             }
-            Delegates.CollectionEventDelegate.EmitProgress(collection.GetType().Name, EnumsClass.COLLECTION_STATUSES.NONE);
+            Classes.Delegates.CollectionEventDelegate.EmitProgress(collection.GetType().Name, EnumsClass.COLLECTION_STATUSES.NONE);
         }
         /// <summary>
         /// On the cloud each item is read and then deleted. Locally the table is emptied. The

@@ -1,6 +1,5 @@
 using DormeVik.Classes.Delegates;
 using DormeVik.Classes;
-using DormeVik.Workers;
 using DranoVex.Views;
 
 namespace DormeVik.Extensions

@@ -1,6 +1,5 @@
 using DormeVik.Classes.Delegates;
 using DormeVik.Classes;
-using DormeVik.Workers;
 using DranoVex.Classes;
 using DranoVex.ToolClasses;
 using DranoVex.Views;
@@ -32,7 +31,7 @@ namespace DormeVik.Extensions
                 return;
             }
             else
-                Workers.AuditProgramsWorker.GetAuditProgramFiles(connectionInformation, collection);
+                AuditProgramsWorker.GetAuditProgramFiles(connectionInformation, collection);
 
             CollectionEventDelegate.EmitProgress(collection.GetType().Name, EnumsClass.COLLECTION_STATUSES.NONE);
         }

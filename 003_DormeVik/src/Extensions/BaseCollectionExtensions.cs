@@ -1,7 +1,7 @@
 using CyraTor.Workers;
 using DormeVik.Classes;
 using DormeVik.Classes.Delegates;
-using DormeVik.Classes.EnumsClass;
+using static DormeVik.Classes.EnumsClass;
 using DranoVex;
 using DranoVex.ToolClasses;
 using DranoVex.Views;
@@ -15,6 +15,10 @@ using System.Text;
 
 namespace DormeVik.Extensions
 {
+    // DormeVik has workers of these names too; the cloud calls here mean CyraTor's.
+    using CashBookWorker = CyraTor.Workers.CashBookWorker;
+    using ElectronicReviewWorker = CyraTor.Workers.ElectronicReviewWorker;
+    using XBRLWorker = CyraTor.Workers.XBRLWorker;
     public static class BaseCollectionExtensions
     {
         /// <summary>

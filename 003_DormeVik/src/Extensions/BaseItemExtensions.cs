@@ -15,6 +15,10 @@ using System.Text;
 
 namespace DormeVik.Extensions
 {
+    // DormeVik has workers of these names too; the cloud calls here mean CyraTor's.
+    using CashBookWorker = CyraTor.Workers.CashBookWorker;
+    using ElectronicReviewWorker = CyraTor.Workers.ElectronicReviewWorker;
+    using XBRLWorker = CyraTor.Workers.XBRLWorker;
     /// <summary>
     /// Extension methods that turn a BaseItem into cloud-service calls or parameterised SQL, using
     /// reflection over its public properties and their attributes to pick the columns and the key

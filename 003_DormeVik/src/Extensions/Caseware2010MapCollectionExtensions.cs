@@ -2,7 +2,6 @@ using System.Collections.Generic;
 using DormeVik.Classes;
 using DormeVik.Classes.Delegates;
 using DranoVex.Views;
-using DormeVik.Classes.Extensions;
 
 namespace DormeVik.Extensions
 {

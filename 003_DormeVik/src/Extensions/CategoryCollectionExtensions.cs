@@ -2,7 +2,6 @@ using System.Linq;
 using CyraTor.Workers;
 using DormeVik.Classes;
 using DormeVik.Classes.Delegates;
-using DormeVik.Classes.Extensions;
 using DormeVik.Extensions;
 using DranoVex.Views;
 using LookupsCollection = DranoVex.Views.CategoryCollection;

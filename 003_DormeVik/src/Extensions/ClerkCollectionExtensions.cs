@@ -3,7 +3,7 @@ using DormeVik.Classes.Delegates;
 using DormeVik.Extensions;
 using DranoVex.Views;
 using CollectionClass = DranoVex.Views.ClerkCollection;
-using WorkerClass = DranoVex.Workers.CompanySetupWorker;
+using WorkerClass = DormeVik.CompanySetupWorker;
 
 namespace DormeVik.Extensions
 {

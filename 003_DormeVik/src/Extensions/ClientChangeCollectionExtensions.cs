@@ -4,8 +4,7 @@ using DormeVik.Classes.Delegates;
 using DranoVex.Extensions;
 using DranoVex.Views;
 using CollectionClass = DranoVex.Views.ClientChangeCollection;
-using WorkerClass = DranoVex.Workers.ClientChangeWorker;
-using WorkerCloud = CyraTor.Workers.CompaniesWorker;
+using WorkerClass = DormeVik.ClientChangeWorker;
 
 namespace DormeVik.Extensions
 {

@@ -1,12 +1,10 @@
 using System;
 using DormeVik.Classes;
-using DormeVik.Classes.CloudExtensions;
 using DormeVik.Classes.Delegates;
-using DormeVik.Classes.Extensions;
 using DormeVik.Extensions;
 using DranoVex.Views;
 using CollectionClass = DranoVex.Views.ClientImageCollection;
-using WorkerClass = DranoVex.Workers.ClientImagesWorker;
+using WorkerClass = DormeVik.ClientImagesWorker;
 
 namespace DormeVik.Extensions
 {

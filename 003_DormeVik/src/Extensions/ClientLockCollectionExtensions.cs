@@ -7,7 +7,7 @@ using DormeVik.Classes.Delegates;
 using DranoVex.Extensions;
 using DranoVex.Views;
 using CollectionClass = DranoVex.Views.ClientLockCollection;
-using WorkerClass = DranoVex.Workers.ClientLocksWorker;
+using WorkerClass = DormeVik.ClientLocksWorker;
 
 namespace DormeVik.Extensions
 {

@@ -4,7 +4,7 @@ using DormeVik.Classes.Delegates;
 using DranoVex.Extensions;
 using DranoVex.Views;
 using CollectionClass = DranoVex.Views.ClientWriteLockCollection;
-using WorkerClass = DranoVex.Workers.ClientLocksWorker;
+using WorkerClass = DormeVik.ClientLocksWorker;
 
 namespace DormeVik.Extensions
 {

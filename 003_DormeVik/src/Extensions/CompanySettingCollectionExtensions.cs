@@ -958,21 +958,18 @@ namespace DormeVik.Extensions
 		}
 		public static bool ToBool(string input, bool value)
 		{
-			var returnValue = value;
-			bool.TryParse(input, out returnValue);
-			return returnValue;
+			// An empty or unreadable input keeps the default.
+			return bool.TryParse(input, out var returnValue) ? returnValue : value;
 		}
 		public static int ToInt(string input, int value)
 		{
-			var returnValue = value;
-			int.TryParse(input, out returnValue);
-			return returnValue;
+			// An empty or unreadable input keeps the default.
+			return int.TryParse(input, out var returnValue) ? returnValue : value;
 		}
 		public static decimal ToDecimal(string input, decimal value)
 		{
-			var returnValue = value;
-			decimal.TryParse(input, out returnValue);
-			return returnValue;
+			// An empty or unreadable input keeps the default.
+			return decimal.TryParse(input, out var returnValue) ? returnValue : value;
 		}
 		/// <summary>
 		/// Carries the listed settings from an older file into this collection. Old values

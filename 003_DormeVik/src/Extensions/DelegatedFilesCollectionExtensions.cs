@@ -4,13 +4,7 @@ using DormeVik.Extensions;
 using DormeVik.Classes.Delegates;
 using DranoVex.ToolClasses;
 using DranoVex.Views;
-using CyraTor.DataTransferObjects.Output;
-using CyraTorDataTransferObjects = CyraTor.DataTransferObjects;
-using FDO = CyraTor.DataTransferObjects.Output;
-using CyraTor.DataTransferObjects.Input;
 using CyraTor.Workers;
-using DranoVex.Enums;
-using CyraTor.Requests;
 
 namespace DormeVik.Extensions
 {

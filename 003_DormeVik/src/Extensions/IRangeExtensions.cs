@@ -8,9 +8,9 @@ using System.Windows.Forms;
 using SpreadsheetGear.Advanced.Cells;
 using SpreadsheetGear.Shapes;
 using SpreadsheetGear.Drawing;
-using SpreadsheetGear.Data;
 using System.Drawing.Printing;
 using DormeVik.Preview;
+using TalraLor.Extensions;
 
 namespace DormeVik.Extensions
 {

@@ -1,4 +1,3 @@
-using DormeVik.Workers;
 using DranoVex.Views;
 
 namespace DormeVik.Extensions

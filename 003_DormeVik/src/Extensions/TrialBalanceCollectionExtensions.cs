@@ -35,7 +35,7 @@ namespace DormeVik.Extensions
         {
             // Progress is reported as READ before loading and reset to NONE afterwards; if a
             // worker throws, the NONE status is never emitted.
-            Delegates.CollectionEventDelegate.EmitProgress(
+            Classes.Delegates.CollectionEventDelegate.EmitProgress(
                 collection.GetType().Name,
                 EnumsClass.COLLECTION_STATUSES.READ
                 );
@@ -70,7 +70,7 @@ namespace DormeVik.Extensions
                 TrialBalanceWorker.GetWorkingTrialBalance(connectionInformation, collection, taxYear);
             }
 
-            Delegates.CollectionEventDelegate.EmitProgress(
+            Classes.Delegates.CollectionEventDelegate.EmitProgress(
                 collection.GetType().Name,
                 EnumsClass.COLLECTION_STATUSES.NONE
                 );
@@ -480,6 +480,24 @@ namespace DormeVik.Extensions
                     trialBalanceItem.Name,
                     trialBalanceItem.MapNo));
             }
+        }
+
+        /// <summary>
+        /// The year's total of the rows whose map number starts with the prefix; minusYears 0 is
+        /// the current year (see TrialBalanceTools.FinalForLink).
+        /// </summary>
+        public static decimal FinalForLink(this TrialBalanceCollection collection, string startsWith, int minusYears = 0)
+        {
+            return ToolClasses.TrialBalanceTools.FinalForLink(collection, startsWith, minusYears);
+        }
+
+        /// <summary>
+        /// The month's total of the rows whose map number starts with the prefix; month 0 is
+        /// Month1 (see TrialBalanceTools.MonthForLink).
+        /// </summary>
+        public static decimal MonthForLink(this TrialBalanceCollection collection, string startsWith, int month)
+        {
+            return ToolClasses.TrialBalanceTools.MonthForLink(collection, startsWith, month);
         }
     }
 }

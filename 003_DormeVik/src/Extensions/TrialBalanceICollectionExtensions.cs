@@ -7,12 +7,8 @@ using System.Data;
 using System.Linq;
 using System.Text;
 using RestSharp;
-using CyraTor.DataTransferObjects.Input;
 using CyraTor;
 using CyraTor.Workers;
-using CyraTor.Requests;
-using CyraTor.DataTransferObjects.Output;
-using DranoVex.Enums;
 
 namespace DormeVik.Extensions
 {

@@ -211,7 +211,16 @@ namespace DormeVik.Preview
         /// Gets or sets the orientation.
         /// </summary>
         /// <value>The orientation.</value>
-        public int Orientation { get; set; }
+        public CellOrientation Orientation { get; set; }
+
+        /// <summary>
+        /// Whether the cell text runs across or up the cell
+        /// </summary>
+        public enum CellOrientation
+        {
+            Horizontal,
+            Vertical
+        }
 
         /// <summary>
         /// Gets or sets the color of the font.

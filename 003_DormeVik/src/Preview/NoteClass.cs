@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using SpreadsheetGear;
 
 
@@ -8,6 +9,32 @@ namespace DormeVik.Preview
     /// </summary>
     public class NoteClass
     {
+        #region Properties
+
+        /// <summary>
+        /// Name of the note, from column C of its header row
+        /// </summary>
+        public string NoteName { get; set; }
+        /// <summary>
+        /// Outline level of the row under the header
+        /// </summary>
+        public int OutlineLevel { get; set; }
+        public int HeaderRowIndex { get; set; }
+        public int StartRowIndex { get; set; }
+        public int EndRowIndex { get; set; }
+        public int RowCount { get; set; }
+        /// <summary>
+        /// The notes nested under this one
+        /// </summary>
+        public List<NoteClass> Notes { get; set; }
+
+        public NoteClass()
+        {
+            Notes = new List<NoteClass>();
+        }
+
+        #endregion
+
         #region Methods
 
         /// <summary>

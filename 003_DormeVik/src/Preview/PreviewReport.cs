@@ -407,7 +407,7 @@ namespace DormeVik.Preview
                 // The auto-mapped tag is looked up by the lower-cased worksheet name. Once set,
                 // every row of the sheet opens inside that block (see detail_AfterPrint), and
                 // ReportEnd closes it.
-                if (MINENO.LISTS.XBRLAutoMapSheets.Contains(this.worksheetClass.Worksheet.ToLower()))
+                if (DXD.LISTS.XBRLAutoMapSheets.Contains(this.worksheetClass.Worksheet.ToLower()))
                 {
                     this.autoMappedTagName = XBRLTools.GetAutoMappedTagName(this.previewOptions.XBRLWriter.DisclosureType, this.worksheetClass.Worksheet);
                 }
@@ -757,7 +757,7 @@ namespace DormeVik.Preview
                                 textBox.Padding = new PaddingEx(0, 0, 0, 0);
                             }
 
-                            textBox.VerticalText = cellEntry.Value.Orientation != Orientation.Horizontal;
+                            textBox.VerticalText = cellEntry.Value.Orientation != CellClass.CellOrientation.Horizontal;
 
                             this.tempPage.Font = textBox.Font;
 

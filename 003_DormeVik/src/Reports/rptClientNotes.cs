@@ -4,7 +4,6 @@ using System.Windows.Forms;
 
 using DormeVik.Classes;
 using DranoVex.Views;
-using DXD = DranoVex.DranoVex;
 using DormeVik.Extensions;
 
 namespace DormeVik.Reports

@@ -2,7 +2,6 @@ using System;
 using GrapeCity.ActiveReports;
 using GrapeCity.ActiveReports.Document;
 using DormeVik.Classes;
-using DormeVik.Datalayer;
 
 namespace DormeVik.Reports
 {

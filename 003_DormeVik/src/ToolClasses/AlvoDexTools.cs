@@ -1,7 +1,6 @@
 using DormeVik.Classes;
 using DormeVik.Extensions;
 using DranoVex;
-using DranoVex.Serialization;
 using DranoVex.Views;
 using TalraLor.Classes;
 using TalraLor.Extensions;

@@ -10,19 +10,12 @@ using DranoVex.Views;
 using System.Windows.Forms;
 using SpreadsheetGear;
 using System.Linq;
-using DormeVik.ExcelParsing;
 using static DormeVik.Extensions.ExceptionExtensions;
-using DormeVik.Converters;
 using DormeVik.Classes.Arguments;
+using DormeVik.Extensions;
 using System.Diagnostics;
-using DormeVik.Web.AlvoDex;
 using DormeVik.Classes.XBRL;
 using static DormeVik.Classes.EnumsClass;
-using DormeVik.Facades;
-using DormeVik.Windows.FlatController;
-using DranoVex.MetaData;
-using DranoVex.Views.AuditDown;
-using DranoVex.Enums;
 
 namespace DormeVik.ToolClasses
 {

@@ -1,7 +1,6 @@
 using System.Linq;
 using DormeVik.Classes.Arguments;
 using DormeVik.Extensions;
-using DranoVex.Globals;
 using SpreadsheetGear;
 using SpreadsheetGear.Advanced.Cells;
 using System;

@@ -7,10 +7,8 @@ using SpreadsheetGear.Shapes;
 using DormeVik.Classes;
 using DranoVex.Structures;
 using DranoVex.Views;
-using DranoVex.Systems;
 using DormeVik.Classes.ToolClasses;
 using DormeVik.Classes.Common;
-using DormeVik.Classes.DocumentFactory;
 using DormeVik.Classes.Results;
 using DormeVik.Extensions;
 

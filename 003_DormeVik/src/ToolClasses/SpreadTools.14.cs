@@ -7,7 +7,6 @@ using System.Globalization;
 using System.Linq;
 using DranoVex.Views;
 using DranoVex;
-using DranoVex.DBObjects;
 using DranoVex.Structures;
 using SpreadsheetGear;
 
@@ -274,7 +273,7 @@ namespace DormeVik.ToolClasses
             List<IRange> mergedAreasList = new List<IRange>();
             // SortKey takes an index, and it is handed the worksheet column number. That lines up
             // because the range above starts at column 0.
-            SortKey[] sortKeyAttay = { new SortKey(onColumnIndex, ascending ? SortOrder.Ascending : SortOrder.Descending, SortDataOption.TextAsNumbers) };
+            SpreadsheetGear.SortKey[] sortKeyAttay = { new SpreadsheetGear.SortKey(onColumnIndex, ascending ? SortOrder.Ascending : SortOrder.Descending, SortDataOption.TextAsNumbers) };
             bool isProtected;
 
             // Merged areas on the affected rows are unmerged before sorting and merged again

@@ -2,10 +2,8 @@ using System;
 using System.Collections.Generic;
 using DormeVik.Classes;
 using DormeVik.Extensions;
-using DormeVik.Classes.Tooltips;
 using SpreadsheetGear;
 using Color = SpreadsheetGear.Color;
-using Application = SpreadsheetGear.Application;
 
 namespace DormeVik.ToolClasses
 {

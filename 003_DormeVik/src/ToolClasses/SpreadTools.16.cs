@@ -6,7 +6,6 @@ using DormeVik.Classes;
 using SpreadsheetGear;
 using SpreadsheetGear.Commands;
 using SpreadsheetGear.Windows.Forms;
-using DormeVik.Configuration;
 using DranoVex;
 using System.Windows.Forms;
 using System.Text.RegularExpressions;

@@ -1,15 +1,12 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using DormeVik.Bases;
 using DormeVik.Classes;
-using DormeVik.Core;
 using DormeVik.Extensions;
-using DormeVik.Interfaces;
-using DormeVik.Interfaces.Entities;
+using DormeVik.Preview;
 using DranoVex.Structures;
-using NLogger;
 using SpreadsheetGear;
+using SpreadsheetGear.Printing;
 using SpreadsheetGear.Shapes;
 using SpreadsheetGear.Windows.Forms;
 

@@ -5,6 +5,7 @@ namespace DormeVik.ToolClasses {
     using DormeVik.Extensions;
     using DranoVex.Structures;
     using SpreadsheetGear;
+    using SpreadsheetGear.Printing;
     using System;
     using System.Collections.Generic;
     using System.Runtime.CompilerServices;

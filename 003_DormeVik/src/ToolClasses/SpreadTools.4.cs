@@ -4,6 +4,7 @@ using System.Drawing;
 using System.IO;
 using System.Windows.Forms;
 using SpreadsheetGear;
+using SpreadsheetGear.Printing;
 using SpreadsheetGear.Advanced.Cells;
 using SpreadsheetGear.Commands;
 using SpreadsheetGear.Windows.Forms;
@@ -12,7 +13,6 @@ using DormeVik.Extensions;
 using DormeVik.Preview;
 using Microsoft.VisualBasic;
 using Aspose.Cells;
-using Aspose.Cells.Charts;
 using Aspose.Cells.Rendering;
 using SpreadsheetGear.Shapes;
 
@@ -116,7 +116,7 @@ namespace DormeVik.ToolClasses
             }
             else
             {
-                new DxCommandManager(workbook.WorkbookSet).Execute(new cmdShowHideRowsAndColumns(workbook, currentSheetOnly, show, guidColumnEnabled));
+                new CommandManager(workbook.WorkbookSet).Execute(new cmdShowHideRowsAndColumns(workbook, currentSheetOnly, show, guidColumnEnabled));
             }
         }
 

@@ -1,5 +1,4 @@
 using DranoVex.Views;
-using ProjectData;
 using SpreadsheetGear;
 using SpreadsheetGear.Advanced.Cells;
 using System.Collections.Generic;

@@ -2,18 +2,13 @@ using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
 using SpreadsheetGear;
-using JalraviaNet;
 using DranoVex.Structures;
 using DormeVik.Classes.Arguments;
 using DranoVex.Views;
 using SpreadsheetGear.Advanced.Cells;
 using DormeVik.Extensions;
 using System.Data.SqlClient;
-using DormeVik.DevelopmentTools;
-using DormeVik.WorkFlow;
-using DranoVex.Utilities;
 using DormeVik.Classes;
-using DranoVex.Enums;
 
 namespace DormeVik.ToolClasses
 {

@@ -1,8 +1,6 @@
 using DormeVik.Classes;
 using DormeVik.Extensions;
 using DormeVik.Forms.Popups;
-using DormeVik.Forms.Progress;
-using DranoVex.Tools;
 using DranoVex.Views;
 using SpreadsheetGear;
 using SpreadsheetGear.Windows.Forms;

@@ -11,7 +11,6 @@ using SpreadsheetGear;
 using Aspose.Cells.Rendering;
 using System.Text.RegularExpressions;
 using DranoVex.Structures;
-using SpreadsheetGear.Drawing;
 using System.Linq;
 using System.Reflection;
 

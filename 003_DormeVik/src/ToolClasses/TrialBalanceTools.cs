@@ -416,7 +416,7 @@ namespace DormeVik.ToolClasses
         /// minusYears 0 is the current Final and 1 to 5 are the prior levels. Any other value
         /// returns 0.
         /// </summary>
-        public static decimal FinalForLink(TrialBalanceCollection trialBalanceCollection, string startsWith, int minusYears)
+        public static decimal FinalForLink(TrialBalanceCollection trialBalanceCollection, string startsWith, int minusYears = 0)
         {
             var returnAmount = default(decimal);
             foreach (var trialBalanceItem in trialBalanceCollection.Items)
@@ -454,7 +454,7 @@ namespace DormeVik.ToolClasses
         /// A row matching either the type or the map prefix is counted once, even if it matches
         /// both.
         /// </summary>
-        public static decimal FinalForLinkOrType(TrialBalanceCollection trialBalanceCollection, string startsWith, string type, int minusYears)
+        public static decimal FinalForLinkOrType(TrialBalanceCollection trialBalanceCollection, string startsWith, string type, int minusYears = 0)
         {
             var returnAmount = default(decimal);
             foreach (var trialBalanceItem in trialBalanceCollection.Items)

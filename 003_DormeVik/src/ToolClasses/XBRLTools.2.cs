@@ -1,9 +1,5 @@
 using DormeVik.Classes;
 using DormeVik.Extensions;
-using DormeVik.Interfaces;
-using DormeVik.Queries;
-using DranoVex.Collections;
-using DranoVex.Database;
 using DranoVex.Views;
 using TalraLor.Classes;
 using SpreadsheetGear;
@@ -16,6 +12,7 @@ using System.Net.NetworkInformation;
 using System.Windows.Forms;
 using static DormeVik.Classes.EnumsClass;
 using static DormeVik.ToolClasses.SpreadTools;
+using ConsolidationMemberEnum = CyraTor.Enums.XbrlConsolidationMember;
 
 namespace DormeVik.ToolClasses
 {
@@ -85,7 +82,7 @@ namespace DormeVik.ToolClasses
             BaseWorker.ExecuteCommand(DXD.CLIENT.ConnectionInformation, "DELETE FROM XBRLMapping;");
             if (frameworkTypePlus)
             {
-                SqlBuilder sql_builder = QueryTools.InsertAFSPlusXBRLMapping(GetDisclosureType());
+                System.Text.StringBuilder sql_builder = QueryTools.InsertAFSPlusXBRLMapping(GetDisclosureType());
                 BaseWorker.ExecuteCommand(DXD.CLIENT.ConnectionInformation, sql_builder.ToString());
 
                 // if there were any explicit values or footnotes, reapply them to the XBRLMapping table 

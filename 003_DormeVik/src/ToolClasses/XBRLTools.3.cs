@@ -4,6 +4,7 @@ using DormeVik.Extensions;
 using DranoVex;
 using DranoVex.Structures;
 using DranoVex.Views;
+using XBRLRelationshipClass = TalraLor.Classes.XBRLRelationshipClass;
 using Infragistics.Win.UltraWinGrid;
 using SpreadsheetGear;
 using System;

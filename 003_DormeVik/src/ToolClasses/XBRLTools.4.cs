@@ -1,6 +1,5 @@
 using DormeVik.Classes;
 using DormeVik.Extensions;
-using DranoVex.Tables;
 using Infragistics.Win;
 using RestSharp;
 using SpreadsheetGear;

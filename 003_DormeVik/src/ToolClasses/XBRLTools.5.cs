@@ -3,6 +3,8 @@ using DormeVik.Extensions;
 using DormeVik.Preview;
 using DranoVex.Structures;
 using DranoVex.Views;
+using TalraLor.Classes.Extensions;
+using XBRLRelationshipClass = TalraLor.Classes.XBRLRelationshipClass;
 using GrapeCity.ActiveReports.Document.Section;
 using System;
 using System.Collections.Generic;
@@ -52,7 +54,7 @@ namespace DormeVik.ToolClasses
             Dictionary<string, XBRLExportClass> annexureTagsDictionary = new Dictionary<string, XBRLExportClass>();
             // Auto-mapped sheets are handled first, so they take a label before explicit mappings
             // or the compulsory defaults can claim it.
-            foreach (string autoMapSheet in MINENO.LISTS.XBRLAutoMapSheets)
+            foreach (string autoMapSheet in DXD.LISTS.XBRLAutoMapSheets)
             {
                 string prefixedTag = GetAutoMappedTagName(disclosureType, autoMapSheet);
                 string tagSuffix = prefixedTag.Suffix();
@@ -551,7 +553,7 @@ namespace DormeVik.ToolClasses
                 { "cipc-ca:RegistrationNumberOfCompany", companySettings.RegistrationNo},
                 { "cipc-ca:FullRegisteredNameOfCompany", companySettings.CompanyName},
                 { "cipc-ca:PrincipalBusinessOfCompany", companySettings.NatureOfBusiness},
-                { "cipc-ca:BusinessAddressCountry", MINENO.DICTIONARIES.CountryCodesDictionary.ContainsKey(companySettings.FinancialsPlusSettings.CountryOfIncorporation) ? MINENO.DICTIONARIES.CountryCodesDictionary[companySettings.FinancialsPlusSettings.CountryOfIncorporation] : MINENO.DICTIONARIES.CountryCodesDictionary["south africa"]},
+                { "cipc-ca:BusinessAddressCountry", DXD.DICTIONARIES.CountryCodesDictionary.ContainsKey(companySettings.FinancialsPlusSettings.CountryOfIncorporation) ? DXD.DICTIONARIES.CountryCodesDictionary[companySettings.FinancialsPlusSettings.CountryOfIncorporation] : DXD.DICTIONARIES.CountryCodesDictionary["south africa"]},
                 { "cipc-ca:PostalAddressSameAsBusinessAddress", (companySettings.XBRLSettings.BusinessAddress1 == companySettings.XBRLSettings.PostalAddress1).ToString().ToLower()},
                 { "cipc-ca:DeclarationOfAuditorsReportPresence", xbrlWriter.DeclarationOfAuditorsReportPresence.ToString().ToLower()},
                 { "cipc-ca:DeclarationOfDirectorsReportPresence", xbrlWriter.DeclarationOfDirectorsReportPresence.ToString().ToLower()},

@@ -3,7 +3,6 @@ using DormeVik.Extensions;
 using DranoVex;
 using DranoVex.Structures;
 using DranoVex.Views;
-using MINENO;
 using GrapeCity.ActiveReports.Document.Section;
 using System;
 using System.Collections.Generic;
@@ -187,13 +186,13 @@ namespace DormeVik.ToolClasses
                             // dictionary, including an empty one, falls back to the south africa
                             // entry rather than failing, so a misspelt country silently becomes
                             // that code.
-                            if (DICTIONARIES.CountryCodesDictionary.ContainsKey(value))
+                            if (DXD.DICTIONARIES.CountryCodesDictionary.ContainsKey(value))
                             {
-                                value = DICTIONARIES.CountryCodesDictionary[value];
+                                value = DXD.DICTIONARIES.CountryCodesDictionary[value];
                             }
                             else
                             {
-                                value = DICTIONARIES.CountryCodesDictionary["south africa"];
+                                value = DXD.DICTIONARIES.CountryCodesDictionary["south africa"];
                             }
 
                             RenderXBRLElement(xbrlWriter, companySettings, xbrlTagItem, htmlWriter, consolidation, consolidationMember, "ix:nonNumeric", AppendResource(xbrlResourceClass), nullValue, footNote, attributeAdditions, value, !hidden, false);

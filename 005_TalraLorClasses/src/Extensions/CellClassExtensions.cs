@@ -570,18 +570,18 @@ namespace TalraLor.Classes.Extensions
         {
             // Style flags are combined. Bold is assigned and the others are ORed in, so bold with
             // italic gives BoldItalic.
-            PdfSharp.Drawing.XFontStyle xFontStyle = 0;
+            PdfSharp.Drawing.XFontStyleEx xFontStyle = 0;
             if (cellClass.Bold)
             {
-                xFontStyle = PdfSharp.Drawing.XFontStyle.Bold;
+                xFontStyle = PdfSharp.Drawing.XFontStyleEx.Bold;
             }
             if (cellClass.Italic)
             {
-                xFontStyle |= PdfSharp.Drawing.XFontStyle.Italic;
+                xFontStyle |= PdfSharp.Drawing.XFontStyleEx.Italic;
             }
             if (cellClass.Underline)
             {
-                xFontStyle |= PdfSharp.Drawing.XFontStyle.Underline;
+                xFontStyle |= PdfSharp.Drawing.XFontStyleEx.Underline;
             }
             // Unicode encoding is required so that the Arabic glyphs produced in GetCellProperties
             // are embedded.

@@ -18,12 +18,12 @@ namespace TalraLor.Classes.Extensions
         /// The new element is followed by a newline text node, so the child node count includes
         /// these separators.
         /// </summary>
-        internal static HtmlNode CreateChildNode(this HtmlNode htmlNode, string element, string id = null, string innerHTML = null)
+        internal static HtmlNode CreateChildNode(this HtmlNode htmlNode, string element, string id = null, string value = null)
         {
             HtmlNode newChild = htmlNode.OwnerDocument.CreateElement(element);
 
             if (!String.IsNullOrEmpty(id)) newChild.Attributes.Add("id", id);
-            if (!String.IsNullOrEmpty(innerHTML)) newChild.InnerHtml = innerHTML;
+            if (!String.IsNullOrEmpty(value)) newChild.InnerHtml = value;
 
             htmlNode.ChildNodes.Add(newChild);
             htmlNode.ChildNodes.Add(HtmlNode.CreateNode(Environment.NewLine));

@@ -1,5 +1,4 @@
 using TalraLor.Classes.Helpers;
-using static TalraLor.Statics;
 
 namespace TalraLor.Classes.Extensions
 {

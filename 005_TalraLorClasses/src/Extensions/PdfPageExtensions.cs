@@ -1099,7 +1099,7 @@ namespace TalraLor.Classes.Extensions
             // portion. Cells with no entry, or with None, appear on every portion.
             if (cellChapterClass.LayoutForOrientation().ShouldSplit &&
                 cellChapterClass.LayoutForOrientation().PagePortions.TryGetValue(cellClass.StartColumnIndex, out Enums.PAGE_PORTIONS portion) &&
-                portion != Enums.PAGE_PORTIONS.None)
+                portion != Enums.PAGE_PORTIONS.ALL)
             {
                 if (portion != page.PageContext().PagePortion)
                 {
@@ -1180,7 +1180,7 @@ namespace TalraLor.Classes.Extensions
                         XBrush fontColor = cellClass.PreviewClass.BrushForColor(cellClass.FontColor);
                         string theString = cellClass.Text;
 
-                        if (cellClass.Orientation != SpreadsheetGear.RightAngleRotation.None)
+                        if (cellClass.Orientation != (int)SpreadsheetGear.RightAngleRotation.None)
                         {
                             // For rotated text, the origin moves to the cell's top-right corner
                             // and rotates by minus the orientation angle. Width and height are
@@ -1190,7 +1190,7 @@ namespace TalraLor.Classes.Extensions
                             pageGfx.TranslateTransform(theRectangle.X + theRectangle.Width, theRectangle.Y);
                             pageGfx.RotateTransform(-(int)cellClass.Orientation);
 
-                            if (cellClass.Orientation > SpreadsheetGear.RightAngleRotation.None)
+                            if (cellClass.Orientation > (int)SpreadsheetGear.RightAngleRotation.None)
                             {
                                 theRectangle = new XRect(-theRectangle.Height, -theRectangle.Width, theRectangle.Height, theRectangle.Width);
                             }
@@ -1241,7 +1241,7 @@ namespace TalraLor.Classes.Extensions
                                                                  theRectangle);
                         }
 
-                        if (cellClass.Orientation != SpreadsheetGear.RightAngleRotation.None)
+                        if (cellClass.Orientation != (int)SpreadsheetGear.RightAngleRotation.None)
                         {
                             pageGfx.Restore();
                         }

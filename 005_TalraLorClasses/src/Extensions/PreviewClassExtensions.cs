@@ -7,10 +7,9 @@ using System.IO;
 using TalraLor.Classes.Preview;
 using SpreadsheetGear;
 using TalraLor.Classes.Helpers;
-using TalraLor.Enums;
+using static TalraLor.Classes.Enums;
 using TalraLor.Classes.TextFormatters;
 using System.Linq;
-using TalraLor.Classes.Services;
 using PdfSharp.Fonts;
 
 namespace TalraLor.Classes.Extensions
@@ -39,6 +38,17 @@ namespace TalraLor.Classes.Extensions
             previewClass.PdfDocument.Options.EnableCcittCompressionForBilevelImages = true;
             previewClass.PdfDocument.Options.FlateEncodeMode = PdfFlateEncodeMode.BestSpeed;
             previewClass.PdfDocument.Options.NoCompression = false;
+
+            // Text is measured on a context of its own until it is drawn on a page.
+            previewClass.GFX = XGraphics.CreateMeasureContext(new XSize(Statics.XUNITS.PORTRAIT_PAGE_WIDTH.Point, Statics.XUNITS.PORTRAIT_PAGE_HEIGHT.Point), XGraphicsUnit.Point, XPageDirection.Downwards);
+            previewClass.TextFormatterEx = new XTextFormatterEx(previewClass.GFX);
+            previewClass.TextFormatterAr = new XTextFormatterAr(previewClass.GFX);
+            previewClass.FooterXFont = new XFont(previewClass.PreviewOptions.FooterFont, previewClass.PreviewOptions.FooterFontSize);
+            previewClass.PageNumberXFont = previewClass.FontWithStyle(previewClass.FooterXFont, previewClass.PreviewOptions.PageNumberFormatting);
+            previewClass.ContinuedHeaderXFont = previewClass.FontWithStyle(new XFont(previewClass.PreviewOptions.ContinuedHeaderFont, previewClass.PreviewOptions.ContinuedHeaderFontSize), previewClass.PreviewOptions.ContinuedHeaderFormatting);
+            previewClass.WatermarkXFont = new XFont(previewClass.PreviewOptions.WatermarkFont, Statics.XFONTS.WATERMARK.Size);
+            previewClass.WatermarkXBrush = new XSolidBrush(XColor.FromArgb(System.Drawing.ColorTranslator.FromHtml(previewClass.PreviewOptions.WatermarkColour).ToArgb()));
+            previewClass.PageBorderXPen = new XPen(XColor.FromArgb(System.Drawing.ColorTranslator.FromHtml(previewClass.PreviewOptions.PageBorderColour).ToArgb()), previewClass.PreviewOptions.PageBorderThickness);
 
             // Every per-run collection is replaced rather than cleared, so a second run starts
             // without pages, signatures or headers left from the first.
@@ -217,7 +227,7 @@ namespace TalraLor.Classes.Extensions
 
         public static string LocalizedNumber(this PreviewClass previewClass, string text)
         {
-            return previewClass.Localization.LocalizedNumber(text);
+            return LocalizationHelper.LocalizedNumber(previewClass.Localization, text);
         }
 
         internal static void Layout(this PreviewClass previewClass)
@@ -636,19 +646,19 @@ namespace TalraLor.Classes.Extensions
         /// </summary>
         public static XFont FontWithStyle(this PreviewClass previewClass, XFont baseFont, string formatting)
         {
-            XFontStyle fontStyle = XFontStyle.Regular;
+            XFontStyleEx fontStyle = XFontStyleEx.Regular;
             switch (formatting)
             {
                 case "BOLD":
-                    fontStyle = XFontStyle.Bold;
+                    fontStyle = XFontStyleEx.Bold;
                     break;
 
                 case "BOLD_ITALIC":
-                    fontStyle = XFontStyle.BoldItalic;
+                    fontStyle = XFontStyleEx.BoldItalic;
                     break;
 
                 case "ITALIC":
-                    fontStyle = XFontStyle.Italic;
+                    fontStyle = XFontStyleEx.Italic;
                     break;
 
                 default:

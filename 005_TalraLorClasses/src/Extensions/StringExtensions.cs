@@ -280,7 +280,7 @@ namespace TalraLor.Classes.Extensions
             if (hasSeperator)
             {
                 // reverse numbers order for indexed notes
-                List<string> list = value.Split('-').Reverse().ToList();
+                List<string> list = value.Split('-').AsEnumerable().Reverse().ToList();
                 StringBuilder builder = new StringBuilder();
 
                 foreach (string number in list)

@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Drawing;
 using System.Linq;
+using PdfSharp;
 using PdfSharp.Drawing;
 using PdfSharp.Pdf;
 using SpreadsheetGear;
@@ -856,7 +857,7 @@ namespace TalraLor.Classes.Extensions
         {
             if (worksheet.PageSetup.PrintTitleRows != null && !string.IsNullOrEmpty(worksheet.PageSetup.PrintTitleRows))
             {
-                worksheetClass.HeaderRepititionType = (worksheetClass.IsReportsWorksheet() ? Enums.PAGE_REPETITIONS.FIRST : Enums.PAGE_REPETITIONS.ALL);
+                worksheetClass.HeaderRepititionType = (worksheetClass.IsReportsWorksheet() ? Enums.PAGE_REPETITIONS.FIRST_PAGE : Enums.PAGE_REPETITIONS.ALL_PAGES);
                 IRange range = worksheet.Cells[worksheet.PageSetup.PrintTitleRows];
 
                 if (worksheetClass.PreviewClass.PreviewType == Enums.PREVIEWS.LEAD_SCHEDULES)
@@ -1380,7 +1381,7 @@ namespace TalraLor.Classes.Extensions
             return worksheetClass.PreviewClass.Margins.Right;
         }
 
-        internal static XUnit ContentLeft(this WorksheetClass worksheetClass, bool firstPage)
+        internal static XUnit ContentLeft(this WorksheetClass worksheetClass, bool firstPage = false)
         {
             // Cover, then notes, take priority over letterhead margins on the left. That is why
             // notes sheets add the notes indent when proportioning.
@@ -1424,7 +1425,7 @@ namespace TalraLor.Classes.Extensions
             return orientation.PageWidth() - worksheetClass.MarginRight(firstPage);
         }
 
-        internal static XUnit ContentWidth(this WorksheetClass worksheetClass, bool firstPage, PageOrientation orientation)
+        internal static XUnit ContentWidth(this WorksheetClass worksheetClass, bool firstPage, PageOrientation orientation = PdfSharp.PageOrientation.Portrait)
         {
             return worksheetClass.ContentRight(firstPage, orientation) - worksheetClass.ContentLeft(firstPage);
         }

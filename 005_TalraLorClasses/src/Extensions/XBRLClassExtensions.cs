@@ -548,7 +548,7 @@ namespace TalraLor.Classes.Extensions
                     consolidationDimension == Enums.XBRL_CONSOLIDATION_DIMENSIONS.SEPARATE_MEMBER)
                 {
                     // Any disclosure other than IFRS_FULL uses the ifrs-smes prefix.
-                    var taxDisKey = xbrlClass.Disclosure == Enums.XBRL_DISCLOSURE.IFRS_FULL
+                    var taxDisKey = xbrlClass.Disclosure == Enums.XBRL_DISCLOSURES.IFRS_FULL
                         ? "ifrs-full"
                         : "ifrs-smes";
 

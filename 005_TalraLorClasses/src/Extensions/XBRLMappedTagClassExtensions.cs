@@ -1,4 +1,4 @@
-using TalraLor.Enums;
+using static TalraLor.Classes.Enums;
 
 namespace TalraLor.Classes.Extensions
 {

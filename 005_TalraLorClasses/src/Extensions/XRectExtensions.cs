@@ -1,5 +1,5 @@
 using TalraLor.Classes.Preview;
-using TalraLor.Enums;
+using static TalraLor.Classes.Enums;
 using PdfSharp;
 using PdfSharp.Drawing;
 using SpreadsheetGear;

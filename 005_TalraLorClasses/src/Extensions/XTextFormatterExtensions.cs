@@ -1,4 +1,5 @@
 using PdfSharp.Drawing.Layout;
+using TalraLor.Classes.TextFormatters;
 
 namespace TalraLor.Classes.Extensions
 {

@@ -8,7 +8,6 @@ using HtmlAgilityPack;
 using PdfSharp;
 using TalraLor.Classes.Extensions;
 using TalraLor.Classes.Preview;
-using TalraLor.Classes.Application;
 
 namespace TalraLor.Classes.Helpers
 {

@@ -1,6 +1,5 @@
 using TalraLor.Classes.Extensions;
-using TalraLor.Classes.InsertClasses;
-using TalraLor.Classes.XBRL;
+using TalraLor.Classes.TextFormatters;
 using PdfSharp.Drawing;
 using PdfSharp.Drawing.Layout;
 using PdfSharp.Pdf;
@@ -110,6 +109,13 @@ namespace TalraLor.Classes.Preview
 
         private void Preview()
         {
+            // Fonts come from the embedded font files. The resolver is set before the reset,
+            // which builds the preview's fonts.
+            if (PdfSharp.Fonts.GlobalFontSettings.FontResolver == null)
+            {
+                PdfSharp.Fonts.GlobalFontSettings.FontResolver = new Fonts.FontResolver();
+            }
+            this.ResetForPreview();
             // Margins are rebuilt on each pass, so a refresh pass picks up property changes made
             // during the previous layout.
             Margins = new MarginsClass(this);

@@ -212,7 +212,7 @@ namespace SelvaVia.Popups
             UI.LastName = user.LastName;
             UI.Initials = user.Initials;
 
-            DXD.USER.CLIENT_TYPE = EnumsClass.CLIENT_TYPES.CLOUDUTILITY;
+            DXD.USER.CLIENT_TYPE = EnumsClass.CLIENT_TYPES.CLOUD;
             DXD.USER.USER_ROW = UI;
 
             // Account maps to 3, Supervisor to 2, and any other role to 0.
@@ -237,7 +237,7 @@ namespace SelvaVia.Popups
 
             // ** FRAMEWORK DICTIONARY **
             DXD.DICTIONARIES.FrameworkDictionary.Clear();
-            foreach (Framework cloudFramework in FrameworkWorker.GetFrameworks(DXC.APPLICATION.CloudConnectionInformation,DXC.VARIABLES.CountryGuid))
+            foreach (Framework cloudFramework in CyraTor.Workers.FrameworkWorker.GetFrameworks(DXC.APPLICATION.CloudConnectionInformation,DXC.VARIABLES.CountryGuid))
             {
                 // Only active entries are kept, and the first active one per name wins. An
                 // inactive entry does not block a later active one with the same name.
@@ -251,7 +251,7 @@ namespace SelvaVia.Popups
 
             // ** METHODOLOGY DICTIONARY **
             DXD.DICTIONARIES.MethodologyDictionary.Clear();
-            foreach (Methodology cloudMethodology in MethodologyWorker.GetMethodologies(DXC.APPLICATION.CloudConnectionInformation, DXC.VARIABLES.CountryGuid))
+            foreach (Methodology cloudMethodology in CyraTor.Workers.MethodologyWorker.GetMethodologies(DXC.APPLICATION.CloudConnectionInformation, DXC.VARIABLES.CountryGuid))
             {
                 if (!DXD.DICTIONARIES.MethodologyDictionary.ContainsKey(cloudMethodology.Name))
                 {

@@ -127,7 +127,7 @@ namespace SelvaVia.ToolClasses
             // The list type is only set when this is true. A false setting leaves clientListType
             // at its current value and never resets it.
             if (WarehouseWorker.GetUserSetting(dictionary, "SHOW_REMOTE_CLIENTS", true))
-                SharedConstants.APPLICATION.clientListType = EnumsClass.CLIENT_TYPES.Both;
+                SharedConstants.APPLICATION.clientListType = EnumsClass.CLIENT_TYPES.REMOTE_CLIENTS;
 
             SharedConstants.APPLICATION.smtpServer = WarehouseWorker.GetUserSetting(dictionary, "SMTP_SERVER", string.Empty);
             // A port of 0 means no port was stored.

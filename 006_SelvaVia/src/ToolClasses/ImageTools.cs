@@ -82,19 +82,19 @@ namespace SelvaVia.ToolClasses
                 switch (imageType)
                 {
 
-                    case EnumsClass.IMAGE_TYPES.PDF:
+                    case EnumsClass.IMAGE_TYPES.ACROBAT:
                         SharedConstants.APPLICATION.imagesDictionary.Add(imageType.ToString(), ScaleImage(NavigationTools.GetToolImageIcon("PDFControl").ToBitmap(), dimension, dimension));
                         break;
-                    case EnumsClass.IMAGE_TYPES.BOOK_IN:
+                    case EnumsClass.IMAGE_TYPES.DELEGATION:
                         SharedConstants.APPLICATION.imagesDictionary.Add(imageType.ToString(), ScaleImage(NavigationTools.GetToolImageIcon("cmdBookIn").ToBitmap(), dimension, dimension));
                         break;
-                    case EnumsClass.IMAGE_TYPES.BOOK_OUT:
+                    case EnumsClass.IMAGE_TYPES.DELEGATED:
                         SharedConstants.APPLICATION.imagesDictionary.Add(imageType.ToString(), ScaleImage(NavigationTools.GetToolImageIcon("cmdBookOut").ToBitmap(), dimension, dimension));
                         break;
-                    case EnumsClass.IMAGE_TYPES.SPREADSHEET:
+                    case EnumsClass.IMAGE_TYPES.EXCEL:
                         SharedConstants.APPLICATION.imagesDictionary.Add(imageType.ToString(), ScaleImage(NavigationTools.GetToolImageIcon("SpreadControl").ToBitmap(), dimension, dimension));
                         break;
-                    case EnumsClass.IMAGE_TYPES.SPREADSHEET2:
+                    case EnumsClass.IMAGE_TYPES.EXCEL2:
                         SharedConstants.APPLICATION.imagesDictionary.Add(imageType.ToString(), ScaleImage(NavigationTools.GetToolImageIcon("SpreadControl2").ToBitmap(), dimension, dimension));
                         break;
                     case EnumsClass.IMAGE_TYPES.EXCEPTION:
@@ -103,40 +103,40 @@ namespace SelvaVia.ToolClasses
                     case EnumsClass.IMAGE_TYPES.IMAGE:
                         SharedConstants.APPLICATION.imagesDictionary.Add(imageType.ToString(), ScaleImage(NavigationTools.GetToolImageIcon("ImageControl").ToBitmap(), dimension, dimension));
                         break;
-                    case EnumsClass.IMAGE_TYPES.LOCK_CLIENT:
+                    case EnumsClass.IMAGE_TYPES.LOCK:
                         SharedConstants.APPLICATION.imagesDictionary.Add(imageType.ToString(), ScaleImage(NavigationTools.GetToolImageIcon("cmdLockClient").ToBitmap(), dimension, dimension));
                         break;
-                    case EnumsClass.IMAGE_TYPES.REMOVE_AUTOMATION:
+                    case EnumsClass.IMAGE_TYPES.NOT_APPLICABLE:
                         SharedConstants.APPLICATION.imagesDictionary.Add(imageType.ToString(), ScaleImage(NavigationTools.GetToolImageIcon("cmdRemoveAutomation").ToBitmap(), dimension, dimension));
                         break;
-                    case EnumsClass.IMAGE_TYPES.AUTO_PARTNER_REVIEW:
+                    case EnumsClass.IMAGE_TYPES.PARTNER_REVIEWED:
                         SharedConstants.APPLICATION.imagesDictionary.Add(imageType.ToString(), ScaleImage(NavigationTools.GetToolImageIcon("cmdAutoPartnerReview").ToBitmap(), dimension, dimension));
                         break;
-                    case EnumsClass.IMAGE_TYPES.FILE_PREPARED_REPORT:
+                    case EnumsClass.IMAGE_TYPES.PREPARED:
                         SharedConstants.APPLICATION.imagesDictionary.Add(imageType.ToString(), ScaleImage(NavigationTools.GetToolImageIcon("cmdFilePreparedReport").ToBitmap(), dimension, dimension));
                         break;
                     case EnumsClass.IMAGE_TYPES.READ_ONLY:
                         SharedConstants.APPLICATION.imagesDictionary.Add(imageType.ToString(), ScaleImage(NavigationTools.GetToolImageIcon("ReadOnly").ToBitmap(), dimension, dimension));
                         break;
-                    case EnumsClass.IMAGE_TYPES.FILE_REVIEW_REPORT:
+                    case EnumsClass.IMAGE_TYPES.REVIEWED:
                         SharedConstants.APPLICATION.imagesDictionary.Add(imageType.ToString(), ScaleImage(NavigationTools.GetToolImageIcon("cmdFileReviewReport").ToBitmap(), dimension, dimension));
                         break;
-                    case EnumsClass.IMAGE_TYPES.THEME:
+                    case EnumsClass.IMAGE_TYPES.TX:
                         SharedConstants.APPLICATION.imagesDictionary.Add(imageType.ToString(), ScaleImage(NavigationTools.GetToolImageIcon("Theme").ToBitmap(), dimension, dimension));
                         break;
-                    case EnumsClass.IMAGE_TYPES.TEXTCONTROL:
+                    case EnumsClass.IMAGE_TYPES.WORD:
                         SharedConstants.APPLICATION.imagesDictionary.Add(imageType.ToString(), ScaleImage(NavigationTools.GetToolImageIcon("cmdTextControl").ToBitmap(), dimension, dimension));
                         break;
-                    case EnumsClass.IMAGE_TYPES.PCALCWORKINGTB:
+                    case EnumsClass.IMAGE_TYPES.TRIAL_BALANCE:
                         SharedConstants.APPLICATION.imagesDictionary.Add(imageType.ToString(), ScaleImage(NavigationTools.GetToolImageIcon("cmdWorkingTrialBalance").ToBitmap(), dimension, dimension));
                         break;
-                    case EnumsClass.IMAGE_TYPES.COMPANY_GENERAL_REPORT:
+                    case EnumsClass.IMAGE_TYPES.AUDIT_PROGRAMS:
                         SharedConstants.APPLICATION.imagesDictionary.Add(imageType.ToString(), ScaleImage(NavigationTools.GetToolImageIcon("cmdAuditPrograms").ToBitmap(), dimension, dimension));
                         break;
-                    case EnumsClass.IMAGE_TYPES.PCALCLEADSCHEDSETUP:
+                    case EnumsClass.IMAGE_TYPES.LEAD_SCHEDULES:
                         SharedConstants.APPLICATION.imagesDictionary.Add(imageType.ToString(), ScaleImage(NavigationTools.GetToolImageIcon("cmdLeadScheduleSetup").ToBitmap(), dimension, dimension));
                         break;
-                    case EnumsClass.IMAGE_TYPES.SYNC:
+                    case EnumsClass.IMAGE_TYPES.ZIP:
                         SharedConstants.APPLICATION.imagesDictionary.Add(imageType.ToString(), ScaleImage(NavigationTools.GetToolImageIcon("cmdJalraViaZIPLink").ToBitmap(), dimension, dimension));
                         break;
 

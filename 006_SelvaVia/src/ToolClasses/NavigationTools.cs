@@ -1387,7 +1387,7 @@ namespace SelvaVia.ToolClasses
 
             // Skipping the lookup for None avoids asking ImageTools for a scaled image that has no
             // source.
-            if (imageType != EnumsClass.IMAGE_TYPES.None)
+            if (imageType != EnumsClass.IMAGE_TYPES.NONE)
                 appearance.ImageBackground = ImageTools.GetScaledImage(imageType);
 
             // Transparent is the sentinel for "no tint", so passing a transparent colour never

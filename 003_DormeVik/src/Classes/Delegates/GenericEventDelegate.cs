@@ -8,7 +8,6 @@ using DormeVik.Classes;
 using DranoVex.Structures;
 using System.Web;
 using System.Windows.Forms;
-using DCR = CyraTor.Results;
 
 namespace DormeVik.Classes.Delegates
 {

@@ -4,7 +4,6 @@ using DranoVex.Structures;
 using System.Windows.Forms;
 using DranoVex.Views;
 using System.Data.SqlClient;
-using DormeVik.Classes.Common.Progress;
 
 namespace DormeVik.Classes.Results
 {

@@ -4,8 +4,6 @@ using DranoVex.Structures;
 using System.Windows.Forms;
 using DranoVex.Views;
 using System.Data.SqlClient;
-using DormeVik.Classes.Common.Progress;
-using DXD = DormeVik.Classes.Results;
 
 namespace DormeVik.Classes.Results
 {

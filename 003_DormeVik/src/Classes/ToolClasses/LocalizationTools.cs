@@ -1,6 +1,4 @@
-using CommonToolClass;
 using DormeVik.Classes.Common;
-using TalraLor.Classes.Enums;
 using SpreadsheetGear;
 using System;
 using System.Collections.Generic;

@@ -4,7 +4,6 @@ using System.Data.Sql;
 using System.Data.SqlClient;
 using System.IO;
 using System.Windows.Forms;
-using Xceed.Zip.Licensing;
 using Xceed.Zip;
 using System.Data.OleDb;
 using DranoVex;
@@ -12,8 +11,6 @@ using DranoVex.Views;
 using SpreadsheetGear;
 using DormeVik.Classes.Common;
 using Xceed.FileSystem;
-using DormeVik.Classes.Common.Progress;
-using DXD = DormeVik.Classes.Results;
 using DormeVik.Classes.Results;
 using Microsoft.Win32;
 

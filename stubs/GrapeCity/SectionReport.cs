@@ -1,0 +1,582 @@
+// Stands in for GrapeCity ActiveReports' SectionReport (GrapeCity.ActiveReports), the base of the
+// project's section reports. A reporting engine is a renderer and is not rebuilt: this stand-in
+// lets a report's own code run. How far it goes: Run() raises ReportStart and DataInitialize, then
+// goes over the records of DataSource (a list, any enumerable, a DataTable or DataView; with no
+// DataSource, FetchData decides through EOF, or one record prints when nothing handles it),
+// raising FetchData per record; it starts and ends groups where a GroupHeader's DataField changes,
+// binds each control's DataField to the record (report Fields first, then the record's column or
+// property), keeps the sums of summary text boxes (reset per page, per group or never), and raises
+// the sections' Format, BeforePrint and AfterPrint in print order, PageStart/PageEnd around each
+// page and ReportEnd at the end. Pages break by the sections' heights on the page size; Document
+// holds the pages made. Sub-reports set on a printed section are run. Nothing is drawn or
+// exported; keep-together settings and style sheets are held but not applied.
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Data;
+using System.Drawing;
+using System.Drawing.Printing;
+using System.Linq;
+using GrapeCity.ActiveReports.Document;
+using GrapeCity.ActiveReports.Document.Section;
+using GrapeCity.ActiveReports.SectionReportModel;
+
+namespace GrapeCity.ActiveReports
+{
+    /// <summary>
+    /// A banded report: sections of controls printed over the records of a data source.
+    /// </summary>
+    public class SectionReport : Component, ISupportInitialize
+    {
+        private readonly SectionCollection sections = new SectionCollection();
+        private readonly PageSettings pageSettings = new PageSettings();
+        private readonly List<DDCssLib.StyleSheetRule> styleSheet = new List<DDCssLib.StyleSheetRule>();
+        private readonly FieldCollection fields = new FieldCollection();
+        private readonly FieldCollection calculatedFields = new FieldCollection();
+        private SectionDocument document = new SectionDocument();
+
+        private object record;
+        private float pageTop;
+        private float pageBottom;
+        private float position;
+        private bool pageHasBody;
+        private bool breakPending;
+        private List<GroupHeader> openGroups = new List<GroupHeader>();
+
+        public delegate void FetchEventHandler(object sender, FetchEventArgs eArgs);
+
+        /// <summary>
+        /// Raised once when Run starts.
+        /// </summary>
+        public event EventHandler ReportStart;
+
+        /// <summary>
+        /// Raised once after ReportStart, for the report to add its fields.
+        /// </summary>
+        public event EventHandler DataInitialize;
+
+        /// <summary>
+        /// Raised for each record; with no DataSource the handler ends the data by leaving EOF set.
+        /// </summary>
+        public event FetchEventHandler FetchData;
+
+        public event EventHandler PageStart;
+        public event EventHandler PageEnd;
+
+        /// <summary>
+        /// Raised once when Run ends.
+        /// </summary>
+        public event EventHandler ReportEnd;
+
+        /// <summary>
+        /// The report's name.
+        /// </summary>
+        public string Name { get; set; } = string.Empty;
+
+        public SectionCollection Sections
+        {
+            get { return sections; }
+        }
+
+        public PageSettings PageSettings
+        {
+            get { return pageSettings; }
+        }
+
+        /// <summary>
+        /// The printable width of the report, in inches.
+        /// </summary>
+        public float PrintWidth { get; set; }
+
+        public bool MasterReport { get; set; }
+
+        public List<DDCssLib.StyleSheetRule> StyleSheet
+        {
+            get { return styleSheet; }
+        }
+
+        public Image Watermark { get; set; }
+        public SizeModes WatermarkSizeMode { get; set; }
+        public string WatermarkPrintOnPages { get; set; } = string.Empty;
+
+        /// <summary>
+        /// The records the report runs over.
+        /// </summary>
+        public object DataSource { get; set; }
+
+        /// <summary>
+        /// Fields the report's code adds and sets; a control bound to one shows its value.
+        /// </summary>
+        public FieldCollection Fields
+        {
+            get { return fields; }
+        }
+
+        public FieldCollection CalculatedFields
+        {
+            get { return calculatedFields; }
+        }
+
+        /// <summary>
+        /// The pages of the last run.
+        /// </summary>
+        public SectionDocument Document
+        {
+            get { return document; }
+        }
+
+        /// <summary>
+        /// The number of the page being made, from 1.
+        /// </summary>
+        public int PageNumber { get; private set; }
+
+        /// <summary>
+        /// The page being made.
+        /// </summary>
+        public Page CurrentPage { get; private set; }
+
+        /// <summary>
+        /// Centimetres to inches.
+        /// </summary>
+        public static float CmToInch(float cm)
+        {
+            return cm / 2.54F;
+        }
+
+        /// <summary>
+        /// Runs the report over its data source, raising the report's and the sections' events.
+        /// </summary>
+        public void Run()
+        {
+            Run(false);
+        }
+
+        public void Run(bool syncDocument)
+        {
+            document.Pages.Clear();
+            PageNumber = 0;
+            CurrentPage = null;
+            openGroups = new List<GroupHeader>();
+            breakPending = false;
+            record = null;
+
+            ReportStart?.Invoke(this, EventArgs.Empty);
+            DataInitialize?.Invoke(this, EventArgs.Empty);
+
+            List<GroupHeader> groupHeaders = sections.OfType<GroupHeader>().ToList();
+            List<GroupFooter> groupFooters = sections.OfType<GroupFooter>().Reverse().ToList();
+            List<TextBox> summaries = sections.SelectMany(s => s.Controls).OfType<TextBox>().Where(t => t.IsSummary).ToList();
+            foreach (TextBox summary in summaries)
+            {
+                summary.Sum = 0;
+            }
+
+            NewPage(groupHeaders);
+            Print(sections.OfType<ReportHeader>().FirstOrDefault(), groupHeaders);
+
+            object[] keys = new object[groupHeaders.Count];
+            bool first = true;
+            foreach (object next in Records())
+            {
+                object previous = record;
+                record = next;
+                // The group whose key changed, and every group inside it, ends and starts again.
+                int changed = first ? 0 : groupHeaders.Count;
+                for (int i = 0; i < groupHeaders.Count; i++)
+                {
+                    object key = string.IsNullOrEmpty(groupHeaders[i].DataField) ? null : ValueOf(groupHeaders[i].DataField);
+                    if (!first && changed == groupHeaders.Count && !Equals(key, keys[i]))
+                    {
+                        changed = i;
+                    }
+                    keys[i] = key;
+                }
+                if (!first)
+                {
+                    record = previous;
+                    for (int i = groupHeaders.Count - 1; i >= changed; i--)
+                    {
+                        EndGroup(groupHeaders, groupFooters, i);
+                    }
+                    record = next;
+                }
+                for (int i = changed; i < groupHeaders.Count; i++)
+                {
+                    StartGroup(groupHeaders, summaries, i);
+                }
+                first = false;
+
+                foreach (TextBox summary in summaries)
+                {
+                    summary.Sum += Number(ValueOf(summary.DataField));
+                }
+                Print(sections.OfType<Detail>().FirstOrDefault(), groupHeaders);
+            }
+            if (!first)
+            {
+                for (int i = groupHeaders.Count - 1; i >= 0; i--)
+                {
+                    EndGroup(groupHeaders, groupFooters, i);
+                }
+            }
+
+            Print(sections.OfType<ReportFooter>().FirstOrDefault(), groupHeaders);
+            EndPage();
+            ReportEnd?.Invoke(this, EventArgs.Empty);
+        }
+
+        /// <summary>
+        /// The records of the data source, raising FetchData for each.
+        /// </summary>
+        private IEnumerable<object> Records()
+        {
+            if (DataSource == null)
+            {
+                if (FetchData == null)
+                {
+                    yield return null;
+                    yield break;
+                }
+                while (true)
+                {
+                    FetchEventArgs args = new FetchEventArgs { EOF = true };
+                    FetchData(this, args);
+                    if (args.EOF)
+                    {
+                        yield break;
+                    }
+                    yield return null;
+                }
+            }
+
+            IEnumerable rows;
+            if (DataSource is DataTable table)
+            {
+                rows = table.Rows;
+            }
+            else if (DataSource is IEnumerable enumerable && !(DataSource is string))
+            {
+                rows = enumerable;
+            }
+            else
+            {
+                rows = new[] { DataSource };
+            }
+            foreach (object row in rows)
+            {
+                record = row;
+                FetchData?.Invoke(this, new FetchEventArgs());
+                yield return row;
+            }
+        }
+
+        private void StartGroup(List<GroupHeader> groupHeaders, List<TextBox> summaries, int level)
+        {
+            GroupHeader header = groupHeaders[level];
+            foreach (TextBox summary in summaries)
+            {
+                if ((summary.SummaryType == SummaryType.SubTotal || summary.SummaryRunning == SummaryRunning.Group)
+                    && (string.IsNullOrEmpty(summary.SummaryGroup) || summary.SummaryGroup == header.Name))
+                {
+                    summary.Sum = 0;
+                }
+            }
+            openGroups.Add(header);
+            Print(header, groupHeaders);
+        }
+
+        private void EndGroup(List<GroupHeader> groupHeaders, List<GroupFooter> groupFooters, int level)
+        {
+            // Footers pair with headers from the inside out: the last footer added closes the
+            // first header.
+            int footer = groupHeaders.Count - 1 - level;
+            if (footer < groupFooters.Count)
+            {
+                Print(groupFooters[groupFooters.Count - 1 - footer], groupHeaders);
+            }
+            openGroups.Remove(groupHeaders[level]);
+        }
+
+        /// <summary>
+        /// Binds, formats and places one section, breaking the page where it does not fit.
+        /// </summary>
+        private void Print(Section section, List<GroupHeader> groupHeaders)
+        {
+            if (section == null)
+            {
+                return;
+            }
+            Bind(section);
+            section.OnFormat();
+            if (!section.Visible)
+            {
+                return;
+            }
+            bool body = !(section is PageHeader) && !(section is PageFooter);
+            if (body && pageHasBody && (breakPending
+                || section.NewPage == SectionReportModel.NewPage.Before || section.NewPage == SectionReportModel.NewPage.BeforeAfter
+                || position + section.Height > pageBottom))
+            {
+                EndPage();
+                NewPage(groupHeaders);
+            }
+            breakPending = false;
+            section.CurrentLocation = new PointF(pageSettings.Margins.Left, position);
+            section.OnBeforePrint();
+            foreach (SubReport subReport in section.Controls.OfType<SubReport>())
+            {
+                if (subReport.Visible && subReport.Report != null)
+                {
+                    subReport.Report.Run();
+                }
+            }
+            position += section.Height;
+            if (body)
+            {
+                pageHasBody = true;
+            }
+            section.OnAfterPrint();
+            if (section.NewPage == SectionReportModel.NewPage.After || section.NewPage == SectionReportModel.NewPage.BeforeAfter)
+            {
+                breakPending = true;
+            }
+        }
+
+        private void NewPage(List<GroupHeader> groupHeaders)
+        {
+            bool landscape = pageSettings.Orientation == PageOrientation.Landscape;
+            float paperHeight = landscape ? pageSettings.PaperWidth : pageSettings.PaperHeight;
+            CurrentPage = new Page { Orientation = pageSettings.Orientation, Height = paperHeight };
+            document.Pages.Add(CurrentPage);
+            PageNumber++;
+            foreach (TextBox summary in sections.SelectMany(s => s.Controls).OfType<TextBox>().Where(t => t.SummaryType == SummaryType.PageTotal))
+            {
+                summary.Sum = 0;
+            }
+            PageStart?.Invoke(this, EventArgs.Empty);
+
+            PageFooter footer = sections.OfType<PageFooter>().FirstOrDefault();
+            pageTop = pageSettings.Margins.Top;
+            pageBottom = paperHeight - pageSettings.Margins.Bottom - (footer != null && footer.Visible ? footer.Height : 0);
+            position = pageTop;
+            pageHasBody = false;
+
+            Print(sections.OfType<PageHeader>().FirstOrDefault(), groupHeaders);
+            foreach (GroupHeader header in openGroups.ToList())
+            {
+                if (header.RepeatStyle != RepeatStyle.None)
+                {
+                    header.IsRepeating = true;
+                    Print(header, groupHeaders);
+                    header.IsRepeating = false;
+                }
+            }
+            pageHasBody = false;
+        }
+
+        private void EndPage()
+        {
+            PageFooter footer = sections.OfType<PageFooter>().FirstOrDefault();
+            if (footer != null)
+            {
+                bool landscape = pageSettings.Orientation == PageOrientation.Landscape;
+                float paperHeight = landscape ? pageSettings.PaperWidth : pageSettings.PaperHeight;
+                position = Math.Max(position, paperHeight - pageSettings.Margins.Bottom - footer.Height);
+                Print(footer, null);
+            }
+            PageEnd?.Invoke(this, EventArgs.Empty);
+        }
+
+        /// <summary>
+        /// Gives each bound control of the section its value for the current record.
+        /// </summary>
+        private void Bind(Section section)
+        {
+            foreach (ARControl control in section.Controls)
+            {
+                if (control is TextBox textBox && textBox.IsSummary)
+                {
+                    textBox.Value = textBox.Sum;
+                }
+                else if (!string.IsNullOrEmpty(control.DataField))
+                {
+                    control.Bind(ValueOf(control.DataField));
+                }
+            }
+        }
+
+        /// <summary>
+        /// The value of a field: a report field the code set, else the record's column or property.
+        /// </summary>
+        private object ValueOf(string name)
+        {
+            if (string.IsNullOrEmpty(name))
+            {
+                return null;
+            }
+            Field field = fields[name] ?? calculatedFields[name];
+            if (field != null)
+            {
+                return field.Value;
+            }
+            if (record is DataRow row)
+            {
+                return row.Table.Columns.Contains(name) ? row[name] : null;
+            }
+            if (record is DataRowView rowView)
+            {
+                return rowView.Row.Table.Columns.Contains(name) ? rowView[name] : null;
+            }
+            if (record != null)
+            {
+                PropertyDescriptor property = TypeDescriptor.GetProperties(record).Find(name, true);
+                if (property != null)
+                {
+                    return property.GetValue(record);
+                }
+            }
+            return null;
+        }
+
+        private static double Number(object value)
+        {
+            if (value == null || value is DBNull)
+            {
+                return 0;
+            }
+            try
+            {
+                return Convert.ToDouble(value);
+            }
+            catch (FormatException)
+            {
+                return 0;
+            }
+            catch (InvalidCastException)
+            {
+                return 0;
+            }
+        }
+
+        public void BeginInit()
+        {
+        }
+
+        public void EndInit()
+        {
+        }
+
+        /// <summary>
+        /// The arguments of FetchData.
+        /// </summary>
+        public class FetchEventArgs : EventArgs
+        {
+            /// <summary>
+            /// Whether the data has ended.
+            /// </summary>
+            public bool EOF { get; set; }
+        }
+    }
+
+    /// <summary>
+    /// The paper and margins of a report, in inches.
+    /// </summary>
+    public class PageSettings
+    {
+        private readonly Margins margins = new Margins();
+
+        private PaperKind paperKind = PaperKind.Letter;
+
+        public float PaperHeight { get; set; } = 11F;
+        public float PaperWidth { get; set; } = 8.5F;
+
+        /// <summary>
+        /// The paper kind; A4 and Letter set the paper size.
+        /// </summary>
+        public PaperKind PaperKind
+        {
+            get { return paperKind; }
+            set
+            {
+                paperKind = value;
+                if (value == PaperKind.A4)
+                {
+                    PaperWidth = 8.27F;
+                    PaperHeight = 11.69F;
+                }
+                else if (value == PaperKind.Letter)
+                {
+                    PaperWidth = 8.5F;
+                    PaperHeight = 11F;
+                }
+            }
+        }
+        public PageOrientation Orientation { get; set; } = PageOrientation.Default;
+
+        public Margins Margins
+        {
+            get { return margins; }
+        }
+    }
+
+    public class Margins
+    {
+        public float Top { get; set; } = 1F;
+        public float Bottom { get; set; } = 1F;
+        public float Left { get; set; } = 1F;
+        public float Right { get; set; } = 1F;
+    }
+
+    /// <summary>
+    /// A named value a report's code sets.
+    /// </summary>
+    public class Field
+    {
+        public Field(string name)
+        {
+            Name = name;
+        }
+
+        public string Name { get; }
+        public object Value { get; set; }
+    }
+
+    /// <summary>
+    /// The fields of a report, by name.
+    /// </summary>
+    public class FieldCollection : IEnumerable<Field>
+    {
+        private readonly List<Field> items = new List<Field>();
+
+        public int Count
+        {
+            get { return items.Count; }
+        }
+
+        /// <summary>
+        /// The field of that name, or null.
+        /// </summary>
+        public Field this[string name]
+        {
+            get { return items.Find(f => string.Equals(f.Name, name, StringComparison.OrdinalIgnoreCase)); }
+        }
+
+        public Field Add(string name)
+        {
+            Field field = new Field(name);
+            items.Add(field);
+            return field;
+        }
+
+        public IEnumerator<Field> GetEnumerator()
+        {
+            return items.GetEnumerator();
+        }
+
+        IEnumerator IEnumerable.GetEnumerator()
+        {
+            return items.GetEnumerator();
+        }
+    }
+}

@@ -26,6 +26,7 @@ using System.Linq;
 using static DormeVik.DatabaseWorker;
 using CyraTor.Arguments;
 using SelvaVia.Popups;
+using DormeVik.Forms.Popups;
 using System.Runtime.CompilerServices;
 using PrineLin.Extensions;
 using DormeVik.ToolClasses;
@@ -1216,7 +1217,7 @@ namespace PrineLin
                         try
                         {
                             FileTools.EnsureGarbageCollected();
-                            FileTools.CopyDirectory(fooClient.Path, diDX.FullName, overwrite: true, hideProgressUI: false);
+                            FileTools.CopyDirectory(fooClient.Path, diDX.FullName, true);
 
 
                             

@@ -20,7 +20,7 @@ namespace DormeVik
       /// Returns the stored framework. If the setting is blank or missing, or any read throws, it
       /// returns overrideFramework instead.
       /// </summary>
-      public static string GetFramework(ConnectionInformation connectionInformation, string overrideFramework)
+      public static string GetFramework(ConnectionInformation connectionInformation, string overrideFramework = "")
       {
          // API connections never read storage here. They return the framework already held on the
          // current client's settings.

@@ -400,7 +400,7 @@ namespace DormeVik
             var adjustmentCollection = new AdjustmentCollection();
             // Adjustments are read with recomputation on, so the values written back by
             // UpdateItems are the recomputed ones, not the raw stored ones.
-            adjustmentCollection.ReadItems(connectionInformation: connectionInformation, reComputeAdjustment: true);
+            adjustmentCollection.ReadItems(connectionInformation: connectionInformation, refreshAutoNumbers: true);
             foreach (var item in adjustmentCollection.Items)
             {
                 item.TaxYear += taxYear;

@@ -5,7 +5,6 @@ using System.Linq;
 using System.Reflection;
 using CyraTor.Models;
 using DormeVik.Classes;
-using DormeVik.ToolClasses;
 using DranoVex.Structures;
 using DranoVex.Views;
 
@@ -215,15 +214,16 @@ namespace DormeVik
         }
 
         /// <summary>
-        /// The XBRL statements that are tagged from their sheets as a whole, and the sheet names
-        /// that carry them.
+        /// The XBRL statements that are tagged from their sheets as a whole, and the names of the
+        /// sheets that carry them (the sheet names XBRLTools.GetAutoMappedTagName knows, as
+        /// GetAutoMappedSheets lists them for all the statements).
         /// </summary>
         public class LISTS
         {
             public LISTS() { }
 
             public static List<string> XBRLAutoMapTags = Enum.GetNames(typeof(XBRLAutoMapTagsEnum)).ToList();
-            public static List<string> XBRLAutoMapSheets = XBRLTools.GetAutoMappedSheets(XBRLAutoMapTags);
+            public static List<string> XBRLAutoMapSheets = new List<string> { "directors", "response", "notes", "accpolicies", "cflow", "cashflow", "soce", "equity", "soci", "income", "balance", "sofp" };
         }
 
         /// <summary>

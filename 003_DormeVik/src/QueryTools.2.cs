@@ -958,9 +958,9 @@ namespace DormeVik
                     sb.AppendLine("[Delegation] TINYINT DEFAULT '0', ");
                     sb.AppendLine("[GUID] VARCHAR(50) DEFAULT '', ");
                     sb.AppendLine("[PartnerCompleted] TINYINT DEFAULT '0', ");
-                    sb.AppendLine("[NoteToGUID] VARCHAR(100, 0) '', ");
-                    sb.AppendLine("[AddedByGUID] VARCHAR(100, 0) '', ");
-                    sb.AppendLine("[CompletedByGUID] VARCHAR(100, 0) '' ");
+                    sb.AppendLine("[NoteToGUID] VARCHAR(100, 0) DEFAULT '', ");
+                    sb.AppendLine("[AddedByGUID] VARCHAR(100, 0) DEFAULT '', ");
+                    sb.AppendLine("[CompletedByGUID] VARCHAR(100, 0) DEFAULT '' ");
                     sb.AppendLine("); ");
                     break;
                 case "TodoEvents":

@@ -31,14 +31,14 @@ namespace DormeVik
         /// </summary>
         private static void ConfigureRestSharpHelper(string email, string password, int companySeq)
         {
-            RestSharpHelper.SetBaseUrl(baseUrl: "https://www.accounting.sageone.co.za/api/1.1.2");
+            RestSharpHelper.SetBaseUrl(baseUrl: Properties.Settings.Default.DormeVik_Sage_Accounting);
             RestSharpHelper.SetApiKey(apiKey: "{YOUR-SAGE-API-KEY}");
 
             // Credentials are applied only when both are present; otherwise whatever
             // authentication was set earlier stays in place.
             if (!string.IsNullOrEmpty(value: email) && !string.IsNullOrEmpty(value: password))
             {
-                RestSharpHelper.SetAuthentication(email: email, password: password);    
+                RestSharpHelper.SetAuthentication(username: email, password: password);    
             }
             
             // Zero is used when no company is chosen yet, as in ValidateUser, so the company id is

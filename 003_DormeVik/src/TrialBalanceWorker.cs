@@ -40,9 +40,9 @@ namespace DormeVik
                     // number reads as unmapped.
                     SQL.AppendLine("(CASE WHEN AccountMap.Map IS NULL THEN '' ELSE TrialBalance.MapNo END) AS MapNo, ");
 
-                    if (connectionInformation.ConnectionType == EnumsClass.CONNECTION_TYPES.Access)
+                    if (connectionInformation.ConnectionType == EnumsClass.CONNECTION_TYPES.SQLITE)
                     {
-                        // Access gets LENGTH and the other databases LEN; the label is a non-empty
+                        // SQLite gets LENGTH and the other databases LEN; the label is a non-empty
                         // disclosure description when present, otherwise the map details.
                         SQL.AppendLine("CASE WHEN AccountMap.DisclosureDescription IS NOT NULL AND LENGTH(AccountMap.DisclosureDescription) > 0 THEN AccountMap.DisclosureDescription ELSE AccountMap.Details END AS Details, ");
                     }
@@ -409,9 +409,9 @@ namespace DormeVik
                 {
                     StringBuilder SQL = new StringBuilder();
 
-                    if (connectionInformation.ConnectionType == EnumsClass.CONNECTION_TYPES.Access)
+                    if (connectionInformation.ConnectionType == EnumsClass.CONNECTION_TYPES.SQLITE)
                     {
-                        // The Access branch uses LIMIT, while the other databases use TOP, to
+                        // The SQLite branch uses LIMIT, while the other databases use TOP, to
                         // return the six newest distinct years.
                         SQL.AppendLine("SELECT DISTINCT TaxYear FROM TrialBalance ORDER BY TaxYear DESC LIMIT 6");
                     }
@@ -1236,7 +1236,7 @@ namespace DormeVik
             // branch also ignores it and clears every year.
             if (DXD.CLIENT.ConnectionInformation.ConnectionType == EnumsClass.CONNECTION_TYPES.API)
             {
-                TrialBalanceEntryWorker.ClearLinkNumbers(DXD.CLIENT.ConnectionInformation.CloudConnectionInformation);
+                TrialBalanceEntryWorker.ClearLinkNumbers(DXD.CLIENT.ConnectionInformation.CloudConnectionInformation, null);
             }
             else
             {

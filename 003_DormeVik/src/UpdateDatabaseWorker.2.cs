@@ -8,6 +8,7 @@ using System.Text;
 using System.Text.RegularExpressions;
 using DormeVik.Classes;
 using DormeVik.Extensions;
+using DormeVik.ToolClasses;
 using DranoVex.Views;
 
 namespace DormeVik

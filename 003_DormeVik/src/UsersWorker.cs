@@ -92,7 +92,7 @@ namespace DormeVik
                 AddCommandParameter(connectionInformation, cmd, "@UserSeq", userSeq);
                 AddCommandParameter(connectionInformation, cmd, "@Password", password);
                 cmd.CommandText = cq.ToString();
-                int existsCount = UsersWorker.ExecuteScalar<int>(connectionInformation, cmd, 0);
+                int existsCount = UsersWorker.ExecuteScalar(connectionInformation, cmd, 0);
                 if (existsCount == 0)
                 {
                     cmd = GetDbCommand(connectionInformation);

@@ -5,9 +5,9 @@ namespace DranoVex.Views
     /// <summary>
     /// Bindable list of final adjusting journal entries rows; the constructor starts it empty, never null.
     /// </summary>
-    public class FinalAdjustingJournalEntriesCollection : BaseCollection<FinalAdjustingJournalEntriesItem>
+    public class FinalAdjustingJournalEntriesCollection : BaseCollection<FinalAdjustingJournalEntryItem>
     {
-        public override BindingList<FinalAdjustingJournalEntriesItem> Items
+        public override BindingList<FinalAdjustingJournalEntryItem> Items
         {
             get;
             set;
@@ -16,7 +16,7 @@ namespace DranoVex.Views
         public FinalAdjustingJournalEntriesCollection()
         {
             // Start with an empty list so binding works before any load.
-            this.Items = new BindingList<FinalAdjustingJournalEntriesItem>();
+            this.Items = new BindingList<FinalAdjustingJournalEntryItem>();
         }
     }
 }

@@ -83,8 +83,21 @@ namespace Aspose.Cells
         public PaperSizeType PaperSize { get; set; }
         public PageOrientationType Orientation { get; set; }
         public int Zoom { get; set; }
+        public double FooterMargin { get; set; }
 
         public void SetFooter(int section, string footerScript)
+        {
+        }
+
+        public void SetHeader(int section, string headerScript)
+        {
+        }
+
+        public void SetHeaderPicture(int section, byte[] headerPicture)
+        {
+        }
+
+        public void SetFooterPicture(int section, byte[] footerPicture)
         {
         }
     }

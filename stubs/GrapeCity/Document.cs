@@ -56,9 +56,9 @@ namespace GrapeCity.ActiveReports.Document.Section
     public class Page
     {
         /// <summary>
-        /// The font MeasureText measures with.
+        /// The font MeasureText measures with (Arial 10pt while none is set).
         /// </summary>
-        public Font Font { get; set; } = new Font("Arial", 10F);
+        public Font Font { get; set; }
 
         public PageOrientation Orientation { get; set; }
 
@@ -74,9 +74,10 @@ namespace GrapeCity.ActiveReports.Document.Section
         {
             using (Bitmap bitmap = new Bitmap(1, 1))
             using (Graphics graphics = Graphics.FromImage(bitmap))
+            using (Font arial = new Font("Arial", 10F))
             {
                 graphics.PageUnit = GraphicsUnit.Inch;
-                return graphics.MeasureString(text ?? string.Empty, Font, PointF.Empty, StringFormat.GenericTypographic);
+                return graphics.MeasureString(text ?? string.Empty, Font ?? arial, PointF.Empty, StringFormat.GenericTypographic);
             }
         }
 
@@ -94,16 +95,6 @@ namespace GrapeCity.ActiveReports.Document.Section
     public class PagesCollection : IEnumerable<Page>
     {
         private readonly List<Page> items = new List<Page>();
-
-        public int Count
-        {
-            get { return items.Count; }
-        }
-
-        public Page this[int index]
-        {
-            get { return items[index]; }
-        }
 
         public void Add(Page page)
         {

@@ -34,15 +34,17 @@ namespace GrapeCity.ActiveReports
         private readonly List<DDCssLib.StyleSheetRule> styleSheet = new List<DDCssLib.StyleSheetRule>();
         private readonly FieldCollection fields = new FieldCollection();
         private readonly FieldCollection calculatedFields = new FieldCollection();
-        private SectionDocument document = new SectionDocument();
+        private readonly SectionDocument document = new SectionDocument();
 
         private object record;
-        private float pageTop;
+        private List<GroupHeader> groupHeaders = new List<GroupHeader>();
+        private List<GroupFooter> groupFooters = new List<GroupFooter>();
+        private List<GroupHeader> openGroups = new List<GroupHeader>();
+        private List<TextBox> summaries = new List<TextBox>();
         private float pageBottom;
         private float position;
         private bool pageHasBody;
         private bool breakPending;
-        private List<GroupHeader> openGroups = new List<GroupHeader>();
 
         public delegate void FetchEventHandler(object sender, FetchEventArgs eArgs);
 
@@ -149,44 +151,40 @@ namespace GrapeCity.ActiveReports
         /// </summary>
         public void Run()
         {
-            Run(false);
-        }
-
-        public void Run(bool syncDocument)
-        {
             document.Pages.Clear();
             PageNumber = 0;
             CurrentPage = null;
-            openGroups = new List<GroupHeader>();
-            breakPending = false;
             record = null;
+            breakPending = false;
+            groupHeaders = sections.OfType<GroupHeader>().ToList();
+            // Footers are added innermost first; reversed, footer i closes header i.
+            groupFooters = sections.OfType<GroupFooter>().Reverse().ToList();
+            openGroups = new List<GroupHeader>();
 
             ReportStart?.Invoke(this, EventArgs.Empty);
             DataInitialize?.Invoke(this, EventArgs.Empty);
 
-            List<GroupHeader> groupHeaders = sections.OfType<GroupHeader>().ToList();
-            List<GroupFooter> groupFooters = sections.OfType<GroupFooter>().Reverse().ToList();
-            List<TextBox> summaries = sections.SelectMany(s => s.Controls).OfType<TextBox>().Where(t => t.IsSummary).ToList();
+            summaries = sections.SelectMany(s => s.Controls).OfType<TextBox>().Where(t => t.IsSummary).ToList();
             foreach (TextBox summary in summaries)
             {
                 summary.Sum = 0;
             }
 
-            NewPage(groupHeaders);
-            Print(sections.OfType<ReportHeader>().FirstOrDefault(), groupHeaders);
+            NewPage();
+            Print(sections.OfType<ReportHeader>().FirstOrDefault());
 
             object[] keys = new object[groupHeaders.Count];
             bool first = true;
+            object last = null;
             foreach (object next in Records())
             {
-                object previous = record;
-                record = next;
-                // The group whose key changed, and every group inside it, ends and starts again.
+                // The outermost group whose key changed ends, with every group inside it, and
+                // starts again; on the first record every group starts.
                 int changed = first ? 0 : groupHeaders.Count;
                 for (int i = 0; i < groupHeaders.Count; i++)
                 {
-                    object key = string.IsNullOrEmpty(groupHeaders[i].DataField) ? null : ValueOf(groupHeaders[i].DataField);
-                    if (!first && changed == groupHeaders.Count && !Equals(key, keys[i]))
+                    object key = ValueOf(groupHeaders[i].DataField);
+                    if (changed == groupHeaders.Count && !Equals(key, keys[i]))
                     {
                         changed = i;
                     }
@@ -194,40 +192,35 @@ namespace GrapeCity.ActiveReports
                 }
                 if (!first)
                 {
-                    record = previous;
-                    for (int i = groupHeaders.Count - 1; i >= changed; i--)
-                    {
-                        EndGroup(groupHeaders, groupFooters, i);
-                    }
+                    // Group footers show the group's last record.
+                    record = last;
+                    EndGroups(changed);
                     record = next;
                 }
                 for (int i = changed; i < groupHeaders.Count; i++)
                 {
-                    StartGroup(groupHeaders, summaries, i);
+                    StartGroup(groupHeaders[i]);
                 }
-                first = false;
-
                 foreach (TextBox summary in summaries)
                 {
                     summary.Sum += Number(ValueOf(summary.DataField));
                 }
-                Print(sections.OfType<Detail>().FirstOrDefault(), groupHeaders);
+                Print(sections.OfType<Detail>().FirstOrDefault());
+                first = false;
+                last = next;
             }
             if (!first)
             {
-                for (int i = groupHeaders.Count - 1; i >= 0; i--)
-                {
-                    EndGroup(groupHeaders, groupFooters, i);
-                }
+                EndGroups(0);
             }
 
-            Print(sections.OfType<ReportFooter>().FirstOrDefault(), groupHeaders);
+            Print(sections.OfType<ReportFooter>().FirstOrDefault());
             EndPage();
             ReportEnd?.Invoke(this, EventArgs.Empty);
         }
 
         /// <summary>
-        /// The records of the data source, raising FetchData for each.
+        /// The records of the data source, each made current and announced by FetchData.
         /// </summary>
         private IEnumerable<object> Records()
         {
@@ -271,9 +264,11 @@ namespace GrapeCity.ActiveReports
             }
         }
 
-        private void StartGroup(List<GroupHeader> groupHeaders, List<TextBox> summaries, int level)
+        /// <summary>
+        /// Resets the sums that run per group and prints the group's header.
+        /// </summary>
+        private void StartGroup(GroupHeader header)
         {
-            GroupHeader header = groupHeaders[level];
             foreach (TextBox summary in summaries)
             {
                 if ((summary.SummaryType == SummaryType.SubTotal || summary.SummaryRunning == SummaryRunning.Group)
@@ -283,25 +278,28 @@ namespace GrapeCity.ActiveReports
                 }
             }
             openGroups.Add(header);
-            Print(header, groupHeaders);
+            Print(header);
         }
 
-        private void EndGroup(List<GroupHeader> groupHeaders, List<GroupFooter> groupFooters, int level)
+        /// <summary>
+        /// Prints the footers of the groups from the innermost out to the given level.
+        /// </summary>
+        private void EndGroups(int level)
         {
-            // Footers pair with headers from the inside out: the last footer added closes the
-            // first header.
-            int footer = groupHeaders.Count - 1 - level;
-            if (footer < groupFooters.Count)
+            for (int i = groupHeaders.Count - 1; i >= level; i--)
             {
-                Print(groupFooters[groupFooters.Count - 1 - footer], groupHeaders);
+                if (i < groupFooters.Count)
+                {
+                    Print(groupFooters[i]);
+                }
+                openGroups.Remove(groupHeaders[i]);
             }
-            openGroups.Remove(groupHeaders[level]);
         }
 
         /// <summary>
         /// Binds, formats and places one section, breaking the page where it does not fit.
         /// </summary>
-        private void Print(Section section, List<GroupHeader> groupHeaders)
+        private void Print(Section section)
         {
             if (section == null)
             {
@@ -319,7 +317,7 @@ namespace GrapeCity.ActiveReports
                 || position + section.Height > pageBottom))
             {
                 EndPage();
-                NewPage(groupHeaders);
+                NewPage();
             }
             breakPending = false;
             section.CurrentLocation = new PointF(pageSettings.Margins.Left, position);
@@ -332,10 +330,7 @@ namespace GrapeCity.ActiveReports
                 }
             }
             position += section.Height;
-            if (body)
-            {
-                pageHasBody = true;
-            }
+            pageHasBody |= body;
             section.OnAfterPrint();
             if (section.NewPage == SectionReportModel.NewPage.After || section.NewPage == SectionReportModel.NewPage.BeforeAfter)
             {
@@ -343,11 +338,12 @@ namespace GrapeCity.ActiveReports
             }
         }
 
-        private void NewPage(List<GroupHeader> groupHeaders)
+        /// <summary>
+        /// Starts a page: the page header, then the open groups' headers that repeat on each page.
+        /// </summary>
+        private void NewPage()
         {
-            bool landscape = pageSettings.Orientation == PageOrientation.Landscape;
-            float paperHeight = landscape ? pageSettings.PaperWidth : pageSettings.PaperHeight;
-            CurrentPage = new Page { Orientation = pageSettings.Orientation, Height = paperHeight };
+            CurrentPage = new Page { Orientation = pageSettings.Orientation, Height = PaperHeight() };
             document.Pages.Add(CurrentPage);
             PageNumber++;
             foreach (TextBox summary in sections.SelectMany(s => s.Controls).OfType<TextBox>().Where(t => t.SummaryType == SummaryType.PageTotal))
@@ -357,35 +353,40 @@ namespace GrapeCity.ActiveReports
             PageStart?.Invoke(this, EventArgs.Empty);
 
             PageFooter footer = sections.OfType<PageFooter>().FirstOrDefault();
-            pageTop = pageSettings.Margins.Top;
-            pageBottom = paperHeight - pageSettings.Margins.Bottom - (footer != null && footer.Visible ? footer.Height : 0);
-            position = pageTop;
+            pageBottom = PaperHeight() - pageSettings.Margins.Bottom - (footer != null && footer.Visible ? footer.Height : 0);
+            position = pageSettings.Margins.Top;
             pageHasBody = false;
 
-            Print(sections.OfType<PageHeader>().FirstOrDefault(), groupHeaders);
-            foreach (GroupHeader header in openGroups.ToList())
+            Print(sections.OfType<PageHeader>().FirstOrDefault());
+            foreach (GroupHeader header in openGroups.Where(h => h.RepeatStyle != RepeatStyle.None).ToList())
             {
-                if (header.RepeatStyle != RepeatStyle.None)
-                {
-                    header.IsRepeating = true;
-                    Print(header, groupHeaders);
-                    header.IsRepeating = false;
-                }
+                header.IsRepeating = true;
+                Print(header);
+                header.IsRepeating = false;
             }
             pageHasBody = false;
         }
 
+        /// <summary>
+        /// Ends a page: the page footer at the page's foot.
+        /// </summary>
         private void EndPage()
         {
             PageFooter footer = sections.OfType<PageFooter>().FirstOrDefault();
             if (footer != null)
             {
-                bool landscape = pageSettings.Orientation == PageOrientation.Landscape;
-                float paperHeight = landscape ? pageSettings.PaperWidth : pageSettings.PaperHeight;
-                position = Math.Max(position, paperHeight - pageSettings.Margins.Bottom - footer.Height);
-                Print(footer, null);
+                position = Math.Max(position, PaperHeight() - pageSettings.Margins.Bottom - footer.Height);
+                Print(footer);
             }
             PageEnd?.Invoke(this, EventArgs.Empty);
+        }
+
+        /// <summary>
+        /// The paper's height in inches as the page is turned.
+        /// </summary>
+        private float PaperHeight()
+        {
+            return pageSettings.Orientation == PageOrientation.Landscape ? pageSettings.PaperWidth : pageSettings.PaperHeight;
         }
 
         /// <summary>
@@ -548,11 +549,6 @@ namespace GrapeCity.ActiveReports
     public class FieldCollection : IEnumerable<Field>
     {
         private readonly List<Field> items = new List<Field>();
-
-        public int Count
-        {
-            get { return items.Count; }
-        }
 
         /// <summary>
         /// The field of that name, or null.

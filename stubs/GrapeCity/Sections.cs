@@ -164,21 +164,6 @@ namespace GrapeCity.ActiveReports.SectionReportModel
     {
         private readonly List<ARControl> items = new List<ARControl>();
 
-        public int Count
-        {
-            get { return items.Count; }
-        }
-
-        public ARControl this[int index]
-        {
-            get { return items[index]; }
-        }
-
-        public ARControl this[string name]
-        {
-            get { return items.Find(c => c.Name == name); }
-        }
-
         public void Add(ARControl control)
         {
             items.Add(control);
@@ -190,11 +175,6 @@ namespace GrapeCity.ActiveReports.SectionReportModel
             {
                 Add(control);
             }
-        }
-
-        public void Remove(ARControl control)
-        {
-            items.Remove(control);
         }
 
         public IEnumerator<ARControl> GetEnumerator()
@@ -214,21 +194,6 @@ namespace GrapeCity.ActiveReports.SectionReportModel
     public class SectionCollection : IEnumerable<Section>
     {
         private readonly List<Section> items = new List<Section>();
-
-        public int Count
-        {
-            get { return items.Count; }
-        }
-
-        public Section this[int index]
-        {
-            get { return items[index]; }
-        }
-
-        public Section this[string name]
-        {
-            get { return items.Find(s => s.Name == name); }
-        }
 
         public void Add(Section section)
         {

@@ -56,7 +56,7 @@ namespace SpreadsheetGear
     /// <summary>File kinds; every kind is written as an Office Open XML workbook.</summary>
     public enum FileFormat { OpenXMLWorkbook, XLSM, Excel8 }
 
-    public enum PageBreak { None }
+    public enum PageBreak { None, Manual }
 }
 
 namespace SpreadsheetGear.Advanced.Cells

@@ -1,5 +1,6 @@
 // Stand-in for the SpreadsheetGear workbook library: conditional formats of a range, kept as
-// ClosedXML conditional formats ("formula is true" rules with fill, pattern and border styles).
+// ClosedXML conditional formats ("formula is true" rules with fill, pattern and border styles);
+// a rule for whole rows or columns covers them as far as the sheet's used cells reach.
 using System.Collections.Generic;
 using System.Linq;
 using ClosedXML.Excel;
@@ -53,14 +54,19 @@ namespace SpreadsheetGear.Implementation
 
         public IFormatCondition this[int index] { get { return new FormatCondition(range.Sheet, Matching()[index]); } }
 
-        /// <summary>Adds a rule that formats the range's cells wherever formula1 is true.</summary>
+        /// <summary>
+        /// Adds a rule that formats the range's cells wherever formula1 is true. A range reaching to
+        /// the sheet's last row or column is covered as far as the used cells go (rules over whole
+        /// columns make the file library crawl).
+        /// </summary>
         public IFormatCondition Add(FormatConditionType type, FormatConditionOperator conditionOperator, string formula1, string formula2)
         {
             string formula = (formula1 ?? string.Empty).TrimStart('=');
             IXLConditionalFormat cf = null;
-            foreach (var xl in range.XLRanges())
+            foreach (var area in range.Areas)
             {
-                cf = xl.AddConditionalFormat();
+                var a = range.Sheet.Clip(area);
+                cf = range.Sheet.XL.Range(a[0] + 1, a[1] + 1, a[2] + 1, a[3] + 1).AddConditionalFormat();
                 cf.WhenIsTrue(formula);
             }
             range.Sheet.Touch();

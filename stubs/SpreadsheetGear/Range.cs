@@ -842,7 +842,7 @@ namespace SpreadsheetGear.Implementation
         public bool Equals(Range other)
         {
             return other != null && other.Sheet == Sheet && other.areas.Count == areas.Count
-                && areas.Zip(other.areas, (a, b) => a.SequenceEqual(b)).All(x => x);
+                && areas.Zip(other.areas, (a, b) => Enumerable.SequenceEqual(a, b)).All(x => x);
         }
 
         public override bool Equals(object obj) { return Equals(obj as Range); }

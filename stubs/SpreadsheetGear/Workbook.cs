@@ -220,7 +220,7 @@ namespace SpreadsheetGear.Implementation
         public IWorkbookSet WorkbookSet { get { return Set; } }
         public IWorksheets Worksheets { get { return this; } }
         public ISheets Sheets { get { return this; } }
-        public INames Names { get { return this; } }
+        public INames Names { get { return new NameList(this); } }
         public string Name { get { return name; } }
         public string FullName { get; private set; }
         public FileFormat FileFormat { get; private set; }
@@ -387,6 +387,18 @@ namespace SpreadsheetGear.Implementation
             }
             return text;
         }
+    }
+
+    /// <summary>The workbook's names on their own, so that enumerating them yields names, not sheets.</summary>
+    internal sealed class NameList : INames
+    {
+        private readonly Workbook book;
+        internal NameList(Workbook book) { this.book = book; }
+        public int Count { get { return ((INames)book).Count; } }
+        public IName this[string name] { get { return ((INames)book)[name]; } }
+        public IName this[int index] { get { return ((INames)book)[index]; } }
+        public IName Add(string name, string refersTo) { return ((INames)book).Add(name, refersTo); }
+        public IEnumerator GetEnumerator() { return book.AllNames().ToList().GetEnumerator(); }
     }
 
     internal sealed class DefinedName : IName

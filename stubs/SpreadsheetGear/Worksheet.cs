@@ -120,7 +120,9 @@ namespace SpreadsheetGear.Implementation
         {
             if (usedVersion != version)
             {
-                var used = XL.RangeUsed(XLCellsUsedOptions.All);
+                // Conditional formats and validation rules may cover whole columns, so only
+                // contents, cell formats, merges and comments make a cell "used".
+                var used = XL.RangeUsed(XLCellsUsedOptions.Contents | XLCellsUsedOptions.NormalFormats | XLCellsUsedOptions.MergedRanges | XLCellsUsedOptions.Comments);
                 if (used == null)
                     usedRect = new[] { 0, 0, 0, 0 };
                 else
@@ -379,7 +381,7 @@ namespace SpreadsheetGear.Implementation
         public string CenterFooter { get { return GetHF(XL.PageSetup.Footer.Center); } set { SetHF(XL.PageSetup.Footer.Center, value); } }
         public string RightFooter { get { return GetHF(XL.PageSetup.Footer.Right); } set { SetHF(XL.PageSetup.Footer.Right, value); } }
 
-        private static string GetHF(IXLHFItem item) { return item.GetText(XLHFOccurrence.AllPages) ?? string.Empty; }
+        private static string GetHF(IXLHFItem item) { return item.GetText(XLHFOccurrence.OddPages) ?? string.Empty; }
 
         private static void SetHF(IXLHFItem item, string text)
         {

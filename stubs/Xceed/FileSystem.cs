@@ -1,6 +1,7 @@
 // Stands in for Xceed's file-system classes (Xceed.FileSystem): a file or a folder on disk that
 // can be copied into a zip archive (Xceed.Zip.ZipArchive), and the events object that a copy
 // takes. The zipping itself is handed on to System.IO.Compression; no progress events are raised.
+using System.Collections.Generic;
 using System.IO;
 using Xceed.Zip;
 
@@ -34,7 +35,7 @@ namespace Xceed.FileSystem
         /// </summary>
         public void CopyTo(ZipArchive destinationFolder, bool replaceExistingFiles)
         {
-            destinationFolder.Add(FullName, Path.GetFileName(FullName), replaceExistingFiles);
+            destinationFolder.Add(new[] { new KeyValuePair<string, string>(FullName, Path.GetFileName(FullName)) }, replaceExistingFiles);
         }
     }
 
@@ -60,11 +61,13 @@ namespace Xceed.FileSystem
         {
             DirectoryInfo folder = new DirectoryInfo(FullName);
             string root = folder.Parent == null ? folder.FullName : folder.Parent.FullName;
+            List<KeyValuePair<string, string>> files = new List<KeyValuePair<string, string>>();
             foreach (FileInfo file in folder.GetFiles("*", SearchOption.AllDirectories))
             {
                 string entryName = file.FullName.Substring(root.Length).TrimStart(Path.DirectorySeparatorChar).Replace(Path.DirectorySeparatorChar, '/');
-                destinationFolder.Add(file.FullName, entryName, replaceExistingFiles);
+                files.Add(new KeyValuePair<string, string>(file.FullName, entryName));
             }
+            destinationFolder.Add(files, replaceExistingFiles);
         }
     }
 }

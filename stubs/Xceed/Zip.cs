@@ -4,6 +4,7 @@
 // calls; the only name mask taken by CopyFilesTo is the empty one (every file). No licence key is
 // asked for or checked.
 using System;
+using System.Collections.Generic;
 using System.IO;
 using System.IO.Compression;
 using Xceed.FileSystem;
@@ -23,24 +24,27 @@ namespace Xceed.Zip
         }
 
         /// <summary>
-        /// Writes a file on disk into the archive under the given entry name.
+        /// Writes files on disk (path, entry name) into the archive in one opening of it.
         /// </summary>
-        internal void Add(string sourceFileName, string entryName, bool replaceExistingFiles)
+        internal void Add(IEnumerable<KeyValuePair<string, string>> files, bool replaceExistingFiles)
         {
             try
             {
                 using (System.IO.Compression.ZipArchive archive = ZipFile.Open(zipFile.FullName, ZipArchiveMode.Update))
                 {
-                    ZipArchiveEntry existing = archive.GetEntry(entryName);
-                    if (existing != null)
+                    foreach (KeyValuePair<string, string> file in files)
                     {
-                        if (!replaceExistingFiles)
+                        ZipArchiveEntry existing = archive.GetEntry(file.Value);
+                        if (existing != null)
                         {
-                            throw new ZipException("The archive already holds " + entryName + ".");
+                            if (!replaceExistingFiles)
+                            {
+                                throw new ZipException("The archive already holds " + file.Value + ".");
+                            }
+                            existing.Delete();
                         }
-                        existing.Delete();
+                        archive.CreateEntryFromFile(file.Key, file.Value);
                     }
-                    archive.CreateEntryFromFile(sourceFileName, entryName);
                 }
             }
             catch (IOException exception)

@@ -15,6 +15,7 @@ using Xunit;
 
 namespace PrineLin.Tests
 {
+    [Collection("CloudAddress")]
     public class CyraTorTests
     {
         [Fact]

@@ -819,7 +819,8 @@ namespace DormeVik.Classes
             /// </summary>
             FULL,
             DEMO,
-            EDUCATION
+            EDUCATION,
+            VERSION_1
         }
 
         //ENTITY_TYPES
@@ -854,7 +855,12 @@ namespace DormeVik.Classes
             CLIENT_RESUMABLE,
             CLIENT_NON_RESUMABLE,
             NON_CLIENT_RESUMABLE,
-            NON_CLIENT_NON_RESUMABLE
+            NON_CLIENT_NON_RESUMABLE,
+            NONE,
+            MESSAGE,
+            EXCEPTION,
+            STACK_TRACE,
+            UNKNOWN
         }
 
         //FILE_EXTENSIONS
@@ -2252,7 +2258,8 @@ namespace DormeVik.Classes
             XP,
             SEVEN,
             EIGHT,
-            TEN
+            TEN,
+            STANDARD
         }
 
         //WORKSHEET_ROW_TYPES
@@ -2303,7 +2310,8 @@ namespace DormeVik.Classes
             /// </summary>
             NONE,
             CONSOLIDATED_MEMBER,
-            SEPARATE_MEMBER
+            SEPARATE_MEMBER,
+            ACTUAL
         }
 
         //XBRL_CONSOLIDATION_DIMENSION_TYPE_NAMES
@@ -2393,12 +2401,10 @@ namespace DormeVik.Classes
         //XBRL_MAP_TYPE
         public enum XBRL_MAP_TYPES
         {
-            /// <summary>
-            /// The trailing comma after FULL is legal in C# and adds no member.
-            /// </summary>
             START,
             END,
             FULL,
+            UNSELECTED
         }
 
         //XBRL_SUBMISSION_TYPES

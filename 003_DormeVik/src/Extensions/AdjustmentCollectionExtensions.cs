@@ -15,7 +15,7 @@ namespace DormeVik.Extensions
         /// Loads adjustments from the cloud service or the local database, emitting READ progress
         /// before and NONE after.
         /// </summary>
-        public static void ReadItems(this AdjustmentCollection collection, int? taxYear, ConnectionInformation connectionInformation = null, bool refreshAutoNumbers = true, string description = null, string adjustmentType = null)
+        public static void ReadItems(this AdjustmentCollection collection, int? taxYear = null, ConnectionInformation connectionInformation = null, bool refreshAutoNumbers = true, string description = null, string adjustmentType = null)
         {
             CollectionEventDelegate.EmitProgress(collection.GetType().Name, EnumsClass.COLLECTION_STATUSES.READ);
             connectionInformation = connectionInformation ?? DXD.CLIENT.ConnectionInformation;

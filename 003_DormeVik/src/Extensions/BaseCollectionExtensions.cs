@@ -70,7 +70,7 @@ namespace DormeVik.Extensions
                             int result = 0;
 
                             //we want to create the insert parameter string ONCE - this is always the SAME - and has the values cleared for each insert command text
-                            string baseInsertQuery = collection.Items[0].GetInsertQueryPart(collection.Items[0].GetType().GetTableName(), persistSeq);
+                            string baseInsertQuery = collection.Items[0].GetInsertQueryPart(DatabaseTools.GetTableName(collection.Items[0].GetType()), persistSeq);
 
                             int parameterCount = collection.Items[0].ParameterCount();
 
@@ -279,7 +279,7 @@ namespace DormeVik.Extensions
                             int result = 0;
 
                             // This table name is never used in the code shown here.
-                            string tableName = collection.Items[0].GetType().GetTableName();
+                            string tableName = DatabaseTools.GetTableName(collection.Items[0].GetType());
 
                             //we want to create the update start - this is always the SAME - and has the values cleared for each update command text
                             string updateQueryStart = collection.Items[0].GetUpdateQueryStart();
@@ -466,7 +466,7 @@ namespace DormeVik.Extensions
                             // The name says insert, but this holds the DELETE prefix. The
                             // identifiers for a batch are placed inside the parentheses appended
                             // below.
-                            string baseInsertQuery = collection.Items[0].GetDeleteQueryPart(collection.Items[0].GetType().GetTableName());
+                            string baseInsertQuery = collection.Items[0].GetDeleteQueryPart(DatabaseTools.GetTableName(collection.Items[0].GetType()));
 
                             bool safe = BaseCollectionExtensions.UseSafe(collection.Items[0].ParameterCount(), collection.Items.Count);
 

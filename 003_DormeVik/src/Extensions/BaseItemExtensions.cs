@@ -761,7 +761,7 @@ namespace DormeVik.Extensions
             bool safe,
             int added,
             List<string> properties = null,
-            bool Seq = false)
+            bool persistSeq = false)
         {
             StringBuilder valuesBuilder = new StringBuilder();
 
@@ -781,7 +781,7 @@ namespace DormeVik.Extensions
                 var value = property.GetSafeValue(item);
 
                 //IF THE PROPERTY IS INSERTABLE
-                if (property.IsInsertable(Seq))
+                if (property.IsInsertable(persistSeq))
                 {
                     //IF THE PROPERTY IS ALLOWED
                     if

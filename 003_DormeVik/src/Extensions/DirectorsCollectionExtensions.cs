@@ -73,7 +73,7 @@ namespace DormeVik.Extensions
             collection.ReadItems(sourceConnectionInformation);
             // persistGUIDs is passed through so the caller decides whether copied rows keep their
             // source Ids.
-            collection.CreateItems(destinationConnectionInformation, persistGUIDs: persistGUIDs, deleteFirst: false);
+            collection.CreateItems(destinationConnectionInformation, persistGUIDs: persistGUIDs);
         }
     }
 }

@@ -49,7 +49,7 @@ namespace DormeVik.Extensions
             // Reads into this same collection, replacing whatever the caller had loaded, before
             // writing to the destination.
             collection.ReadItems(sourceConnectionInformation);
-            collection.CreateItems(destinationConnectionInformation, persistGUIDs: persistGUIDs, deleteFirst: false);
+            collection.CreateItems(destinationConnectionInformation, persistGUIDs: persistGUIDs);
 
         }
 

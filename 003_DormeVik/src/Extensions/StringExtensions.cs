@@ -43,6 +43,14 @@ namespace DormeVik.Extensions
         }
 
         /// <summary>
+        /// Whether the value holds the text, compared the given way, e.g. ignoring case.
+        /// </summary>
+        public static bool Contains(this string value, string text, System.StringComparison comparisonType)
+        {
+            return value.IndexOf(text, comparisonType) >= 0;
+        }
+
+        /// <summary>
         /// Puts a space between the words of a joined name, e.g. "AnnualFinancialStatements" gives
         /// "Annual Financial Statements" and "IFRSStatement" gives "IFRS Statement".
         /// </summary>

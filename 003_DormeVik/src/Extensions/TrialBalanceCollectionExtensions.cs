@@ -28,7 +28,7 @@ namespace DormeVik.Extensions
         /// <param name="filterArgs">Filter Arguments.</param>
         public static void ReadItems(
             this TrialBalanceCollection collection,
-            int? taxYear,
+            int? taxYear = null,
             ConnectionInformation connectionInformation = null,
             List<CyraTor.Arguments.FilterArgs> filterArgs = null
             )

@@ -126,9 +126,9 @@ namespace DormeVik.Preview
             // it.
             if(string.IsNullOrEmpty(livePreviewGUID) && tagsDictionary != null && tagsDictionary.Count > 0)
             {
-                // Only the exact string "IFRS for SME" selects IFRS; any other value, including
-                // null, falls back to GAAP.
-                XBRLWriter = new XBRLWriterClass() { CurrencySymbol = currencySymbol, TagsDictionary = tagsDictionary, MappingDictionary = mappingDictionary, MappedToDictionary = mappedToDictionary, TagValuesDictionary = tagValuesDictionary, DisclosureType = disclosureType == "IFRS for SME" ? EnumsClass.XBRL_DISCLOSURE_TYPES.IFRS : EnumsClass.XBRL_DISCLOSURE_TYPES.GAAP}; 
+                // Only the exact string "IFRS for SME" selects the IFRS for SMEs taxonomy; any
+                // other value, including null, takes full IFRS.
+                XBRLWriter = new XBRLWriterClass() { CurrencySymbol = currencySymbol, TagsDictionary = tagsDictionary, MappingDictionary = mappingDictionary, MappedToDictionary = mappedToDictionary, TagValuesDictionary = tagValuesDictionary, DisclosureType = disclosureType == "IFRS for SME" ? EnumsClass.XBRL_DISCLOSURE_TYPES.IFRS_SMES : EnumsClass.XBRL_DISCLOSURE_TYPES.IFRS_FULL}; 
                 // Runs after all dictionaries are assigned in the initializer, since it works from
                 // the writer's tag data.
                 XBRLWriter.SetMultipleMatchTags();

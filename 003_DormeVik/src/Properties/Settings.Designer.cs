@@ -25,5 +25,44 @@ namespace DormeVik.Properties {
                 return ((string)(this["DormeVik_Clickatell_PushServerWS"]));
             }
         }
+
+        /// <summary>
+        /// Address of the AlvoDex document signing service; it points at this machine.
+        /// </summary>
+        [global::System.Configuration.ApplicationScopedSettingAttribute()]
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.Configuration.SpecialSettingAttribute(global::System.Configuration.SpecialSetting.WebServiceUrl)]
+        [global::System.Configuration.DefaultSettingValueAttribute("http://127.0.0.1/api/net4/braneRenservicenet4.svc")]
+        public string DormeVik_AlvoDex_BraneRenService {
+            get {
+                return ((string)(this["DormeVik_AlvoDex_BraneRenService"]));
+            }
+        }
+        
+        /// <summary>
+        /// Address of the Sage accounting service API; it points at this machine.
+        /// </summary>
+        [global::System.Configuration.ApplicationScopedSettingAttribute()]
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.Configuration.SpecialSettingAttribute(global::System.Configuration.SpecialSetting.WebServiceUrl)]
+        [global::System.Configuration.DefaultSettingValueAttribute("http://127.0.0.1/api/1.1.2")]
+        public string DormeVik_Sage_Accounting {
+            get {
+                return ((string)(this["DormeVik_Sage_Accounting"]));
+            }
+        }
+        
+        /// <summary>
+        /// Address of the client file sync service; it points at this machine.
+        /// </summary>
+        [global::System.Configuration.ApplicationScopedSettingAttribute()]
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.Configuration.SpecialSettingAttribute(global::System.Configuration.SpecialSetting.WebServiceUrl)]
+        [global::System.Configuration.DefaultSettingValueAttribute("http://127.0.0.1/")]
+        public string DormeVik_WebSync {
+            get {
+                return ((string)(this["DormeVik_WebSync"]));
+            }
+        }
     }
 }

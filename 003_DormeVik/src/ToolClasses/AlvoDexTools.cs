@@ -4,7 +4,6 @@ using DranoVex;
 using DranoVex.Views;
 using TalraLor.Classes;
 using TalraLor.Extensions;
-using TalraLor.Tools;
 using BraneRen;
 using System;
 using System.Collections.Generic;
@@ -48,7 +47,7 @@ namespace DormeVik.ToolClasses
                 IBraneRenService braneRenService = null;
                 // The endpoint address is repeated in every method, so a change to it has to be
                 // made in each place.
-                braneRenService = braneRenFactory.CreateClient(@"https://flow.alvodex.co.za/api/net4/braneRenservicenet4.svc") as IBraneRenService;
+                braneRenService = braneRenFactory.CreateClient(Properties.Settings.Default.DormeVik_AlvoDex_BraneRenService) as IBraneRenService;
 
                 // Every failure inside this block is logged once here and then rethrown. The
                 // rethrow uses "throw exception", which resets the stack trace to this line.
@@ -144,7 +143,7 @@ namespace DormeVik.ToolClasses
                 if (loginResponse.ResultField == "Success")
                 {
                     //----------generic braneRenservice created every time the method is called---------
-                    BraneRen.IBraneRenService braneRenService = new BraneRenFactory().CreateClient(@"https://flow.alvodex.co.za/api/net4/braneRenservicenet4.svc") as IBraneRenService;
+                    BraneRen.IBraneRenService braneRenService = new BraneRenFactory().CreateClient(Properties.Settings.Default.DormeVik_AlvoDex_BraneRenService) as IBraneRenService;
 
                     //----------Basic Details for the old user to be reset - variables to be used otherwise the methods won't work!!---------
                     BraneRen.ResetPasswordRequest resetPasswordRequest = new ResetPasswordRequest()
@@ -170,7 +169,7 @@ namespace DormeVik.ToolClasses
         public static BraneRen.LoginResponse Login(String alvoDexUser, String alvoDexPassword)
         {
             //----------generic braneRenservice created every time the method is called---------
-            BraneRen.IBraneRenService braneRenService = new BraneRenFactory().CreateClient(@"https://flow.alvodex.co.za/api/net4/braneRenservicenet4.svc") as IBraneRenService;
+            BraneRen.IBraneRenService braneRenService = new BraneRenFactory().CreateClient(Properties.Settings.Default.DormeVik_AlvoDex_BraneRenService) as IBraneRenService;
 
             //----------Basic Details for the application logging into alvodex---------
             BraneRen.LoginRequest loginRequest = new LoginRequest()
@@ -197,7 +196,7 @@ namespace DormeVik.ToolClasses
             IBraneRenService braneRenService = null;
             // The document is sent as Base64 text, which grows the payload by about a third, so a
             // 3 MB PDF goes out as about 4 MB.
-            braneRenService = braneRenFactory.CreateClient(@"https://flow.alvodex.co.za/api/net4/braneRenservicenet4.svc") as IBraneRenService;
+            braneRenService = braneRenFactory.CreateClient(Properties.Settings.Default.DormeVik_AlvoDex_BraneRenService) as IBraneRenService;
 
             //----------Convert document bytes to string---------
             String base64String = Convert.ToBase64String(fileContent);
@@ -206,10 +205,10 @@ namespace DormeVik.ToolClasses
             AddDocRequest addDocRequest = new AddDocRequest()
             {
                 TokenField = token,
-                AutoRemindField = DocAutoRemind.WorkingDays,
+                AutoRemindField = DocAutoRemind.Yes,
                 DocNameField = documentName,
                 DueDateField = DateTime.Today.AddDays(30),
-                ExtensionField = DocExtension.PDF,
+                ExtensionField = DocExtension.pdf,
                 MessageField = requestMessage,
                 PriorityField = DocPriority.Normal,
                 SLAField = 0,
@@ -235,7 +234,7 @@ namespace DormeVik.ToolClasses
                     // step name.
                     WorkflowStepRequest workflowStepRequest = new WorkflowStepRequest()
                     {
-                        ActionField = Actions.Sign,
+                        ActionField = Actions.SignDocument,
                         TokenField = token,
                         DocIDField = documentId.ToString(),
                         EmailField = keyValuePair.Key,
@@ -351,7 +350,7 @@ namespace DormeVik.ToolClasses
         //----------Get the Document Status from AlvoDex---------
         public static String GetDocumentStatus(BraneRen.Token token, Int32 docId)
         {
-            BraneRen.IBraneRenService braneRenService = new BraneRenFactory().CreateClient(@"https://flow.alvodex.co.za/api/net4/braneRenservicenet4.svc") as IBraneRenService;
+            BraneRen.IBraneRenService braneRenService = new BraneRenFactory().CreateClient(Properties.Settings.Default.DormeVik_AlvoDex_BraneRenService) as IBraneRenService;
 
             GetDocStatusRequest getDocStatusRequest = new GetDocStatusRequest()
             {
@@ -365,7 +364,7 @@ namespace DormeVik.ToolClasses
         //---------Download the Signed Documents from AlvoDex---------
         public static Byte[] DownloadDocument(BraneRen.Token token, Int32 docId)
         {
-            BraneRen.IBraneRenService braneRenService = new BraneRenFactory().CreateClient(@"https://flow.alvodex.co.za/api/net4/braneRenservicenet4.svc") as IBraneRenService;
+            BraneRen.IBraneRenService braneRenService = new BraneRenFactory().CreateClient(Properties.Settings.Default.DormeVik_AlvoDex_BraneRenService) as IBraneRenService;
 
             GetDocRequest getDocRequest = new GetDocRequest()
             {
@@ -389,7 +388,7 @@ namespace DormeVik.ToolClasses
         //... then call the cancel, otherwise the signing process halts and remains in perpetual 'waiting for signatures'
         public static String CancelWorkflow(BraneRen.Token token, Int32 docId)
         {
-            BraneRen.IBraneRenService braneRenService = new BraneRenFactory().CreateClient(@"https://flow.alvodex.co.za/api/net4/braneRenservicenet4.svc") as IBraneRenService;
+            BraneRen.IBraneRenService braneRenService = new BraneRenFactory().CreateClient(Properties.Settings.Default.DormeVik_AlvoDex_BraneRenService) as IBraneRenService;
 
             CancelFlowRequest cancelFlowRequest = new CancelFlowRequest()
             {

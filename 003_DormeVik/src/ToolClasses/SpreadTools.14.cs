@@ -387,7 +387,7 @@ namespace DormeVik.ToolClasses
 
         private static void DoConditionalFormatting(IWorksheet ws, EnumsClass.SPREAD_TYPES spreadType, bool redo, 
             bool conditionalFormattingEnabled, string conditionalColour, bool patterned, bool guidColumnEnabled, 
-            bool xbrlConditionalFormattingEnabled)
+            bool xbrlConditionalFormattingEnabled = false)
         {
             IRange range;
             IFormatConditions formatConditions = ws.Range.FormatConditions;

@@ -163,7 +163,7 @@ namespace DormeVik.ToolClasses {
         /// only if the whole cell value equals find, ignoring case. A match whose Value is null is
         /// kept.
         /// </summary>
-        public static IRange FindNextCellWith(IWorksheet ws, IRange after, string address, string find, SearchOrder searchOrder, LookAt lookAt, FindLookIn lookIn, bool actuallyValuePart = false) {
+        public static IRange FindNextCellWith(IWorksheet ws, IRange after, string address, string find, SearchOrder searchOrder = SearchOrder.ByRows, LookAt lookAt = LookAt.Whole, FindLookIn lookIn = FindLookIn.Values, bool actuallyValuePart = false) {
             IRange range = null;
             if (actuallyValuePart) {
                 range = ws.Cells[address].Find(find, after, lookIn, LookAt.Part, searchOrder, SearchDirection.Next, false);

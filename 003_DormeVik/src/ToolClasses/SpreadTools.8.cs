@@ -242,7 +242,7 @@ namespace DormeVik.ToolClasses
         /// Replaces any existing name, so calling this again moves the name to the new range
         /// instead of failing on a duplicate.
         /// </summary>
-        public static void AddNamedRange(IWorkbook workbook, string namedRange, IRange range, string numberFormat)
+        public static void AddNamedRange(IWorkbook workbook, string namedRange, IRange range, string numberFormat = "")
         {
             var calculationMode = workbook.WorkbookSet.Calculation;
             // Calculation is switched to manual so deleting and re-adding the name does not

@@ -491,7 +491,7 @@ namespace DormeVik.ToolClasses
                     {
                         if (document.FileName.EndsWith(".xlsx") && document.FileName.StartsWith("[") == false && document.FileName.ToUpper().Contains("COPY") == false)
                         {
-                            byte[] content = DocumentsWorker.GetDocumentCloud(DXD.CLIENT.ConnectionInformation, Path.Combine(document.Folder, document.FileName));
+                            string content = DocumentsWorker.GetDocumentCloud(DXD.CLIENT.ConnectionInformation, Path.Combine(document.Folder, document.FileName));
 
                             return OpenWorkbook(content);
                         }
@@ -948,7 +948,7 @@ namespace DormeVik.ToolClasses
         /// <param name="percentage">The percentage complete.</param>
         /// <param name="description">The description of the progress.</param>
         /// <param name="debug">Used to log additional output to the debug log.</param>
-        public static void PreviewEvent(int percentage, string description, bool debug)
+        public static void PreviewEvent(int percentage, string description, bool debug = false)
         {
             // Call the event if we have one attached.
             PreviewDelegate?.Invoke(percentage, description, debug);

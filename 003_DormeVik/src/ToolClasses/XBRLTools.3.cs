@@ -63,7 +63,7 @@ namespace DormeVik.ToolClasses
 
             // The collection is not recalculated on create. The item is added to Items directly
             // below, so the in-memory list matches the stored one without a reload.
-            xbrlMappingItem.CreateItem(recalculateCollection: false);
+            xbrlMappingItem.CreateItem();
             //add item to collection as well
             xbrlMappingCollection.Items.Add(xbrlMappingItem);
         }

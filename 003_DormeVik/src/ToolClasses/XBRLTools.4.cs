@@ -304,7 +304,7 @@ namespace DormeVik.ToolClasses {
         /// Writes an empty div that draws the top edge of a page frame. It uses the same width
         /// class as the content so that the borders line up.
         /// </summary>
-        public static void RenderPageTop(HtmlTextWriter htmlWriter, Image backgroundImage, Boolean landscape) {
+        public static void RenderPageTop(HtmlTextWriter htmlWriter, Image backgroundImage = null, Boolean landscape = false) {
 
             // The attribute has to be added before the begin tag, because HtmlTextWriter applies
             // pending attributes to the next tag it renders.
@@ -325,7 +325,7 @@ namespace DormeVik.ToolClasses {
         /// Writes an empty div that closes a page frame. Because of the forced page break after it,
         /// each frame prints on its own sheet.
         /// </summary>
-        public static void RenderPageBottom(HtmlTextWriter htmlWriter, Image backgroundImage, Boolean landscape) {
+        public static void RenderPageBottom(HtmlTextWriter htmlWriter, Image backgroundImage = null, Boolean landscape = false) {
             htmlWriter.AddAttribute(HtmlTextWriterAttribute.Class, "page-bottom " + (landscape ? "landscape" : "portrait"));
             // The style attribute is queued like the class attribute, so both must be added before
             // the begin tag is rendered.

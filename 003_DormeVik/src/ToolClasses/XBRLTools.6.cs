@@ -512,7 +512,7 @@ namespace DormeVik.ToolClasses
             }
         }
 
-        public static void RenderEmptyRow(System.Web.UI.HtmlTextWriter htmlWriter, bool landscape, float height = 16)
+        public static void RenderEmptyRow(System.Web.UI.HtmlTextWriter htmlWriter, bool landscape = false, float height = 16)
         {
             // Height defaults to 16px, the same spacer height used for empty rows in headers.
             htmlWriter.AddStyleAttribute(System.Web.UI.HtmlTextWriterStyle.Height, height.ToString() + "px");

@@ -624,6 +624,14 @@ namespace DormeVik.ToolClasses
         #endregion SqlText
 
         #region AddStyleAttributes
+        /// <summary>
+        /// Left-aligned text in the default black.
+        /// </summary>
+        private static void AddStyleAttributes(HtmlTextWriter htmlWriter, bool bold, double fontSize)
+        {
+            AddStyleAttributes(htmlWriter, bold, fontSize, GrapeCity.ActiveReports.Document.Section.TextAlignment.Left, Color.Black);
+        }
+
         private static void AddStyleAttributes(HtmlTextWriter htmlWriter, bool bold, double fontSize, GrapeCity.ActiveReports.Document.Section.TextAlignment textAlign, Color foreColor)
         {
             double fonSize = fontSize * 1.4d;

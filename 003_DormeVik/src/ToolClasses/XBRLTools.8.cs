@@ -96,7 +96,7 @@ namespace DormeVik.ToolClasses
         /// <param name="mappingClass">
         /// The associating mapping class containing additional information about the XBRL control name and tag
         /// </param>
-        public static void AddElementOfType(XBRLWriterClass xbrlWriter, CompanySettingsClass companySettings, HtmlTextWriter htmlWriter, bool consolidation, EnumsClass.XBRL_CONSOLIDATION_DIMENSION_TYPES consolidationMember, string value, bool hidden, bool nullValue = false, string footNote = "", XBRLTagItem xbrlTagItem = null, XBRLMappingClass mappingClass = null)
+        public static void AddElementOfType(XBRLWriterClass xbrlWriter, CompanySettingsClass companySettings, HtmlTextWriter htmlWriter, bool consolidation, EnumsClass.XBRL_CONSOLIDATION_DIMENSION_TYPES consolidationMember, string value, bool hidden = false, bool nullValue = false, string footNote = "", XBRLTagItem xbrlTagItem = null, XBRLMappingClass mappingClass = null)
         {
             // Both the value and the footnote are HTML-encoded once on entry. The branches below
             // compare against the encoded text, which is the same for plain digits, dashes,

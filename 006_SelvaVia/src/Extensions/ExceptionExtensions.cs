@@ -1,7 +1,6 @@
 using DormeVik;
 using DormeVik.ToolClasses;
 using DranoVex.Structures;
-using SelvaVia.Helpers.Tools;
 using System;
 
 namespace SelvaVia.Extensions

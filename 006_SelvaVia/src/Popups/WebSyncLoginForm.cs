@@ -15,7 +15,6 @@ using SelvaVia.Extensions;
 using Infragistics.Win;
 using Infragistics.Win.UltraWinGrid;
 using Infragistics.Win.UltraMessageBox;
-using DormeVik.Workers;
 using CyraTor.Enums;
 
 namespace SelvaVia.Popups

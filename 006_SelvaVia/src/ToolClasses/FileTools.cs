@@ -185,7 +185,7 @@ namespace SelvaVia.ToolClasses
             }
             catch (Exception ex)
             {
-                ex.FileLog(DXD.CLIENT.ConnectionInformation, "");
+                ex.Log(DXD.CLIENT.ConnectionInformation, "");
                 return false;
             }
         }

@@ -9,7 +9,7 @@ namespace DormeVik.Sage.Helpers
     /// </summary>
     public static class RestSharpHelper
     {
-        private static string _baseUrl = "https://accounting.sageone.co.za/api/1.1.2";
+        private static string _baseUrl = Properties.Settings.Default.DormeVik_Sage_Accounting;
         private static string _apiKey;
         private static int? _companyId;
         private static string _username;

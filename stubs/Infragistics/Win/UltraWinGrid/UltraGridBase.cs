@@ -35,7 +35,7 @@ namespace Infragistics.Win.UltraWinGrid
     }
 
     /// <summary>
-    /// The Windows Forms grid inside the control; it keeps focus and handle creation from
+    /// The Windows Forms grid inside the control; it keeps handle creation and rebinding from
     /// selecting a row on its own, which only the user should do.
     /// </summary>
     internal sealed class GridView : DataGridView
@@ -50,26 +50,24 @@ namespace Infragistics.Win.UltraWinGrid
 
         protected override void OnHandleCreated(EventArgs e)
         {
-            bool hadSelection = SelectedCells.Count > 0;
-            owner.SuspendEvents++;
-            try
-            {
-                base.OnHandleCreated(e);
-                if (!hadSelection) ClearSelection();
-            }
-            finally
-            {
-                owner.SuspendEvents--;
-            }
+            Quietly(() => base.OnHandleCreated(e));
         }
 
-        protected override void OnEnter(EventArgs e)
+        protected override void OnBindingContextChanged(EventArgs e)
+        {
+            Quietly(() => base.OnBindingContextChanged(e));
+        }
+
+        /// <summary>
+        /// Runs a base step without raising the grid's events, and undoes a selection it made.
+        /// </summary>
+        private void Quietly(Action step)
         {
             bool hadSelection = SelectedCells.Count > 0;
             owner.SuspendEvents++;
             try
             {
-                base.OnEnter(e);
+                step();
                 if (!hadSelection) ClearSelection();
             }
             finally
@@ -183,6 +181,7 @@ namespace Infragistics.Win.UltraWinGrid
             View.CellValidating += View_CellValidating;
             View.CellEndEdit += View_CellEndEdit;
             View.RowValidating += View_RowValidating;
+            View.Leave += View_Leave;
             View.CellDoubleClick += View_CellDoubleClick;
             View.ColumnHeaderMouseClick += View_ColumnHeaderMouseClick;
             View.KeyDown += View_KeyDown;
@@ -263,6 +262,11 @@ namespace Infragistics.Win.UltraWinGrid
         protected override void OnHandleCreated(EventArgs e)
         {
             base.OnHandleCreated(e);
+            // Mono makes the form's binding context on first use, which rebinds the inner grid
+            // and ends any edit under way (a drop-down cell asks for it when it opens); have it
+            // made now instead.
+            if (View.BindingContext == null)
+                View.BindingContext = new BindingContext();
             if (rowsDirty || layoutDirty)
                 ApplyPending();
         }
@@ -822,14 +826,24 @@ namespace Infragistics.Win.UltraWinGrid
         private void View_CurrentCellChanged(object sender, EventArgs e)
         {
             UltraGridRow active = ActiveRowInternal;
-            if (SuspendEvents > 0 || active == lastActiveRow)
-            {
-                lastActiveRow = active;
-                return;
-            }
+            UltraGridRow previous = lastActiveRow;
             lastActiveRow = active;
+            if (SuspendEvents > 0 || active == previous)
+                return;
+            // Leaving a row writes its edits (Mono's grid raises no RowValidating).
+            if (previous != null && previous.Valid)
+                CommitRow(previous);
             if (active != null)
                 OnAfterRowActivate();
+        }
+
+        private void View_Leave(object sender, EventArgs e)
+        {
+            if (SuspendEvents > 0)
+                return;
+            if (View.IsCurrentCellInEditMode)
+                View.EndEdit();
+            CommitRow(ActiveRowInternal);
         }
 
         private void View_CellBeginEdit(object sender, DataGridViewCellCancelEventArgs e)
@@ -858,8 +872,9 @@ namespace Infragistics.Win.UltraWinGrid
                     oldCombo.DropDown -= Editor_DropDown;
                 }
             }
-            hookedEditor = e.Control;
-            hookedEditor.KeyDown += Editor_KeyDown;
+            hookedEditor = e.Control ?? View.EditingControl;
+            if (hookedEditor != null)
+                hookedEditor.KeyDown += Editor_KeyDown;
             if (hookedEditor is ComboBox combo)
             {
                 combo.SelectedIndexChanged += Editor_SelectedIndexChanged;

@@ -1,0 +1,64 @@
+using System;
+using System.IO;
+using System.Linq;
+using DormeVik;
+using DormeVik.Classes;
+using SelvaVia;
+using Xunit;
+using FileTools = DormeVik.ToolClasses.FileTools;
+
+namespace PrineLin.Tests
+{
+    public class GlobalsTests
+    {
+        /// <summary>
+        /// The main window's start on a working folder without a warehouse: the paths, the
+        /// warehouse connection, the frameworks and methodologies of the templates folder and the
+        /// local client list (a client folder without a database is no client).
+        /// </summary>
+        [Fact]
+        public void StartLoadsPathsWarehouseFrameworksMethodologiesAndLocalClients()
+        {
+            string working = FileTools.GetPublicJalraviaFolder();
+            string name = "Test " + Guid.NewGuid().ToString("N").Substring(0, 8);
+            string[] created =
+            {
+                Path.Combine(working, "NewUserData", "Frameworks", name),
+                Path.Combine(working, "NewUserData", "Methodologies", name),
+                Path.Combine(working, "Clients", name)
+            };
+            string client = Path.Combine(created[2], "2024-6_Acme");
+            Directory.CreateDirectory(created[0]);
+            Directory.CreateDirectory(created[1]);
+            Directory.CreateDirectory(client);
+            Directory.CreateDirectory(Path.Combine(created[2], "2023_NoDatabase"));
+            File.WriteAllBytes(Path.Combine(client, "JalraVia.dxdb"), new byte[0]);
+            try
+            {
+                using (SelvaViaForm form = new SelvaViaForm())
+                {
+                    form.SelvaViaForm_Load(form, EventArgs.Empty);
+                }
+
+                Assert.Equal(working, DXS.APPLICATION.WORKING_PATH);
+                Assert.Equal(Path.Combine(working, "Warehouse.dxdb"), DXD.APPLICATION.WarehouseConnectionInformation.Database);
+                Assert.Equal(EnumsClass.CONNECTION_TYPES.SQLITE, DXD.APPLICATION.WarehouseConnectionInformation.ConnectionType);
+                Assert.Contains(DXD.COLLECTIONS.FrameworkCollection.Items, x => x.Framework == name);
+                Assert.Contains(DXD.COLLECTIONS.MethodologyCollection.Items, x => x.Methodology == name);
+                Assert.Equal(EnumsClass.CLIENT_TYPES.LOCAL_CLIENTS, DXS.APPLICATION.clientListType);
+
+                var clients = DXD.COLLECTIONS.ClientCollection.Items.Where(x => x.EntityFolder == name).ToList();
+                var acme = Assert.Single(clients);
+                Assert.Equal("Acme", acme.Client);
+                Assert.Equal(2024, acme.YearEnd);
+                Assert.Equal(6, acme.Period);
+                Assert.Equal(DXD.COLLECTIONS.ClientCollection.Items.IndexOf(acme) + 1, acme.Seq);
+            }
+            finally
+            {
+                foreach (string folder in created)
+                    Directory.Delete(folder, true);
+            }
+        }
+    }
+}

@@ -261,6 +261,10 @@ namespace DormeVik
         /// <summary>
         /// Creates the table from the program's CREATE TABLE statement for this engine, and runs
         /// its seed rows, when the table is not there yet. A name with no statement is skipped.
+        /// A seed statement may be split over several list entries; entries are joined up to the
+        /// one that ends with a semicolon. Seed statements that fail (such as the Categories
+        /// step that adds AccountMap.CategorySeq, which newer AccountMap layouts already have)
+        /// are only logged; the update steps that follow AddTable make good what they cover.
         /// </summary>
         public static void AddTable(ConnectionInformation connectionInformation, string tableName)
         {
@@ -274,10 +278,33 @@ namespace DormeVik
                 return;
 
             ExecuteCommand(connectionInformation, createTable, false);
-            foreach (string seed in QueryTools.getSeedDataForTable(tableName))
+            foreach (string seed in SeedStatements(QueryTools.getSeedDataForTable(tableName)))
             {
-                ExecuteCommand(connectionInformation, seed, false);
+                ExecuteCommand(connectionInformation, seed, true);
             }
+        }
+
+        /// <summary>
+        /// Joins the seed entries into whole statements: an entry that does not end with a
+        /// semicolon continues in the next one. A trailing piece without a semicolon is kept as
+        /// a statement of its own.
+        /// </summary>
+        private static List<string> SeedStatements(IEnumerable<string> entries)
+        {
+            List<string> statements = new List<string>();
+            StringBuilder statement = new StringBuilder();
+            foreach (string entry in entries)
+            {
+                statement.Append(entry);
+                if (entry.TrimEnd().EndsWith(";"))
+                {
+                    statements.Add(statement.ToString());
+                    statement.Clear();
+                }
+            }
+            if (statement.ToString().Trim().Length > 0)
+                statements.Add(statement.ToString());
+            return statements;
         }
 
         /// <summary>

@@ -124,6 +124,15 @@ namespace PrineLin
             DXS.APPLICATION.DefaultTemplatesFolder = $@"{Path.Combine(DXS.APPLICATION.WORKING_PATH, "NewUserData")}";
             DXS.APPLICATION.TemplatesFolder = $@"{Path.Combine(DXS.APPLICATION.WORKING_PATH, "NewUserData")}";
 
+            // A first start creates the working folders and the warehouse; each start then brings
+            // the warehouse up to the current version.
+            Directory.CreateDirectory(DXS.APPLICATION.ClientsFolder);
+            Directory.CreateDirectory(Path.Combine(DXS.APPLICATION.TemplatesFolder, "Frameworks"));
+            Directory.CreateDirectory(Path.Combine(DXS.APPLICATION.TemplatesFolder, "Methodologies"));
+            if (!File.Exists(DXD.APPLICATION.WarehouseConnectionInformation.Database))
+                BaseWorker.CreateSQLiteFile(DXD.APPLICATION.WarehouseConnectionInformation.Database);
+            UpdateDatabaseWorker.UpdateWarehouseDatabaseFields(DXD.APPLICATION.WarehouseConnectionInformation);
+
             // The saved style and user settings are read only when Warehouse.dxdb exists;
             // otherwise the style stays "Black".
             if (File.Exists(DXD.APPLICATION.WarehouseConnectionInformation.Database))

@@ -9,6 +9,7 @@ using FileTools = DormeVik.ToolClasses.FileTools;
 
 namespace PrineLin.Tests
 {
+    [Collection("MainWindow")]
     public class GlobalsTests
     {
         /// <summary>

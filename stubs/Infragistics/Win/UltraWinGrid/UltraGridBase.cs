@@ -312,7 +312,10 @@ namespace Infragistics.Win.UltraWinGrid
                 bindingList.ListChanged += List_ListChanged;
 
             foreach (UltraGridRow row in rowsByObject.Values)
+            {
                 row.Valid = false;
+                row.ViewRow = null;
+            }
             rowsByObject.Clear();
             rows.Items = new List<UltraGridRow>();
             rows.ResetTemplateAddRow();
@@ -433,9 +436,11 @@ namespace Infragistics.Win.UltraWinGrid
             SuspendEvents++;
             try
             {
-                UltraGridRow active = ActiveRowInternal;
+                object activeRecord = ActiveRowInternal?.ListObject;
                 string activeColumn = View.CurrentCell?.OwningColumn?.Name;
-                List<UltraGridRow> selected = new List<UltraGridRow>(SelectedRows());
+                List<object> selectedRecords = new List<object>();
+                foreach (UltraGridRow row in SelectedRows())
+                    selectedRecords.Add(row.ListObject);
 
                 if (View.IsCurrentCellInEditMode)
                     View.CancelEdit();
@@ -459,6 +464,7 @@ namespace Infragistics.Win.UltraWinGrid
                 }
 
                 View.ClearSelection();
+                UltraGridRow active = RowOf(activeRecord);
                 if (active != null && active.ViewRow != null)
                 {
                     int columnIndex = activeColumn != null && View.Columns.Contains(activeColumn) && View.Columns[activeColumn].Visible
@@ -471,15 +477,26 @@ namespace Infragistics.Win.UltraWinGrid
                     View.CurrentCell = null;
                 }
                 View.ClearSelection();
-                foreach (UltraGridRow row in selected)
-                    if (row.ViewRow != null)
+                foreach (object record in selectedRecords)
+                {
+                    UltraGridRow row = RowOf(record);
+                    if (row?.ViewRow != null)
                         row.ViewRow.Selected = true;
+                }
                 lastActiveRow = ActiveRowInternal;
             }
             finally
             {
                 SuspendEvents--;
             }
+        }
+
+        /// <summary>
+        /// The current row of a record, or null.
+        /// </summary>
+        private UltraGridRow RowOf(object record)
+        {
+            return record != null && rowsByObject.TryGetValue(record, out UltraGridRow row) ? row : null;
         }
 
         private int FirstVisibleColumn()

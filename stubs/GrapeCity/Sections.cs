@@ -2,7 +2,8 @@
 // (GrapeCity.ActiveReports.SectionReportModel: Section, ReportHeader/Footer, PageHeader/Footer,
 // GroupHeader/Footer, Detail and their collections). How far it goes: a section holds its controls
 // and settings and raises Format, BeforePrint and AfterPrint when SectionReport.Run prints it;
-// CurrentLocation is where it is placed on the current page. Nothing is drawn.
+// CurrentLocation is where it is placed on the current page. Nothing is drawn; bookmarks are
+// taken but not kept.
 using System;
 using System.Collections;
 using System.Collections.Generic;

@@ -1,8 +1,9 @@
 // Stands in for System.Data.SQLite's SQLiteConnection (the registry's package has no native part
 // for every processor these machines may have). Every call is handed on to Mono.Data.Sqlite's
 // SqliteConnection over Debian's libsqlite3. How far it goes: open, close, create a file, make
-// commands, begin a transaction. Debian's libsqlite3 carries no encryption codec, so a "Password"
-// in the connection string is not handed on and ChangePassword leaves the file unencrypted.
+// commands, begin a transaction; a Windows path's backslashes become this system's separator.
+// Debian's libsqlite3 carries no encryption codec, so a "Password" in the connection string is not
+// handed on and ChangePassword leaves the file unencrypted.
 using System.Data;
 using System.Data.Common;
 using Mono.Data.Sqlite;
@@ -43,7 +44,7 @@ namespace System.Data.SQLite
         /// </summary>
         public static void CreateFile(string databaseFileName)
         {
-            SqliteConnection.CreateFile(databaseFileName);
+            SqliteConnection.CreateFile(databaseFileName.Replace('\\', IO.Path.DirectorySeparatorChar));
         }
 
         /// <summary>
@@ -65,6 +66,11 @@ namespace System.Data.SQLite
                 connectionString = value ?? string.Empty;
                 DbConnectionStringBuilder builder = new DbConnectionStringBuilder { ConnectionString = connectionString };
                 builder.Remove("Password");
+                if (builder.ContainsKey("Data Source"))
+                {
+                    // The callers build Windows paths; libsqlite3 opens the file without Mono's path mapping.
+                    builder["Data Source"] = builder["Data Source"].ToString().Replace('\\', IO.Path.DirectorySeparatorChar);
+                }
                 inner.ConnectionString = builder.ConnectionString;
             }
         }

@@ -9,7 +9,6 @@ using FileTools = DormeVik.ToolClasses.FileTools;
 
 namespace PrineLin.Tests
 {
-    [Collection("MainWindow")]
     public class GlobalsTests
     {
         /// <summary>

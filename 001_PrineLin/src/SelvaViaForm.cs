@@ -294,9 +294,12 @@ namespace PrineLin
             StatusTools.ClearStatusText();
         }
 
+        /// <summary>
+        /// Download Client is shown only for the cloud list, the one list it downloads from.
+        /// </summary>
         public void cmdSetRibbon()
         {
-            
+            toolbarManager.Tools["DownloadClient"].SharedProps.Visible = DXS.APPLICATION.clientListType == DormeVik.Classes.EnumsClass.CLIENT_TYPES.CLOUD;
         }
 
         /// <summary>

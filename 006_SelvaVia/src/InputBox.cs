@@ -417,6 +417,7 @@ namespace SelvaVia
 			// cmdOk
 			// 
 			this.cmdOk.Anchor = AnchorStyles.Bottom | AnchorStyles.Right;
+			this.cmdOk.DialogResult = DialogResult.OK;
 			this.cmdOk.Location = new Point(870, 710);
 			this.cmdOk.Name = "cmdOk";
 			this.cmdOk.Size = new Size(75, 23);

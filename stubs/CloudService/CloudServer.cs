@@ -5,9 +5,9 @@
 //   GET  version/desktop-conversions   the lowest desktop version (no token needed)
 //   GET  Practices[?$expand=Users]     the signed-in user's practices
 //   GET  Users, Users/GetCurrent       the practice's users, the signed-in user with its role
-//   POST Clients                       creates or updates clients; a new client is paid for from
-//                                      the practice's balance (framework and methodology price),
-//                                      refused (402) when the balance is short
+//   POST Clients                       creates or updates clients, each kept read-only: as a
+//                                      billing stand-in it answers unpaid, and the engagement fee
+//                                      that unlocks a client is never paid here
 //   DELETE Clients/ClearCurrent        empties the current client (ClientId header) of its records
 //                                      and files, keeping the client and its financial years
 //   templates/All (POST zip, GET zip), templates/lists, templates/rename, templates/{path}
@@ -193,11 +193,12 @@ namespace CloudService
                     }
                     if (path.Length == 1 && method == "POST")
                     {
-                        Reply refused = PayForNewClients(ParseJson(body), scope);
-                        if (refused != null)
+                        JToken posted = ParseJson(body);
+                        foreach (JObject client in posted is JArray list ? list.OfType<JObject>() : new[] { (JObject)posted })
                         {
-                            return refused;
+                            EntityStore.Set(client, "ReadOnly", true);
                         }
+                        body = Encoding.UTF8.GetBytes(posted.ToString(Formatting.None));
                     }
                     break;
             }
@@ -264,42 +265,6 @@ namespace CloudService
                 return Reply.Json(new JArray(settings.Users.Where(u => u.BelongsTo(scope.PracticeId)).Select(u => u.ToJson(scope.PracticeId))));
             }
             return Reply.Error(404, "Not served");
-        }
-
-        /// <summary>
-        /// Takes the framework and methodology price of each new client from the practice's
-        /// balance; refuses the whole request when the balance does not cover it.
-        /// </summary>
-        private Reply PayForNewClients(JToken body, Scope scope)
-        {
-            JObject practice = settings.Practices.FirstOrDefault(p => string.Equals(p["Id"].ToString(), scope.PracticeId, StringComparison.OrdinalIgnoreCase));
-            decimal cost = 0;
-            foreach (JObject client in (body is JArray list ? list : new JArray(body)).OfType<JObject>())
-            {
-                JToken id = EntityStore.Get(client, "Id");
-                if (!EntityStore.IsEmptyId(id) && store.Find("Clients", id.ToString(), scope) != null)
-                {
-                    continue;
-                }
-                cost += Price("Frameworks", EntityStore.Get(client, "FrameworkId"), scope) + Price("Methodologies", EntityStore.Get(client, "MethodologyId"), scope);
-            }
-            if (cost == 0)
-            {
-                return null;
-            }
-            decimal balance = practice == null ? 0 : practice.Value<decimal>("Balance");
-            if (balance < cost)
-            {
-                return Reply.Error(402, $"The practice's balance ({balance}) does not cover {cost}");
-            }
-            practice["Balance"] = balance - cost;
-            return null;
-        }
-
-        private decimal Price(string collection, JToken id, Scope scope)
-        {
-            JObject item = EntityStore.IsEmptyId(id) ? null : store.Find(collection, id.ToString(), scope);
-            return item == null ? 0 : item.Value<decimal?>("Price") ?? 0;
         }
 
         private Reply Records(string[] path, string method, byte[] body, List<KeyValuePair<string, string>> parameters, Scope scope)

@@ -27,8 +27,8 @@ namespace CloudService
         public int TokenLifetimeSeconds { get; set; } = 3600;
 
         /// <summary>
-        /// The practices, as the Practices endpoint returns them; Balance is what client creation is
-        /// paid from.
+        /// The practices, as the Practices endpoint returns them (with the Balance the main window
+        /// shows).
         /// </summary>
         public List<JObject> Practices { get; set; } = new List<JObject>();
 

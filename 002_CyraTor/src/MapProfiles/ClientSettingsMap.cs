@@ -14,7 +14,9 @@ namespace CyraTor.MapProfiles
         /// <summary>
         /// Two enumerated options, GovernmentGrantCashFlowAllocation and AccountingPolicies, go
         /// through MapWorker.Description, so the destination holds their descriptive text rather
-        /// than the enum value. All but AdditionalProfessionalsDateOfSignature land in the nested
+        /// than the enum value. CompanyName comes from Name, as ReverseClientSettingsMap writes it,
+        /// and Framework and Methodology are the names of the client's framework and methodology.
+        /// The rest but AdditionalProfessionalsDateOfSignature land in the nested
         /// FinancialsPlusSettings, under the names ReverseClientPlusSettingsMap and
         /// ReverseClientSettingsMap read back. Most come from the nested AfsPlusSettings, and
         /// FinancialsPlus comes from Framework. Renaming an enum member or its description
@@ -24,6 +26,9 @@ namespace CyraTor.MapProfiles
         {
             // AFS PLUS (Financials+)
             CreateMap<CompanySettings, CompanySettingsClass>()
+                .ForMember(des => des.CompanyName, opt => opt.MapFrom(x => x.Name))
+                .ForMember(des => des.Framework, opt => opt.MapFrom(x => x.Framework.Name))
+                .ForMember(des => des.Methodology, opt => opt.MapFrom(x => x.Methodology.Name))
                 .ForPath(des => des.FinancialsPlusSettings.CashFlowGovernmentGrants, opt => opt.MapFrom(x => MapWorker.Description(x.AfsPlusSettings.GovernmentGrantCashFlowAllocation)))
                 .ForPath(des => des.FinancialsPlusSettings.CurrencyDescription, opt => opt.MapFrom(x => x.CurrencyDescription))
                 .ForPath(des => des.FinancialsPlusSettings.BusinessCommencementDate, opt => opt.MapFrom(x => x.AfsPlusSettings.BusinessCommencementDate))

@@ -32,8 +32,8 @@ namespace CyraTor.Models
     {
         public Guid Id { get; set; }
         public bool InsertCoverImage { get; set; }
-        public string Letterhead1Sheets { get; set; }
-        public string Letterhead2Sheets { get; set; }
+        public string Letterhead1Sheets { get; set; } = string.Empty;
+        public string Letterhead2Sheets { get; set; } = string.Empty;
         public bool InsertContinuedHeader { get; set; }
         /// <summary>
         /// Defaults to 2 when not supplied; the meaning of the number is left to the code that

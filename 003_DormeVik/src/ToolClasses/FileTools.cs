@@ -989,7 +989,7 @@ namespace DormeVik.ToolClasses
                 {
                     FileInfo fileInfo = new FileInfo(file);
 
-                    string relativeFilePath = fileInfo.FullName.Replace(webSyncZipFile.DirectoryName + "\\", string.Empty);
+                    string relativeFilePath = fileInfo.FullName.Replace(webSyncZipFile.DirectoryName + Path.DirectorySeparatorChar, string.Empty);
 
                     // We have to swap out two different types of path seperators first
                     relativeFilePath = relativeFilePath.Replace(@"/", @"\");

@@ -63,11 +63,11 @@ namespace SelvaVia.Popups
                 DXC.APPLICATION.CloudConnectionInformation =
                     AuthWorker.CloudAuth(DXC.APPLICATION.CloudConnectionInformation, emailInput.Text,
                         passwordInput.Text);
-                Version cv = ClientWorker.GetVersion(DXC.APPLICATION.CloudConnectionInformation);
 
                 if (DXC.APPLICATION.CloudConnectionInformation != null &&
                     !DXC.APPLICATION.CloudConnectionInformation.TokenResponse.IsError)
                 {
+                    Version cv = ClientWorker.GetVersion(DXC.APPLICATION.CloudConnectionInformation);
                     // Blocks only when the desktop version is older than the service version, e.g.
                     // 1.2 against 1.3 gives -1. Equal or newer versions pass.
                     if (DXD.APPLICATION.desktopVersion.CompareTo(cv) < 0)

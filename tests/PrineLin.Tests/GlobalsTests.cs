@@ -13,13 +13,16 @@ namespace PrineLin.Tests
     {
         /// <summary>
         /// The main window's start on a working folder without a warehouse: the paths, the
-        /// warehouse connection, the frameworks and methodologies of the templates folder and the
-        /// local client list (a client folder without a database is no client).
+        /// warehouse it creates with the settings tables the start reads, the frameworks and
+        /// methodologies of the templates folder and the local client list (a client folder
+        /// without a database is no client).
         /// </summary>
         [Fact]
         public void StartLoadsPathsWarehouseFrameworksMethodologiesAndLocalClients()
         {
             string working = FileTools.GetPublicJalraviaFolder();
+            string warehouse = Path.Combine(working, "Warehouse.dxdb");
+            string aside = warehouse + "." + Guid.NewGuid().ToString("N");
             string name = "Test " + Guid.NewGuid().ToString("N").Substring(0, 8);
             string[] created =
             {
@@ -33,6 +36,8 @@ namespace PrineLin.Tests
             Directory.CreateDirectory(client);
             Directory.CreateDirectory(Path.Combine(created[2], "2023_NoDatabase"));
             File.WriteAllBytes(Path.Combine(client, "JalraVia.dxdb"), new byte[0]);
+            if (File.Exists(warehouse))
+                File.Move(warehouse, aside);
             try
             {
                 using (SelvaViaForm form = new SelvaViaForm())
@@ -41,8 +46,10 @@ namespace PrineLin.Tests
                 }
 
                 Assert.Equal(working, DXS.APPLICATION.WORKING_PATH);
-                Assert.Equal(Path.Combine(working, "Warehouse.dxdb"), DXD.APPLICATION.WarehouseConnectionInformation.Database);
+                Assert.Equal(warehouse, DXD.APPLICATION.WarehouseConnectionInformation.Database);
                 Assert.Equal(EnumsClass.CONNECTION_TYPES.SQLITE, DXD.APPLICATION.WarehouseConnectionInformation.ConnectionType);
+                Assert.True(UpdateDatabaseWorker.TableExists(DXD.APPLICATION.WarehouseConnectionInformation, "Settings"));
+                Assert.True(UpdateDatabaseWorker.TableExists(DXD.APPLICATION.WarehouseConnectionInformation, "UserSettings"));
                 Assert.Contains(DXD.COLLECTIONS.FrameworkCollection.Items, x => x.Framework == name);
                 Assert.Contains(DXD.COLLECTIONS.MethodologyCollection.Items, x => x.Methodology == name);
                 Assert.Equal(EnumsClass.CLIENT_TYPES.LOCAL_CLIENTS, DXS.APPLICATION.clientListType);
@@ -58,6 +65,11 @@ namespace PrineLin.Tests
             {
                 foreach (string folder in created)
                     Directory.Delete(folder, true);
+                if (File.Exists(aside))
+                {
+                    File.Delete(warehouse);
+                    File.Move(aside, warehouse);
+                }
             }
         }
     }

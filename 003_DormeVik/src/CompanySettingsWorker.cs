@@ -7,6 +7,7 @@ using DormeVik.Extensions;
 using DormeVik.ToolClasses;
 using DranoVex.Structures;
 using DranoVex.Views;
+using Globals = DormeVik.DXD;
 
 namespace DormeVik
 {
@@ -26,7 +27,7 @@ namespace DormeVik
          // current client's settings.
          if (connectionInformation.ConnectionType == EnumsClass.CONNECTION_TYPES.API)
          {
-            return DXD.CLIENT.COMPANY_SETTINGS.Framework;
+            return Globals.CLIENT.COMPANY_SETTINGS.Framework;
          }
 
          string retVal;
@@ -71,7 +72,7 @@ namespace DormeVik
       {
          if (connectionInformation.ConnectionType == EnumsClass.CONNECTION_TYPES.API)
          {
-            return DXD.CLIENT.COMPANY_SETTINGS.Methodology;
+            return Globals.CLIENT.COMPANY_SETTINGS.Methodology;
          }
 
          string retVal;
@@ -1367,9 +1368,9 @@ namespace DormeVik
             // When no tax years are passed in, the globally loaded collection is used.
             if(taxYearCollection == null)
             {
-               taxYearCollection = DXD.COLLECTIONS.TaxYearCollection;
+               taxYearCollection = Globals.COLLECTIONS.TaxYearCollection;
             }
-            CyraTor.Workers.ClientWorker.UpdateSettings(connectionInformation.CloudConnectionInformation, companySettings, taxYearCollection, disclosureTypeCollection, DXD.CLIENT.SelectedTaxYear);
+            CyraTor.Workers.ClientWorker.UpdateSettings(connectionInformation.CloudConnectionInformation, companySettings, taxYearCollection, disclosureTypeCollection, Globals.CLIENT.SelectedTaxYear);
          }
          else
          {
@@ -1851,7 +1852,7 @@ namespace DormeVik
          string value)
       {
             // If duplicate rows exist for a name, only the first one is updated.
-            var companySettingItemList = DXD.COLLECTIONS.CompanySettingCollection.Items
+            var companySettingItemList = Globals.COLLECTIONS.CompanySettingCollection.Items
                .Where(x => x.Setting == setting).ToList();
             if (companySettingItemList.Count > 0)
             {
@@ -1861,7 +1862,7 @@ namespace DormeVik
             else
             {
                var newCompanySettingItem =
-                  DXD.COLLECTIONS.CompanySettingCollection.Items.AddNew();
+                  Globals.COLLECTIONS.CompanySettingCollection.Items.AddNew();
                newCompanySettingItem.Setting = setting;
                newCompanySettingItem.Value = value;
                newCompanySettingItem.CreateItem(connectionInformation);
@@ -1890,8 +1891,8 @@ namespace DormeVik
       /// </summary>
       public static string GetCompanySetting(ConnectionInformation connectionInformation, string setting)
       {
-         if (DXD.CLIENT.ConnectionInformation == connectionInformation &&
-             DXD.COLLECTIONS.CompanySettingCollection.Items.Count > 0)
+         if (Globals.CLIENT.ConnectionInformation == connectionInformation &&
+             Globals.COLLECTIONS.CompanySettingCollection.Items.Count > 0)
          {
             return GetCompanySetting(setting);
          }
@@ -1905,7 +1906,7 @@ namespace DormeVik
       /// </summary>
       public static string GetCompanySetting(string setting)
       {
-         var companySettingItemCollection = DXD.COLLECTIONS.CompanySettingCollection.Items
+         var companySettingItemCollection = Globals.COLLECTIONS.CompanySettingCollection.Items
             .Where(x => x.Setting.Equals(setting)).ToList();
          if (companySettingItemCollection.Count > 0)
          {

@@ -13,6 +13,7 @@ using System.Drawing;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms.VisualStyles;
+using MINENO = DormeVik.DXD;
 
 namespace DormeVik.Preview
 {
@@ -407,7 +408,7 @@ namespace DormeVik.Preview
                 // The auto-mapped tag is looked up by the lower-cased worksheet name. Once set,
                 // every row of the sheet opens inside that block (see detail_AfterPrint), and
                 // ReportEnd closes it.
-                if (DXD.LISTS.XBRLAutoMapSheets.Contains(this.worksheetClass.Worksheet.ToLower()))
+                if (MINENO.LISTS.XBRLAutoMapSheets.Contains(this.worksheetClass.Worksheet.ToLower()))
                 {
                     this.autoMappedTagName = XBRLTools.GetAutoMappedTagName(this.previewOptions.XBRLWriter.DisclosureType, this.worksheetClass.Worksheet);
                 }

@@ -7,6 +7,7 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
+using MINENO = DormeVik.DXD;
 
 namespace DormeVik.ToolClasses
 {
@@ -183,7 +184,7 @@ namespace DormeVik.ToolClasses
             {
                 // The portrait layout also gets the global account map leads dictionary, which the
                 // landscape consolidation layout does not.
-                report = new rptFinalTrialBalance(reportDetails, DXD.DICTIONARIES.AccountMapLeadsDictionary);
+                report = new rptFinalTrialBalance(reportDetails, MINENO.DICTIONARIES.AccountMapLeadsDictionary);
                 report.PageSettings.Orientation = GrapeCity.ActiveReports.Document.Section.PageOrientation.Portrait;
             }
             report.Name = "Final Trial Balance - " + reportDetails.TaxYear.ToString();
@@ -388,7 +389,7 @@ namespace DormeVik.ToolClasses
                 auditProgramIndex.NotApplicable = false;
                 // An item counts as not applicable when any electronic review entry with the same
                 // path, matched case-insensitively, is marked not applicable.
-                if (DXD.COLLECTIONS.ElectronicReviewCollection.Items.Where(x => x.FilePath.Equals(auditProgramIndex.FilePath, StringComparison.CurrentCultureIgnoreCase) && x.NotApplicable).ToList().Count > 0)
+                if (MINENO.COLLECTIONS.ElectronicReviewCollection.Items.Where(x => x.FilePath.Equals(auditProgramIndex.FilePath, StringComparison.CurrentCultureIgnoreCase) && x.NotApplicable).ToList().Count > 0)
                 {
                     auditProgramIndex.NotApplicable = true;
                 }                
@@ -432,7 +433,7 @@ namespace DormeVik.ToolClasses
             
             // now go and get the folder and retreive its files
             FileCollection filesCollection = new FileCollection();
-            FileWorker.LoadFolderFiles(DXD.CLIENT.ConnectionInformation, filesCollection, rowPath, "Lead Schedules", true);
+            FileWorker.LoadFolderFiles(MINENO.CLIENT.ConnectionInformation, filesCollection, rowPath, "Lead Schedules", true);
             foreach (FileItem row in filesCollection.Items)
             {
                 var fileInfo = new FileInfo(row.FilePath);
@@ -499,7 +500,7 @@ namespace DormeVik.ToolClasses
             foreach (var auditProgramIndex in auditProgramsIndexCollection.Items)
             {
                 // When several review entries share a path, the last one's NotApplicable decides.
-                foreach (ElectronicReviewItem er in DXD.COLLECTIONS.ElectronicReviewCollection.Items.Where(x => x.FilePath.Equals(auditProgramIndex.FilePath, StringComparison.CurrentCultureIgnoreCase)).ToList())
+                foreach (ElectronicReviewItem er in MINENO.COLLECTIONS.ElectronicReviewCollection.Items.Where(x => x.FilePath.Equals(auditProgramIndex.FilePath, StringComparison.CurrentCultureIgnoreCase)).ToList())
                 {
                     auditProgramIndex.NotApplicable = er.NotApplicable;                    
                 }                
@@ -525,10 +526,10 @@ namespace DormeVik.ToolClasses
             // if we are selecting the same tax year being viewed for the report then
             // lets use the collection that's loaded for that year, otherwise
             // load up the year the report is requested for
-            if (reportDetails.TaxYear == DXD.CLIENT.SelectedTaxYear)
+            if (reportDetails.TaxYear == MINENO.CLIENT.SelectedTaxYear)
             {
-                tbItems = DXD.COLLECTIONS.TrialBalanceCollection;
-                fjeCollection = DXD.COLLECTIONS.AdjustmentCollection;
+                tbItems = MINENO.COLLECTIONS.TrialBalanceCollection;
+                fjeCollection = MINENO.COLLECTIONS.AdjustmentCollection;
             }
             else
             {
@@ -785,8 +786,8 @@ namespace DormeVik.ToolClasses
                 PageSettings = { Orientation = GrapeCity.ActiveReports.Document.Section.PageOrientation.Portrait }
             };
             BroadcastReportEvent("binding data", 0, 0);
-            DXD.COLLECTIONS.CustomerAccessCollection.ReadItems(connectionInformation);            
-            report.DataSource = DXD.COLLECTIONS.CustomerAccessCollection.Items;            
+            MINENO.COLLECTIONS.CustomerAccessCollection.ReadItems(connectionInformation);            
+            report.DataSource = MINENO.COLLECTIONS.CustomerAccessCollection.Items;            
             report.Run();
             return report;
         }
@@ -814,7 +815,7 @@ namespace DormeVik.ToolClasses
                 PageSettings = { Orientation = GrapeCity.ActiveReports.Document.Section.PageOrientation.Portrait }
             };
             BroadcastReportEvent("binding data", 0, 0);
-            report.DataSource = DXD.COLLECTIONS.NoteCollection.Items;            
+            report.DataSource = MINENO.COLLECTIONS.NoteCollection.Items;            
             report.Run();
             return report;
         }
@@ -901,7 +902,7 @@ namespace DormeVik.ToolClasses
             BroadcastReportEvent("binding data", 0, 0);
             // Management notes are every note except client notes, taken from the already loaded
             // global collection.
-            report.DataSource = DXD.COLLECTIONS.NoteCollection.Items.Where(x => x.NoteType != (int)NoteTypes.ClientNote).ToList();
+            report.DataSource = MINENO.COLLECTIONS.NoteCollection.Items.Where(x => x.NoteType != (int)NoteTypes.ClientNote).ToList();
             report.Run();
             return report;
         }
@@ -929,9 +930,9 @@ namespace DormeVik.ToolClasses
                 PageSettings = { Orientation = GrapeCity.ActiveReports.Document.Section.PageOrientation.Portrait }
             };
             BroadcastReportEvent("binding data", 0, 0);
-            DXD.COLLECTIONS.MLPCollection.ReadItems();
+            MINENO.COLLECTIONS.MLPCollection.ReadItems();
             // Reloads the global collection first, then shows only items that are not closed.
-            report.DataSource = DXD.COLLECTIONS.MLPCollection.Items.Where(x => x.Closed == false);            
+            report.DataSource = MINENO.COLLECTIONS.MLPCollection.Items.Where(x => x.Closed == false);            
             report.Run();
             return report;
         }
@@ -992,7 +993,7 @@ namespace DormeVik.ToolClasses
             };
             BroadcastReportEvent("binding data", 0, 0);
             // Groups sort descending here but ascending in the partner-review report.
-            report.DataSource = DXD.COLLECTIONS.ElectronicReviewCollection.Items.OrderByDescending(x => x.Group).ToList();
+            report.DataSource = MINENO.COLLECTIONS.ElectronicReviewCollection.Items.OrderByDescending(x => x.Group).ToList();
             report.Run();
             return report;
         }
@@ -1018,7 +1019,7 @@ namespace DormeVik.ToolClasses
                 PageSettings = { Orientation = GrapeCity.ActiveReports.Document.Section.PageOrientation.Portrait }
             };
             BroadcastReportEvent("binding data", 0, 0);
-            report.DataSource = DXD.COLLECTIONS.ElectronicReviewCollection.Items.OrderBy(x => x.Group).ToList();
+            report.DataSource = MINENO.COLLECTIONS.ElectronicReviewCollection.Items.OrderBy(x => x.Group).ToList();
             report.Run();
             return report;
         }
@@ -1047,9 +1048,9 @@ namespace DormeVik.ToolClasses
             BroadcastReportEvent("fixing groups", 0, 0);
             // Default groups are filled in on the shared review collection before sorting, and
             // that change stays after the report is built.
-            DXD.COLLECTIONS.ElectronicReviewCollection.SetDefaultGroups();
+            MINENO.COLLECTIONS.ElectronicReviewCollection.SetDefaultGroups();
             BroadcastReportEvent("binding data", 0, 0);
-            report.DataSource = DXD.COLLECTIONS.ElectronicReviewCollection.Items.OrderBy(x => x.Group).ThenBy(x => x.Item).ToList();
+            report.DataSource = MINENO.COLLECTIONS.ElectronicReviewCollection.Items.OrderBy(x => x.Group).ThenBy(x => x.Item).ToList();
             report.Run();
             return report;
         }
@@ -1075,9 +1076,9 @@ namespace DormeVik.ToolClasses
                 PageSettings = { Orientation = GrapeCity.ActiveReports.Document.Section.PageOrientation.Portrait }
             };
             BroadcastReportEvent("fixing groups", 0, 0);
-            DXD.COLLECTIONS.ElectronicReviewCollection.SetDefaultGroups();
+            MINENO.COLLECTIONS.ElectronicReviewCollection.SetDefaultGroups();
             BroadcastReportEvent("binding data", 0, 0);
-            report.DataSource = DXD.COLLECTIONS.ElectronicReviewCollection.Items.OrderByDescending(x => x.Group).ToList();
+            report.DataSource = MINENO.COLLECTIONS.ElectronicReviewCollection.Items.OrderByDescending(x => x.Group).ToList();
             report.Run();
             return report;
         }
@@ -1225,7 +1226,7 @@ namespace DormeVik.ToolClasses
 
             // get the adj's
             // reference the collections straight from the Globals. No need for more calls to the same colleciton from DB
-            accountDetail.Adjustments = DXD.COLLECTIONS.AdjustmentCollection.AsFinalAdjustingJournalEntriesItemList(DXD.COLLECTIONS.TrialBalanceCollection, null, accountLower).ToArray();
+            accountDetail.Adjustments = MINENO.COLLECTIONS.AdjustmentCollection.AsFinalAdjustingJournalEntriesItemList(MINENO.COLLECTIONS.TrialBalanceCollection, null, accountLower).ToArray();
             // get the tran's cashbook rows where this account is debited, influenced or taxed
             accountDetail.Transactions = reportCashbookCollection.Items.Where(x => (x.ContraAccount.Equals(accountLower, StringComparison.CurrentCultureIgnoreCase) || x.VatAccount.Equals(accountLower, StringComparison.CurrentCultureIgnoreCase)) || x.Account.Equals(accountLower, StringComparison.CurrentCultureIgnoreCase)).ToArray();
             // The sign flip changes the cashbook items themselves, not copies. Building a detail

@@ -11,6 +11,7 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Text;
 using System.Web.UI;
+using MINENO = DormeVik.DXD;
 
 namespace DormeVik.ToolClasses
 {
@@ -54,7 +55,7 @@ namespace DormeVik.ToolClasses
             Dictionary<string, XBRLExportClass> annexureTagsDictionary = new Dictionary<string, XBRLExportClass>();
             // Auto-mapped sheets are handled first, so they take a label before explicit mappings
             // or the compulsory defaults can claim it.
-            foreach (string autoMapSheet in DXD.LISTS.XBRLAutoMapSheets)
+            foreach (string autoMapSheet in MINENO.LISTS.XBRLAutoMapSheets)
             {
                 string prefixedTag = GetAutoMappedTagName(disclosureType, autoMapSheet);
                 string tagSuffix = prefixedTag.Suffix();
@@ -553,7 +554,7 @@ namespace DormeVik.ToolClasses
                 { "cipc-ca:RegistrationNumberOfCompany", companySettings.RegistrationNo},
                 { "cipc-ca:FullRegisteredNameOfCompany", companySettings.CompanyName},
                 { "cipc-ca:PrincipalBusinessOfCompany", companySettings.NatureOfBusiness},
-                { "cipc-ca:BusinessAddressCountry", DXD.DICTIONARIES.CountryCodesDictionary.ContainsKey(companySettings.FinancialsPlusSettings.CountryOfIncorporation) ? DXD.DICTIONARIES.CountryCodesDictionary[companySettings.FinancialsPlusSettings.CountryOfIncorporation] : DXD.DICTIONARIES.CountryCodesDictionary["south africa"]},
+                { "cipc-ca:BusinessAddressCountry", MINENO.DICTIONARIES.CountryCodesDictionary.ContainsKey(companySettings.FinancialsPlusSettings.CountryOfIncorporation) ? MINENO.DICTIONARIES.CountryCodesDictionary[companySettings.FinancialsPlusSettings.CountryOfIncorporation] : MINENO.DICTIONARIES.CountryCodesDictionary["south africa"]},
                 { "cipc-ca:PostalAddressSameAsBusinessAddress", (companySettings.XBRLSettings.BusinessAddress1 == companySettings.XBRLSettings.PostalAddress1).ToString().ToLower()},
                 { "cipc-ca:DeclarationOfAuditorsReportPresence", xbrlWriter.DeclarationOfAuditorsReportPresence.ToString().ToLower()},
                 { "cipc-ca:DeclarationOfDirectorsReportPresence", xbrlWriter.DeclarationOfDirectorsReportPresence.ToString().ToLower()},

@@ -1,6 +1,10 @@
 using System;
+using System.ComponentModel;
 using System.IO;
 using System.Linq;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
 using DormeVik;
 using DormeVik.Classes;
 using SelvaVia;
@@ -43,6 +47,15 @@ namespace PrineLin.Tests
                 using (SelvaViaForm form = new SelvaViaForm())
                 {
                     form.SelvaViaForm_Load(form, EventArgs.Empty);
+                    // The start refreshes the clients' properties in the background; it opens
+                    // their databases, so the test waits for it before the folders go.
+                    var worker = (BackgroundWorker)typeof(SelvaViaForm).GetField("clientPropertiesWorker", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
+                    DateTime until = DateTime.Now.AddSeconds(30);
+                    while (worker.IsBusy && DateTime.Now < until)
+                    {
+                        Application.DoEvents();
+                        Thread.Sleep(10);
+                    }
                 }
 
                 Assert.Equal(working, DXS.APPLICATION.WORKING_PATH);

@@ -215,15 +215,14 @@ namespace DormeVik
 
         /// <summary>
         /// The XBRL statements that are tagged from their sheets as a whole, and the names of the
-        /// sheets that carry them (the sheet names XBRLTools.GetAutoMappedTagName knows, as
-        /// GetAutoMappedSheets lists them for all the statements).
+        /// sheets that carry them.
         /// </summary>
         public class LISTS
         {
             public LISTS() { }
 
             public static List<string> XBRLAutoMapTags = Enum.GetNames(typeof(XBRLAutoMapTagsEnum)).ToList();
-            public static List<string> XBRLAutoMapSheets = new List<string> { "directors", "response", "notes", "accpolicies", "cflow", "cashflow", "soce", "equity", "soci", "income", "balance", "sofp" };
+            public static List<string> XBRLAutoMapSheets = ToolClasses.XBRLTools.GetAutoMappedSheets(XBRLAutoMapTags);
         }
 
         /// <summary>

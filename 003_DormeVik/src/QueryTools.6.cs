@@ -192,11 +192,7 @@ namespace DormeVik
 					// 3) = 'cos'. Some abbreviations are prefixes of others: 'i' of 'is' and 'e'
 					// of 'eq'. So a map such as 'is200' satisfies the join for two categories. A
 					// map that starts with no abbreviation is not touched and keeps the default of
-					// 0. The list serves both engines, and neither runs this UPDATE as written
-					// (SQLite has no LEFT, SQL Server no LENGTH), nor does the ALTER run where
-					// AccountMap already has the column; AddTable only logs seed statements that
-					// fail, and UpdateClientDatabaseFields fills CategorySeq with its own
-					// statement per engine right after adding Categories.
+					// 0.
 					retval.Add("INNER JOIN categories ON LEFT(accountmap.map, LENGTH(categories.linkabbreviation)) = categories.linkabbreviation;");
 					break;
 

@@ -4,6 +4,7 @@ using System.Data.OleDb;
 using System.Windows.Forms;
 using DormeVik.Classes;
 using DormeVik.Extensions;
+using DormeVik.Sage;
 using DormeVik.Sage.Helpers;
 using DormeVik.Sage.Models;
 using DormeVik.ToolClasses;

@@ -16,7 +16,7 @@ namespace DormeVik
         public static void DownloadFileFromCloud(UserItem user, int customerSeq, string filePath)
         {
             Stopwatch clock = Stopwatch.StartNew();
-            string url = Properties.Settings.Default.DormeVik_WebSync;
+            string url = "https://websync.example/";
             string requestUrl = "websyncupload/api/download";
             var client = new RestClient(url);
 
@@ -46,7 +46,7 @@ namespace DormeVik
         public static void UploadFileToCloud(UserItem user, int customerSeq, string filePath)
         {
             Stopwatch clock = Stopwatch.StartNew();
-            string url = Properties.Settings.Default.DormeVik_WebSync;
+            string url = "https://websync.example/";
             string requestUrl = "websyncupload/api/upload";
             var client = new RestClient(url);
 

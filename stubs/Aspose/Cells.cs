@@ -198,14 +198,11 @@ namespace Aspose.Cells
 
     public enum VisibilityType
     {
-        Visible,
-        Hidden,
-        VeryHidden
+        Visible
     }
 
     public enum PaperSizeType
     {
-        PaperLetter,
         PaperA4
     }
 
@@ -217,9 +214,7 @@ namespace Aspose.Cells
 
     public enum PrintingPageType
     {
-        Default,
-        IgnoreBlank,
-        IgnoreStyle
+        IgnoreBlank
     }
 
     public enum SaveFormat
@@ -230,9 +225,6 @@ namespace Aspose.Cells
 
     public enum TextAlignmentType
     {
-        General,
-        Left,
-        Center,
         Right
     }
 }

@@ -10,19 +10,12 @@ namespace Aspose.Pdf
 {
     public enum HorizontalAlignment
     {
-        None,
-        Left,
-        Center,
-        Right,
         Justify
     }
 
     public enum VerticalAlignment
     {
-        None,
-        Top,
-        Center,
-        Bottom
+        Top
     }
 
     /// <summary>

@@ -3,7 +3,7 @@
 //   POST connect/token                 sign-in (grant_type password or refresh_token), for the users
 //                                      of the settings file; a wrong password is refused (400)
 //   GET  version/desktop-conversions   the lowest desktop version (no token needed)
-//   GET  Practices[?$expand=Users]     the signed-in user's practices
+//   GET  Practices                     the signed-in user's practices
 //   GET  Users, Users/GetCurrent       the practice's users, the signed-in user with its role
 //   POST Clients                       creates or updates clients, each kept read-only: as a
 //                                      billing stand-in it answers unpaid, and the engagement fee
@@ -179,7 +179,7 @@ namespace CloudService
             switch (first)
             {
                 case "practices":
-                    return Practices(user, parameters);
+                    return Practices(user);
                 case "users":
                     return Users(user, path, scope);
                 case "templates":
@@ -233,25 +233,13 @@ namespace CloudService
                 ["access_token"] = access,
                 ["id_token"] = user.Id.ToString(),
                 ["refresh_token"] = renewal,
-                ["expires_in"] = settings.TokenLifetimeSeconds,
-                ["token_type"] = "Bearer"
+                ["expires_in"] = settings.TokenLifetimeSeconds
             });
         }
 
-        private Reply Practices(ServiceUser user, List<KeyValuePair<string, string>> parameters)
+        private Reply Practices(ServiceUser user)
         {
-            bool withUsers = parameters.Any(p => p.Key == "$expand" && p.Value.Split('/')[0].Equals("Users", StringComparison.OrdinalIgnoreCase));
-            var list = new JArray();
-            foreach (JObject practice in settings.Practices.Where(p => user.BelongsTo(p["Id"].ToString())))
-            {
-                JObject answer = (JObject)practice.DeepClone();
-                if (withUsers)
-                {
-                    answer["Users"] = new JArray(settings.Users.Where(u => u.BelongsTo(practice["Id"].ToString())).Select(u => u.ToJson(practice["Id"].ToString())));
-                }
-                list.Add(answer);
-            }
-            return Reply.Json(list);
+            return Reply.Json(new JArray(settings.Practices.Where(p => user.BelongsTo(p["Id"].ToString()))));
         }
 
         private Reply Users(ServiceUser user, string[] path, Scope scope)
@@ -315,11 +303,6 @@ namespace CloudService
                     string keys = ParseJson(body)?.ToString() ?? string.Empty;
                     store.DeleteKeys(collection, keys.Split(new[] { ',' }, StringSplitOptions.RemoveEmptyEntries), scope);
                     return new Reply();
-                }
-                if (path[1] == "GetCurrent" && method == "GET" && store.IsClients(collection))
-                {
-                    JObject current = store.Find(collection, scope.ClientId, scope);
-                    return current == null ? Reply.Error(404, "No current client") : Reply.Json(current);
                 }
                 if (method == "GET")
                 {

@@ -5,7 +5,6 @@
 // reading filters ($filter), orders ($orderby) and joins them back ($expand) as the callers ask.
 using System;
 using System.Collections.Generic;
-using System.Globalization;
 using System.Linq;
 using Humanizer;
 using Newtonsoft.Json.Linq;
@@ -134,8 +133,8 @@ namespace CloudService
         }
 
         /// <summary>
-        /// The records of the collection that the scope sees, each "field op value" filter applied
-        /// (eq, ne, gt, gte/ge, lt, lte/le) and ordered by "field [asc|desc]".
+        /// The records of the collection that the scope sees, each "field eq value" filter applied
+        /// and ordered by "field [asc]".
         /// </summary>
         public List<JObject> Query(string collection, Scope scope, IEnumerable<string> filters, string orderBy)
         {
@@ -147,14 +146,16 @@ namespace CloudService
                 {
                     throw new ArgumentException("Filter not understood: " + filter);
                 }
-                items = items.Where(x => Matches(Get(x, parts[0]), parts[1], parts[2].Trim('\''))).ToList();
+                if (!parts[1].Equals("eq", StringComparison.OrdinalIgnoreCase))
+                {
+                    throw new ArgumentException("Filter operator not understood: " + parts[1]);
+                }
+                items = items.Where(x => Same(Get(x, parts[0]), parts[2].Trim('\''))).ToList();
             }
             if (!string.IsNullOrWhiteSpace(orderBy))
             {
-                string[] parts = orderBy.Trim().Split(' ');
-                bool descending = parts.Length > 1 && parts[1].StartsWith("desc", StringComparison.OrdinalIgnoreCase);
-                items = descending ? items.OrderByDescending(x => Get(x, parts[0])?.ToString(), StringComparer.OrdinalIgnoreCase)
-                                   : items.OrderBy(x => Get(x, parts[0])?.ToString(), StringComparer.OrdinalIgnoreCase);
+                string field = orderBy.Trim().Split(' ')[0];
+                items = items.OrderBy(x => Get(x, field)?.ToString(), StringComparer.OrdinalIgnoreCase);
             }
             return items.ToList();
         }
@@ -311,32 +312,6 @@ namespace CloudService
         private static string ForeignKey(string collection)
         {
             return collection.Singularize(inputIsKnownToBePlural: false) + "Id";
-        }
-
-        private static bool Matches(JToken token, string op, string value)
-        {
-            string text = token == null || token.Type == JTokenType.Null ? null : token.ToString();
-            int order;
-            if (text != null && decimal.TryParse(text, NumberStyles.Any, CultureInfo.InvariantCulture, out decimal left) && decimal.TryParse(value, NumberStyles.Any, CultureInfo.InvariantCulture, out decimal right))
-            {
-                order = left.CompareTo(right);
-            }
-            else
-            {
-                order = string.Compare(text, value, StringComparison.OrdinalIgnoreCase);
-            }
-            switch (op.ToLowerInvariant())
-            {
-                case "eq": return order == 0;
-                case "ne": return order != 0;
-                case "gt": return order > 0;
-                case "gte":
-                case "ge": return order >= 0;
-                case "lt": return order < 0;
-                case "lte":
-                case "le": return order <= 0;
-                default: throw new ArgumentException("Filter operator not understood: " + op);
-            }
         }
 
         public static JToken Get(JObject item, string name)

@@ -25,7 +25,7 @@ namespace DDCssLib
         public string StyleText { get; }
 
         /// <summary>
-        /// The rule's name, which controls name in their ClassName.
+        /// The rule's name.
         /// </summary>
         public string Name { get; }
 

@@ -46,8 +46,7 @@ namespace GrapeCity.ActiveReports.Document.Section
     public enum WrapMode
     {
         WordWrap,
-        NoWrap,
-        CharWrap
+        NoWrap
     }
 
     /// <summary>

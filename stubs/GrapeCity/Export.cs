@@ -8,8 +8,6 @@ namespace GrapeCity.ActiveReports.Export.Pdf.Section
 {
     public enum ImageQuality
     {
-        Lowest,
-        Medium,
         Highest
     }
 

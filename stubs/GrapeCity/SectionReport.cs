@@ -1,20 +1,19 @@
 // Stands in for GrapeCity ActiveReports' SectionReport (GrapeCity.ActiveReports), the base of the
 // project's section reports. A reporting engine is a renderer and is not rebuilt: this stand-in
 // lets a report's own code run. How far it goes: Run() raises ReportStart and DataInitialize, then
-// goes over the records of DataSource (a list, any enumerable, a DataTable or DataView; with no
-// DataSource, FetchData decides through EOF, or one record prints when nothing handles it),
-// raising FetchData per record; it starts and ends groups where a GroupHeader's DataField changes,
-// binds each control's DataField to the record (report Fields first, then the record's column or
-// property), keeps the sums of summary text boxes (reset per page, per group or never), and raises
-// the sections' Format, BeforePrint and AfterPrint in print order, PageStart/PageEnd around each
-// page and ReportEnd at the end. Pages break by the sections' heights on the page size; Document
-// holds the pages made. Sub-reports set on a printed section are run. Nothing is drawn or
-// exported; keep-together settings and style sheets are held but not applied.
+// goes over the records of DataSource (any enumerable, or one object; with no DataSource one
+// empty record prints), raising FetchData per record; it starts and ends groups where a
+// GroupHeader's DataField changes, binds each control's DataField to the record (report Fields
+// first, then the record's property), keeps the sums of summary text boxes (reset per page, per
+// group or never), and raises the sections' Format, BeforePrint and AfterPrint in print order,
+// PageStart/PageEnd around each page and ReportEnd at the end. Pages break by the sections'
+// heights on the page size; Document holds the pages made. Sub-reports set on a printed section
+// are run. Nothing is drawn or exported; keep-together settings and style sheets are held but not
+// applied.
 using System;
 using System.Collections;
 using System.Collections.Generic;
 using System.ComponentModel;
-using System.Data;
 using System.Drawing;
 using System.Drawing.Printing;
 using System.Linq;
@@ -59,7 +58,7 @@ namespace GrapeCity.ActiveReports
         public event EventHandler DataInitialize;
 
         /// <summary>
-        /// Raised for each record; with no DataSource the handler ends the data by leaving EOF set.
+        /// Raised for each record of the DataSource.
         /// </summary>
         public event FetchEventHandler FetchData;
 
@@ -226,29 +225,12 @@ namespace GrapeCity.ActiveReports
         {
             if (DataSource == null)
             {
-                if (FetchData == null)
-                {
-                    yield return null;
-                    yield break;
-                }
-                while (true)
-                {
-                    FetchEventArgs args = new FetchEventArgs { EOF = true };
-                    FetchData(this, args);
-                    if (args.EOF)
-                    {
-                        yield break;
-                    }
-                    yield return null;
-                }
+                yield return null;
+                yield break;
             }
 
             IEnumerable rows;
-            if (DataSource is DataTable table)
-            {
-                rows = table.Rows;
-            }
-            else if (DataSource is IEnumerable enumerable && !(DataSource is string))
+            if (DataSource is IEnumerable enumerable && !(DataSource is string))
             {
                 rows = enumerable;
             }
@@ -313,7 +295,7 @@ namespace GrapeCity.ActiveReports
             }
             bool body = !(section is PageHeader) && !(section is PageFooter);
             if (body && pageHasBody && (breakPending
-                || section.NewPage == SectionReportModel.NewPage.Before || section.NewPage == SectionReportModel.NewPage.BeforeAfter
+                || section.NewPage == SectionReportModel.NewPage.Before
                 || position + section.Height > pageBottom))
             {
                 EndPage();
@@ -332,7 +314,7 @@ namespace GrapeCity.ActiveReports
             position += section.Height;
             pageHasBody |= body;
             section.OnAfterPrint();
-            if (section.NewPage == SectionReportModel.NewPage.After || section.NewPage == SectionReportModel.NewPage.BeforeAfter)
+            if (section.NewPage == SectionReportModel.NewPage.After)
             {
                 breakPending = true;
             }
@@ -408,7 +390,7 @@ namespace GrapeCity.ActiveReports
         }
 
         /// <summary>
-        /// The value of a field: a report field the code set, else the record's column or property.
+        /// The value of a field: a report field the code set, else the record's property.
         /// </summary>
         private object ValueOf(string name)
         {
@@ -420,14 +402,6 @@ namespace GrapeCity.ActiveReports
             if (field != null)
             {
                 return field.Value;
-            }
-            if (record is DataRow row)
-            {
-                return row.Table.Columns.Contains(name) ? row[name] : null;
-            }
-            if (record is DataRowView rowView)
-            {
-                return rowView.Row.Table.Columns.Contains(name) ? rowView[name] : null;
             }
             if (record != null)
             {
@@ -473,10 +447,6 @@ namespace GrapeCity.ActiveReports
         /// </summary>
         public class FetchEventArgs : EventArgs
         {
-            /// <summary>
-            /// Whether the data has ended.
-            /// </summary>
-            public bool EOF { get; set; }
         }
     }
 

@@ -138,8 +138,7 @@ namespace GrapeCity.ActiveReports.SectionReportModel
     {
         None,
         Before,
-        After,
-        BeforeAfter
+        After
     }
 
     public enum GroupKeepTogether
@@ -152,9 +151,6 @@ namespace GrapeCity.ActiveReports.SectionReportModel
     public enum RepeatStyle
     {
         None,
-        OnPage,
-        OnColumn,
-        OnPageIncludeNoDetail,
         All
     }
 

@@ -38,11 +38,8 @@ namespace Pervasive.Data.SqlClient
 
         public PsqlCommand(string commandText, PsqlConnection connection)
         {
-            CommandText = commandText;
             this.connection = connection;
         }
-
-        public string CommandText { get; }
 
         public PsqlDataReader ExecuteReader()
         {

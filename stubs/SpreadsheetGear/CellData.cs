@@ -2,7 +2,6 @@
 // value classes (cell value conversion, colours, A1 addresses). Own code over ClosedXML.
 using System;
 using System.Globalization;
-using System.Text;
 using ClosedXML.Excel;
 
 namespace SpreadsheetGear.Implementation
@@ -20,7 +19,7 @@ namespace SpreadsheetGear.Implementation
                 case XLDataType.Text: return value.GetText();
                 case XLDataType.DateTime: return value.GetDateTime().ToOADate();
                 case XLDataType.TimeSpan: return value.GetTimeSpan().TotalDays;
-                default: return ErrorText(value.GetError());
+                default: return value.ToString(CultureInfo.InvariantCulture);
             }
         }
 
@@ -33,20 +32,6 @@ namespace SpreadsheetGear.Implementation
                 case XLDataType.Text: return ValueType.Text;
                 case XLDataType.Error: return ValueType.Error;
                 default: return ValueType.Number;
-            }
-        }
-
-        internal static string ErrorText(XLError error)
-        {
-            switch (error)
-            {
-                case XLError.CellReference: return "#REF!";
-                case XLError.DivisionByZero: return "#DIV/0!";
-                case XLError.NameNotRecognized: return "#NAME?";
-                case XLError.NoValueAvailable: return "#N/A";
-                case XLError.NullValue: return "#NULL!";
-                case XLError.NumberInvalid: return "#NUM!";
-                default: return "#VALUE!";
             }
         }
 
@@ -102,7 +87,6 @@ namespace SpreadsheetGear.Implementation
                 case XLDataType.Boolean: return value.GetBoolean() ? "TRUE" : "FALSE";
                 case XLDataType.Number: return value.GetNumber().ToString("R", CultureInfo.InvariantCulture);
                 case XLDataType.Text: return value.GetText();
-                case XLDataType.Error: return ErrorText(value.GetError());
                 default: return value.ToString(CultureInfo.InvariantCulture);
             }
         }
@@ -141,9 +125,7 @@ namespace SpreadsheetGear.Implementation
 
         internal static string ColumnLetters(int column)
         {
-            var sb = new StringBuilder();
-            for (int c = column + 1; c > 0; c = (c - 1) / 26) sb.Insert(0, (char)('A' + (c - 1) % 26));
-            return sb.ToString();
+            return XLHelper.GetColumnLetterFromNumber(column + 1);
         }
 
         internal static string FormatAddress(int r1, int c1, int r2, int c2)

@@ -15,8 +15,6 @@ namespace SpreadsheetGear
         public byte G { get { return (byte)(argb >> 8); } }
         public byte B { get { return (byte)argb; } }
 
-        public static Color Black { get { return FromArgb(0, 0, 0); } }
-
         public static Color FromArgb(int alpha, int red, int green, int blue)
         {
             return new Color((alpha & 0xFF) << 24 | (red & 0xFF) << 16 | (green & 0xFF) << 8 | (blue & 0xFF));
@@ -39,7 +37,6 @@ namespace SpreadsheetGear
         public override string ToString() { return "#" + argb.ToString("X8"); }
 
         internal static Color FromDrawing(System.Drawing.Color c) { return FromArgb(c.A, c.R, c.G, c.B); }
-        internal System.Drawing.Color ToDrawing() { return System.Drawing.Color.FromArgb(argb); }
     }
 
     /// <summary>Named colours.</summary>

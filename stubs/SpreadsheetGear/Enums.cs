@@ -29,7 +29,8 @@ namespace SpreadsheetGear
     /// <summary>Zero suspends recalculation; Automatic recalculates whenever a value is read.</summary>
     public enum Calculation { Manual = 0, Automatic = 1 }
 
-    public enum RightAngleRotation { None }
+    /// <summary>Text rotations, in the degrees that IRange.Orientation reads.</summary>
+    public static class RightAngleRotation { public const int None = 0; }
 
     public enum UnderlineStyle { None, Single, Double }
 
@@ -61,6 +62,7 @@ namespace SpreadsheetGear
 
 namespace SpreadsheetGear.Advanced.Cells
 {
+    /// <summary>The members of SpreadsheetGear.ValueType, in the same order (CellValue casts one to the other).</summary>
     public enum ValueType { Empty, Number, Text, Logical, Error }
 }
 
@@ -70,7 +72,7 @@ namespace SpreadsheetGear.Shapes
 
     public enum FormControlType { None, DropDown }
 
-    public enum Placement { MoveAndSize, Move, FreeFloating }
+    public enum Placement { MoveAndSize }
 }
 
 namespace SpreadsheetGear.Commands

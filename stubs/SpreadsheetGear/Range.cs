@@ -98,12 +98,10 @@ namespace SpreadsheetGear
         {
             Key = key;
             Order = order;
-            DataOption = dataOption;
         }
 
         public int Key { get; private set; }
         public SortOrder Order { get; private set; }
-        public SortDataOption DataOption { get; private set; }
     }
 
 }
@@ -634,8 +632,6 @@ namespace SpreadsheetGear.Implementation
 
         public IFormatConditions FormatConditions { get { return new FormatConditionCollection(this); } }
 
-        internal IEnumerable<IXLRange> XLRanges() { return areas.Select(XLRange); }
-
         internal IEnumerable<int[]> Areas { get { return areas; } }
 
         // ---- clearing ----
@@ -898,7 +894,7 @@ namespace SpreadsheetGear.Implementation
         internal string Text(System.Globalization.CultureInfo culture)
         {
             if (value.IsBlank) return string.Empty;
-            if (value.IsError) return CellData.ErrorText(value.GetError());
+            if (value.IsError) return value.ToString(culture);
             try { return cell.GetFormattedString(culture); }
             catch (Exception) { return value.ToString(culture); }
         }

@@ -13,7 +13,6 @@ namespace SpreadsheetGear.Shapes
 {
     public interface IShapes : IEnumerable
     {
-        int Count { get; }
         IShape AddFormControl(FormControlType type, double left, double top, double width, double height);
     }
 
@@ -25,7 +24,6 @@ namespace SpreadsheetGear.Shapes
         IRange TopLeftCell { get; }
         IRange BottomRightCell { get; }
         double Left { get; }
-        double Top { get; }
         double Width { get; }
         double Height { get; }
         bool PrintObject { get; set; }
@@ -62,8 +60,6 @@ namespace SpreadsheetGear.Implementation
             list.AddRange(sheet.FormControls);
             return list;
         }
-
-        public int Count { get { return All().Count; } }
 
         /// <summary>A snapshot, so shapes may be deleted while the caller walks them.</summary>
         public IEnumerator GetEnumerator() { return All().GetEnumerator(); }

@@ -18,7 +18,6 @@ namespace SpreadsheetGear.Advanced.Cells
     {
         ValueType Type { get; }
         double Number { get; }
-        string Text { get; }
     }
 
 }
@@ -33,17 +32,7 @@ namespace SpreadsheetGear.Implementation
 
         public Advanced.Cells.ValueType Type
         {
-            get
-            {
-                switch (CellData.TypeOf(value))
-                {
-                    case ValueType.Number: return Advanced.Cells.ValueType.Number;
-                    case ValueType.Text: return Advanced.Cells.ValueType.Text;
-                    case ValueType.Logical: return Advanced.Cells.ValueType.Logical;
-                    case ValueType.Error: return Advanced.Cells.ValueType.Error;
-                    default: return Advanced.Cells.ValueType.Empty;
-                }
-            }
+            get { return (Advanced.Cells.ValueType)CellData.TypeOf(value); }
         }
 
         /// <summary>The number (dates as serial numbers); 0 for anything else.</summary>
@@ -53,15 +42,6 @@ namespace SpreadsheetGear.Implementation
             {
                 object o = CellData.ToObject(value);
                 return o is double ? (double)o : 0;
-            }
-        }
-
-        public string Text
-        {
-            get
-            {
-                object o = CellData.ToObject(value);
-                return o is string ? (string)o : null;
             }
         }
     }

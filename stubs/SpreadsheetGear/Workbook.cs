@@ -28,8 +28,6 @@ namespace SpreadsheetGear
     {
         IWorkbook Open(string filename, string password);
         IWorkbook OpenFromMemory(byte[] data, string password);
-        IWorkbook Add();
-        int Count { get; }
     }
 
     public interface IWorkbook
@@ -51,13 +49,11 @@ namespace SpreadsheetGear
 
     public interface ISheets : IEnumerable
     {
-        int Count { get; }
         bool Contains(ISheet sheet);
     }
 
     public interface IWorksheets : IEnumerable
     {
-        int Count { get; }
         IWorksheet this[int index] { get; }
         IWorksheet this[string name] { get; }
         IWorksheet Add();
@@ -88,15 +84,10 @@ namespace SpreadsheetGear
             return new WorkbookSet(culture ?? CultureInfo.CurrentCulture);
         }
 
-        public static IWorkbookSet GetWorkbookSet()
-        {
-            return GetWorkbookSet(CultureInfo.CurrentCulture);
-        }
-
         /// <summary>A new workbook with one empty sheet, in a workbook set of its own.</summary>
         public static IWorkbook GetWorkbook()
         {
-            return GetWorkbookSet().Workbooks.Add();
+            return new WorkbookSet(CultureInfo.CurrentCulture).Add();
         }
     }
 
@@ -139,8 +130,6 @@ namespace SpreadsheetGear.Implementation
 
         public void CalculateFull() { Calculate(); }
 
-        public int Count { get { return books.Count; } }
-
         public IEnumerator GetEnumerator() { return books.GetEnumerator(); }
 
         public IWorkbook Open(string filename, string password)
@@ -154,7 +143,7 @@ namespace SpreadsheetGear.Implementation
             return Load(data, null);
         }
 
-        public IWorkbook Add()
+        internal IWorkbook Add()
         {
             var xl = new XLWorkbook();
             xl.Worksheets.Add("Sheet1");
@@ -276,9 +265,6 @@ namespace SpreadsheetGear.Implementation
         }
 
         // ---- worksheets / sheets ----
-
-        int IWorksheets.Count { get { return XL.Worksheets.Count; } }
-        int ISheets.Count { get { return XL.Worksheets.Count; } }
 
         public IWorksheet this[int index]
         {

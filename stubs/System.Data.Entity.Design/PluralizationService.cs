@@ -8,11 +8,9 @@ namespace System.Data.Entity.Design.PluralizationServices
 {
     public abstract class PluralizationService
     {
-        public CultureInfo Culture { get; protected set; }
-
         public static PluralizationService CreateService(CultureInfo culture)
         {
-            return new EnglishPluralizationService { Culture = culture };
+            return new EnglishPluralizationService();
         }
 
         public abstract string Pluralize(string word);

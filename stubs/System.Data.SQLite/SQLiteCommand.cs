@@ -22,11 +22,6 @@ namespace System.Data.SQLite
         {
         }
 
-        public SQLiteCommand(string commandText)
-        {
-            CommandText = commandText;
-        }
-
         public SQLiteCommand(string commandText, SQLiteConnection connection)
         {
             CommandText = commandText;
@@ -71,12 +66,6 @@ namespace System.Data.SQLite
             get { return parameters; }
         }
 
-        public new SQLiteConnection Connection
-        {
-            get { return connection; }
-            set { connection = value; }
-        }
-
         protected override DbConnection DbConnection
         {
             get { return connection; }
@@ -107,41 +96,17 @@ namespace System.Data.SQLite
 
         public override int ExecuteNonQuery()
         {
-            HandOn();
-            try
-            {
-                return inner.ExecuteNonQuery();
-            }
-            catch (SqliteException exception)
-            {
-                throw new SQLiteException(exception);
-            }
+            return Run(inner.ExecuteNonQuery);
         }
 
         public override object ExecuteScalar()
         {
-            HandOn();
-            try
-            {
-                return inner.ExecuteScalar();
-            }
-            catch (SqliteException exception)
-            {
-                throw new SQLiteException(exception);
-            }
+            return Run(inner.ExecuteScalar);
         }
 
         protected override DbDataReader ExecuteDbDataReader(CommandBehavior behavior)
         {
-            HandOn();
-            try
-            {
-                return inner.ExecuteReader(behavior);
-            }
-            catch (SqliteException exception)
-            {
-                throw new SQLiteException(exception);
-            }
+            return Run(() => inner.ExecuteReader(behavior));
         }
 
         protected override DbParameter CreateDbParameter()
@@ -156,6 +121,22 @@ namespace System.Data.SQLite
                 inner.Dispose();
             }
             base.Dispose(disposing);
+        }
+
+        /// <summary>
+        /// Hands the command on and runs it, turning Mono's errors into SQLiteException.
+        /// </summary>
+        private T Run<T>(Func<T> execute)
+        {
+            HandOn();
+            try
+            {
+                return execute();
+            }
+            catch (SqliteException exception)
+            {
+                throw new SQLiteException(exception);
+            }
         }
 
         /// <summary>

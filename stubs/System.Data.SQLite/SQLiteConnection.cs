@@ -18,10 +18,6 @@ namespace System.Data.SQLite
         private readonly SqliteConnection inner = new SqliteConnection();
         private string connectionString = string.Empty;
 
-        public SQLiteConnection()
-        {
-        }
-
         public SQLiteConnection(string connectionString)
         {
             ConnectionString = connectionString;

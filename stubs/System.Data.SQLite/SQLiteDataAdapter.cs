@@ -12,24 +12,9 @@ namespace System.Data.SQLite
     /// </summary>
     public sealed class SQLiteDataAdapter : DbDataAdapter
     {
-        public new SQLiteCommand SelectCommand
-        {
-            get { return (SQLiteCommand)base.SelectCommand; }
-            set { base.SelectCommand = value; }
-        }
-
-        public new SQLiteCommand InsertCommand
-        {
-            get { return (SQLiteCommand)base.InsertCommand; }
-            set { base.InsertCommand = value; }
-        }
-
-        public new SQLiteCommand UpdateCommand
-        {
-            get { return (SQLiteCommand)base.UpdateCommand; }
-            set { base.UpdateCommand = value; }
-        }
-
+        /// <summary>
+        /// The delete command, typed so that its SQLite parameters can be added.
+        /// </summary>
         public new SQLiteCommand DeleteCommand
         {
             get { return (SQLiteCommand)base.DeleteCommand; }

@@ -10,8 +10,6 @@ namespace VistaDB
 {
     public enum VistaDBDatabaseOpenMode
     {
-        ExclusiveReadWrite,
-        ExclusiveReadOnly,
         NonexclusiveReadWrite,
         NonexclusiveReadOnly
     }
@@ -117,11 +115,8 @@ namespace VistaDB.Provider
 
         public VistaDBCommand(string commandText, VistaDBConnection connection)
         {
-            CommandText = commandText;
             this.connection = connection;
         }
-
-        public string CommandText { get; }
 
         public object ExecuteScalar()
         {

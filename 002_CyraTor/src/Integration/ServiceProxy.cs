@@ -1,18 +1,15 @@
 using Castle.DynamicProxy;
 using CyraTor.Models;
 using System;
-using System.Collections;
-using System.Linq;
 using System.Net.Http;
 
 namespace CyraTor.Integration
 {
     /// <summary>
     /// Generates an implementation of a service interface (IBaseService&lt;T&gt;) whose calls become
-    /// REST requests on one endpoint: Get() is GET endpoint, Get(key) GET endpoint/key, GetCurrent()
-    /// GET endpoint/GetCurrent, Save(items) POST endpoint with the items, Delete() DELETE endpoint and
-    /// DeleteKeys(keys) DELETE endpoint/keys with the keys joined by commas. The address, token,
-    /// practice and client are read when each call is made.
+    /// REST requests on one endpoint: Get() is GET endpoint, Get(key) GET endpoint/key and
+    /// Save(items) POST endpoint with the items, the calls BaseService hands to it. The address,
+    /// token, practice and client are read when each call is made.
     /// </summary>
     public static class ServiceProxy
     {
@@ -46,21 +43,9 @@ namespace CyraTor.Integration
                         if (invocation.Arguments.Length == 1)
                             path += "/" + invocation.Arguments[0];
                         break;
-                    case "GetCurrent":
-                        method = HttpMethod.Get;
-                        path += "/GetCurrent";
-                        break;
                     case "Save":
                         method = HttpMethod.Post;
                         body = invocation.Arguments[0];
-                        break;
-                    case "Delete":
-                        method = HttpMethod.Delete;
-                        break;
-                    case "DeleteKeys":
-                        method = HttpMethod.Delete;
-                        path += "/keys";
-                        body = string.Join(",", ((IEnumerable)invocation.Arguments[0]).Cast<object>());
                         break;
                     default:
                         throw new NotSupportedException(invocation.Method.Name);

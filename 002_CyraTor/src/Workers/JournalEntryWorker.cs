@@ -8,6 +8,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Threading.Tasks;
+using VELTATIA = CyraTor.DXC;
 
 namespace CyraTor.Workers
 {
@@ -36,7 +37,7 @@ namespace CyraTor.Workers
                 {
                     // The mapped list is thrown away; AJ itself is handed to the profile. A new
                     // configuration is built for each year.
-                    var config = new MapperConfiguration(cfg => cfg.AddProfile(new AdjustmentsMap(AJ, DXC.DICTIONARIES.FinancialYearsDictionary, adjustmentTypeCollection)));
+                    var config = new MapperConfiguration(cfg => cfg.AddProfile(new AdjustmentsMap(AJ, VELTATIA.DICTIONARIES.FinancialYearsDictionary, adjustmentTypeCollection)));
                     var mapper = config.CreateMapper();
                     mapper.Map<List<AdjustmentItem>>(financialyear.JournalEntries);
 
@@ -64,13 +65,13 @@ namespace CyraTor.Workers
 
                 // The year is matched on the calendar year of its end date. For example, a year
                 // ending in March 2024 matches taxyear 2024.
-                FinancialYear financialYear = DXC.LISTS.FinancialYears.FirstOrDefault(f => f.End.Year == taxyear);
+                FinancialYear financialYear = VELTATIA.LISTS.FinancialYears.FirstOrDefault(f => f.End.Year == taxyear);
 
                 if (financialYear == null)
                 {
                     // When no year matches, the first listed year is used instead. First() throws
                     // if the list is empty.
-                    financialYear = DXC.LISTS.FinancialYears.First();
+                    financialYear = VELTATIA.LISTS.FinancialYears.First();
                 }
 
 
@@ -183,7 +184,7 @@ namespace CyraTor.Workers
             if (AuthWorker.CloudRefresh(ConnectionInformation) != null)
             {
 
-                Dictionary<int, FinancialYear> ReverseFinancialYear = FinancialYearWorker.GetReverseFinancialYearsDictionary(DXC.DICTIONARIES.FinancialYearsDictionary);
+                Dictionary<int, FinancialYear> ReverseFinancialYear = FinancialYearWorker.GetReverseFinancialYearsDictionary(VELTATIA.DICTIONARIES.FinancialYearsDictionary);
 
                 var config = new MapperConfiguration(cfg => cfg.AddProfile(new ReverseAdjustmentsMap(ReverseFinancialYear)));
                 var mapper = config.CreateMapper();
@@ -229,7 +230,7 @@ namespace CyraTor.Workers
         {
             // Cloud tax years are sorted newest first, so a position in this list lines up with
             // the same position in localTBYears.
-            List<int> TaxYears = FinancialYearWorker.GetReverseFinancialYearsDictionary(DXC.DICTIONARIES.FinancialYearsDictionary).Keys.OrderByDescending(x => x).ToList();
+            List<int> TaxYears = FinancialYearWorker.GetReverseFinancialYearsDictionary(VELTATIA.DICTIONARIES.FinancialYearsDictionary).Keys.OrderByDescending(x => x).ToList();
 
             List<AdjustmentItem> itemsToDelete = new List<AdjustmentItem>();
             foreach (var row in adjustmentCollection.Items)
@@ -253,10 +254,10 @@ namespace CyraTor.Workers
                 }
 
                 // Remapping is needed only when the local years differ from the cloud years.
-                if ((DXC.LISTS.localTBYears.Count > TaxYears.Count()) || !DXC.LISTS.localTBYears.SequenceEqual(TaxYears))
+                if ((VELTATIA.LISTS.localTBYears.Count > TaxYears.Count()) || !VELTATIA.LISTS.localTBYears.SequenceEqual(TaxYears))
                 {
                     // Rows beyond the fifth local year are dropped rather than uploaded.
-                    if (DXC.LISTS.localTBYears.IndexOf(row.TaxYear) > 4)
+                    if (VELTATIA.LISTS.localTBYears.IndexOf(row.TaxYear) > 4)
                     {
                         itemsToDelete.Add(row);
                     }
@@ -264,7 +265,7 @@ namespace CyraTor.Workers
                     {
                         // Rows are moved by position. For example, local [2023, 2022] and cloud
                         // [2024, 2023] move a 2022 row to 2023.
-                        row.TaxYear = TaxYears[DXC.LISTS.localTBYears.IndexOf(row.TaxYear)];
+                        row.TaxYear = TaxYears[VELTATIA.LISTS.localTBYears.IndexOf(row.TaxYear)];
                     }
                 }
             }

@@ -1,6 +1,7 @@
 using CyraTor.Models;
 using CyraTor.Services;
 using DranoVex.Views;
+using VARIABLES = CyraTor.DXC.VARIABLES;
 using RestSharp;
 using System;
 using System.Collections.Generic;
@@ -39,7 +40,7 @@ namespace CyraTor.Workers
                 }
                 // The total is kept for SaveFile's size check, so every listing overwrites the
                 // figure that later uploads are tested against.
-                DXC.VARIABLES.TotalSize = m_totalSize;
+                VARIABLES.TotalSize = m_totalSize;
                 return bookmark_filenames;
             }
             else
@@ -290,7 +291,7 @@ namespace CyraTor.Workers
             // so the list must have been fetched first or the check uses a stale or zero total.
             // Example: 449,000,000 bytes stored plus a 2,000,000 byte file gives 451,000,000,
             // which exceeds 450,000,000, so the upload is refused.
-            if ((DXC.VARIABLES.TotalSize + stream.Length) > 450000000)
+            if ((VARIABLES.TotalSize + stream.Length) > 450000000)
             {
                 System.Windows.Forms.MessageBox.Show("Warning this client is too large and this file cannot be uploaded into cloud", "Size Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 return;

@@ -2,6 +2,7 @@ using System;
 using DormeVik.Classes;
 using DranoVex.ToolClasses;
 using DranoVex.Views;
+using Delegates = DormeVik.Classes.Delegates;
 
 namespace DormeVik.Extensions
 {
@@ -13,12 +14,12 @@ namespace DormeVik.Extensions
         /// </summary>
         public static void ReadItems(this AFSContentCollection collection, ConnectionInformation connectionInformation = null)
         {
-            Classes.Delegates.CollectionEventDelegate.EmitProgress(collection.GetType().Name, EnumsClass.COLLECTION_STATUSES.READ);
+            Delegates.CollectionEventDelegate.EmitProgress(collection.GetType().Name, EnumsClass.COLLECTION_STATUSES.READ);
             connectionInformation = connectionInformation ?? DXD.CLIENT.ConnectionInformation;
             if (connectionInformation.ConnectionType == EnumsClass.CONNECTION_TYPES.API)
                 throw new NotImplementedException();
             AFSPlusWorker.GetAFSContent(connectionInformation, collection);
-            Classes.Delegates.CollectionEventDelegate.EmitProgress(collection.GetType().Name, EnumsClass.COLLECTION_STATUSES.NONE);
+            Delegates.CollectionEventDelegate.EmitProgress(collection.GetType().Name, EnumsClass.COLLECTION_STATUSES.NONE);
         }
     }
 }

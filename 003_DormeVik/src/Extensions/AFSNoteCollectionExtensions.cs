@@ -1,6 +1,7 @@
 using DormeVik.Classes;
 using DranoVex.ToolClasses;
 using DranoVex.Views;
+using Delegates = DormeVik.Classes.Delegates;
 using System.Collections.Generic;
 using DranoVex.Extensions;
 
@@ -14,11 +15,11 @@ namespace DormeVik.Extensions
         /// </summary>
         public static void ReadItems(this AFSNoteCollection collection, ConnectionInformation connectionInformation = null)
         {
-            Classes.Delegates.CollectionEventDelegate.EmitProgress(collection.GetType().Name, EnumsClass.COLLECTION_STATUSES.READ);
+            Delegates.CollectionEventDelegate.EmitProgress(collection.GetType().Name, EnumsClass.COLLECTION_STATUSES.READ);
             connectionInformation = connectionInformation ?? DXD.CLIENT.ConnectionInformation;
             if (connectionInformation.ConnectionType != EnumsClass.CONNECTION_TYPES.API)
                 AFSPlusWorker.GetAFSNotes(connectionInformation, collection);
-            Classes.Delegates.CollectionEventDelegate.EmitProgress(collection.GetType().Name, EnumsClass.COLLECTION_STATUSES.NONE);
+            Delegates.CollectionEventDelegate.EmitProgress(collection.GetType().Name, EnumsClass.COLLECTION_STATUSES.NONE);
         }
         public static void DuplicateItems(this AFSNoteCollection collection, ConnectionInformation sourceConnectionInformation = null, ConnectionInformation destinationConnectionInformation = null, bool persistGUIDs = false)
         {

@@ -1,6 +1,7 @@
 using DormeVik.Classes;
 using DranoVex.ToolClasses;
 using DranoVex.Views;
+using Delegates = DormeVik.Classes.Delegates;
 using System.Collections.Generic;
 
 namespace DormeVik.Extensions
@@ -9,7 +10,7 @@ namespace DormeVik.Extensions
     {
         public static void ReadItems(this AFSTriggerCollection collection, ConnectionInformation connectionInformation = null)
         {
-            Classes.Delegates.CollectionEventDelegate.EmitProgress(collection.GetType().Name, EnumsClass.COLLECTION_STATUSES.READ);
+            Delegates.CollectionEventDelegate.EmitProgress(collection.GetType().Name, EnumsClass.COLLECTION_STATUSES.READ);
             connectionInformation = connectionInformation ?? DXD.CLIENT.ConnectionInformation;
             // This replaces only the local parameter. The caller's collection is left unchanged
             // and nothing is read from the cloud.
@@ -17,7 +18,7 @@ namespace DormeVik.Extensions
                 collection = new AFSTriggerCollection();
             else
                 AFSPlusWorker.GetAFSTriggers(connectionInformation, collection);
-            Classes.Delegates.CollectionEventDelegate.EmitProgress(collection.GetType().Name, EnumsClass.COLLECTION_STATUSES.NONE);
+            Delegates.CollectionEventDelegate.EmitProgress(collection.GetType().Name, EnumsClass.COLLECTION_STATUSES.NONE);
         }
         public static void DuplicateItems(this AFSTriggerCollection collection, ConnectionInformation sourceConnectionInformation = null, ConnectionInformation destinationConnectionInformation = null, bool persistGUIDs = false)
         {

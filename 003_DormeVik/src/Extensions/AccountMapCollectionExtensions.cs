@@ -2,6 +2,7 @@ using System.Collections.Generic;
 using System.Linq;
 using CyraTor.Workers;
 using DormeVik.Classes;
+using Delegates = DormeVik.Classes.Delegates;
 using DranoVex.ToolClasses;
 using DranoVex.Views;
 using DranoVex.Extensions;
@@ -20,7 +21,7 @@ namespace DormeVik.Extensions
         /// </summary>
         public static void ReadItems(this AccountMapCollection collection, ConnectionInformation connectionInformation = null, CategoryCollection categoryCollection = null, TypeCollection typeCollection = null)
         {
-            Classes.Delegates.CollectionEventDelegate.EmitProgress(collection.GetType().Name, EnumsClass.COLLECTION_STATUSES.READ);
+            Delegates.CollectionEventDelegate.EmitProgress(collection.GetType().Name, EnumsClass.COLLECTION_STATUSES.READ);
             connectionInformation = connectionInformation ?? DXD.CLIENT.ConnectionInformation;
             if (categoryCollection == null)
                 categoryCollection = DXD.COLLECTIONS.CategoryCollection;
@@ -36,7 +37,7 @@ namespace DormeVik.Extensions
             {
                 LookUpsWorker.GetAccountMap(connectionInformation, collection);
             }
-            Classes.Delegates.CollectionEventDelegate.EmitProgress(collection.GetType().Name, EnumsClass.COLLECTION_STATUSES.NONE);
+            Delegates.CollectionEventDelegate.EmitProgress(collection.GetType().Name, EnumsClass.COLLECTION_STATUSES.NONE);
         }
         /// <summary>
         /// On the cloud there is no bulk delete, so the current items are read first and then

@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using CyraTor.Workers;
 using DormeVik.Classes;
+using Delegates = DormeVik.Classes.Delegates;
 using DranoVex.ToolClasses;
 using DranoVex.Views;
 using System.Data;
@@ -18,7 +19,7 @@ namespace DormeVik.Extensions
     {
         public static void ReadItems(this AccountMapLeadCollection collection, ConnectionInformation connectionInformation = null)
         {
-            Classes.Delegates.CollectionEventDelegate.EmitProgress(collection.GetType().Name, EnumsClass.COLLECTION_STATUSES.READ);
+            Delegates.CollectionEventDelegate.EmitProgress(collection.GetType().Name, EnumsClass.COLLECTION_STATUSES.READ);
             connectionInformation = connectionInformation ?? DXD.CLIENT.ConnectionInformation;
             if (connectionInformation.ConnectionType == EnumsClass.CONNECTION_TYPES.API)
             {
@@ -28,7 +29,7 @@ namespace DormeVik.Extensions
             {
                 LeadSchedulesWorker.GetAccountMapLead(connectionInformation, collection);
             }
-            Classes.Delegates.CollectionEventDelegate.EmitProgress(collection.GetType().Name, EnumsClass.COLLECTION_STATUSES.NONE);
+            Delegates.CollectionEventDelegate.EmitProgress(collection.GetType().Name, EnumsClass.COLLECTION_STATUSES.NONE);
         }
         /// <summary>
         /// On the cloud each item is read and then deleted. Locally the table is emptied. The

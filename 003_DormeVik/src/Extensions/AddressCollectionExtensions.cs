@@ -1,5 +1,6 @@
 using CyraTor.Workers;
 using DormeVik.Classes;
+using Delegates = DormeVik.Classes.Delegates;
 using DranoVex.ToolClasses;
 using DranoVex.Views;
 
@@ -13,7 +14,7 @@ namespace DormeVik.Extensions
     {
         public static void ReadItems(this AddressCollection collection, ConnectionInformation connectionInformation = null)
         {
-            Classes.Delegates.CollectionEventDelegate.EmitProgress(collection.GetType().Name, EnumsClass.COLLECTION_STATUSES.READ);
+            Delegates.CollectionEventDelegate.EmitProgress(collection.GetType().Name, EnumsClass.COLLECTION_STATUSES.READ);
             connectionInformation = connectionInformation ?? DXD.CLIENT.ConnectionInformation;
             if (connectionInformation.ConnectionType == EnumsClass.CONNECTION_TYPES.API)
             {
@@ -23,7 +24,7 @@ namespace DormeVik.Extensions
             {
                 CompanySetupWorker.GetCompanyAddresses(connectionInformation, collection);
             }
-            Classes.Delegates.CollectionEventDelegate.EmitProgress(collection.GetType().Name, EnumsClass.COLLECTION_STATUSES.NONE);
+            Delegates.CollectionEventDelegate.EmitProgress(collection.GetType().Name, EnumsClass.COLLECTION_STATUSES.NONE);
         }
         /// <summary>
         /// On the cloud each item is read and then deleted. Locally the table is emptied. The

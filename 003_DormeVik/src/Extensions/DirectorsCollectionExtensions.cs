@@ -58,7 +58,7 @@ namespace DormeVik.Extensions
         /// <summary>
         /// Copies directors between connections. With both left null, source and destination are
         /// the same connection, so the rows are written again alongside the existing ones, because
-        /// deleteFirst is false.
+        /// nothing is deleted first.
         /// </summary>
         public static void DuplicateItems(
             this DirectorCollection collection,

@@ -1,6 +1,5 @@
 using DormeVik.Classes;
 using DormeVik.Classes.Delegates;
-using DranoVex.Views;
 using CollectionClass = DranoVex.Views.ReportCashBookCollection;
 
 namespace DormeVik.Extensions

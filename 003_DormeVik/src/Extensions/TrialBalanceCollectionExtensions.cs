@@ -6,6 +6,7 @@ using DranoVex.Views;
 using DormeVik.Classes;
 using Infragistics.Win.UltraWinGrid;
 using Workers = CyraTor.Workers;
+using Delegates = DormeVik.Classes.Delegates;
 using DranoVex.Extensions;
 
 namespace DormeVik.Extensions
@@ -35,7 +36,7 @@ namespace DormeVik.Extensions
         {
             // Progress is reported as READ before loading and reset to NONE afterwards; if a
             // worker throws, the NONE status is never emitted.
-            Classes.Delegates.CollectionEventDelegate.EmitProgress(
+            Delegates.CollectionEventDelegate.EmitProgress(
                 collection.GetType().Name,
                 EnumsClass.COLLECTION_STATUSES.READ
                 );
@@ -70,7 +71,7 @@ namespace DormeVik.Extensions
                 TrialBalanceWorker.GetWorkingTrialBalance(connectionInformation, collection, taxYear);
             }
 
-            Classes.Delegates.CollectionEventDelegate.EmitProgress(
+            Delegates.CollectionEventDelegate.EmitProgress(
                 collection.GetType().Name,
                 EnumsClass.COLLECTION_STATUSES.NONE
                 );

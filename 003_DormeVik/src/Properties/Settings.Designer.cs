@@ -51,18 +51,5 @@ namespace DormeVik.Properties {
                 return ((string)(this["DormeVik_Sage_Accounting"]));
             }
         }
-        
-        /// <summary>
-        /// Address of the client file sync service; it points at this machine.
-        /// </summary>
-        [global::System.Configuration.ApplicationScopedSettingAttribute()]
-        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-        [global::System.Configuration.SpecialSettingAttribute(global::System.Configuration.SpecialSetting.WebServiceUrl)]
-        [global::System.Configuration.DefaultSettingValueAttribute("http://127.0.0.1/")]
-        public string DormeVik_WebSync {
-            get {
-                return ((string)(this["DormeVik_WebSync"]));
-            }
-        }
     }
 }

@@ -1,4 +1,3 @@
-using System;
 using GrapeCity.ActiveReports;
 using GrapeCity.ActiveReports.SectionReportModel;
 

@@ -1,4 +1,3 @@
-using System;
 using GrapeCity.ActiveReports;
 using GrapeCity.ActiveReports.SectionReportModel;
 
@@ -13,7 +12,6 @@ namespace DormeVik.Reports
         public rptEmail(Aspose.Network.Mail.MailMessage mail)
         {
             InitializeComponent();
-            this.DataSource = mail;
         }
 
         #region ActiveReports Designer generated code

@@ -63,11 +63,11 @@ namespace DormeVik.ToolClasses
         }
 
         /// <summary>
-        /// The date of a text in the stored form "yyyy/MM/dd HH:mm:ss"; defaultValue otherwise.
+        /// The date of a stored setting value, read in the forms settings are written in.
         /// </summary>
         public static DateTime ParseDateTimeExact(string value, DateTime defaultValue)
         {
-            return DateTime.TryParseExact(value, "yyyy/MM/dd HH:mm:ss", CultureInfo.InvariantCulture, DateTimeStyles.None, out DateTime result) ? result : defaultValue;
+            return CompanySettingCollectionExtensions.ToDateTimeExact(value, defaultValue);
         }
 
         public static bool IsNumeric(string value)

@@ -32,10 +32,9 @@ namespace DormeVik.ToolClasses
         /// </summary>
         public static ConnectionInformation SQLServerConnectionInformation(string applicationName, CLIENT_TYPES clientType)
         {
-            ConnectionInformation connectionInformation = SQLServerConnectionInformation(applicationName, clientType,
+            return SQLServerConnectionInformation(applicationName, clientType,
                 GetWarehouseSetting(APPLICATION_SETTING_TYPES.WEBSYNC_SERVER),
                 GetWarehouseSetting(APPLICATION_SETTING_TYPES.WEBSYNC_DATABASE));
-            return connectionInformation;
         }
 
         /// <summary>

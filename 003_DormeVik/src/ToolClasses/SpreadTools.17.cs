@@ -24,12 +24,7 @@ namespace DormeVik.ToolClasses
         /// </summary>
         public static string GetColumnLetter(int columnIndex)
         {
-            string columnLetter = string.Empty;
-            for (int index = columnIndex + 1; index > 0; index = (index - 1) / 26)
-            {
-                columnLetter = (char)('A' + (index - 1) % 26) + columnLetter;
-            }
-            return columnLetter;
+            return TalraLor.Classes.DXP.LISTS.ALPHABET[columnIndex];
         }
 
         #endregion

@@ -234,7 +234,7 @@ namespace DormeVik.ToolClasses
                                         double scale = 99.5;
                                         htmlWriter.AddStyleAttribute(System.Web.UI.HtmlTextWriterStyle.Width, (textBox.Width * scale).ToString() + "px");
 
-                                        if (cell.BottomLineStyle == SpreadsheetGear.LineStyle.Double)
+                                        if (cell.BottomLineStyle == LineStyle.Double)
                                         {
                                             htmlWriter.AddAttribute("class", "bottomBorder");
                                         }
@@ -472,7 +472,7 @@ namespace DormeVik.ToolClasses
                                     xbrlWriter.BodyHTMLWritersDictionary[worksheetClass.Worksheet].AddStyleAttribute(System.Web.UI.HtmlTextWriterStyle.MarginLeft, margin.ToString() + "px");
                                     xbrlWriter.BodyHTMLWritersDictionary[worksheetClass.Worksheet].AddStyleAttribute(System.Web.UI.HtmlTextWriterStyle.Width, (textBox.Width * scale).ToString() + "px");
 
-                                    if (cellClass.BottomLineStyle == SpreadsheetGear.LineStyle.Double)
+                                    if (cellClass.BottomLineStyle == LineStyle.Double)
                                     {
                                         xbrlWriter.BodyHTMLWritersDictionary[worksheetClass.Worksheet].AddAttribute("class", "bottomBorder");
                                     }

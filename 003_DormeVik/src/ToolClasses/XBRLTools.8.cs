@@ -3,6 +3,7 @@ using DormeVik.Extensions;
 using DranoVex;
 using DranoVex.Structures;
 using DranoVex.Views;
+using DICTIONARIES = DormeVik.DXD.DICTIONARIES;
 using GrapeCity.ActiveReports.Document.Section;
 using System;
 using System.Collections.Generic;
@@ -186,13 +187,13 @@ namespace DormeVik.ToolClasses
                             // dictionary, including an empty one, falls back to the south africa
                             // entry rather than failing, so a misspelt country silently becomes
                             // that code.
-                            if (DXD.DICTIONARIES.CountryCodesDictionary.ContainsKey(value))
+                            if (DICTIONARIES.CountryCodesDictionary.ContainsKey(value))
                             {
-                                value = DXD.DICTIONARIES.CountryCodesDictionary[value];
+                                value = DICTIONARIES.CountryCodesDictionary[value];
                             }
                             else
                             {
-                                value = DXD.DICTIONARIES.CountryCodesDictionary["south africa"];
+                                value = DICTIONARIES.CountryCodesDictionary["south africa"];
                             }
 
                             RenderXBRLElement(xbrlWriter, companySettings, xbrlTagItem, htmlWriter, consolidation, consolidationMember, "ix:nonNumeric", AppendResource(xbrlResourceClass), nullValue, footNote, attributeAdditions, value, !hidden, false);

@@ -1096,7 +1096,7 @@ namespace TalraLor.Classes.Extensions
             ChapterClass cellChapterClass = chapterClassOverride ?? cellClass.ChapterClass;
 
             // In a split chapter, a cell assigned to a page portion is drawn only on pages of that
-            // portion. Cells with no entry, or with None, appear on every portion.
+            // portion. Cells with no entry, or with ALL, appear on every portion.
             if (cellChapterClass.LayoutForOrientation().ShouldSplit &&
                 cellChapterClass.LayoutForOrientation().PagePortions.TryGetValue(cellClass.StartColumnIndex, out Enums.PAGE_PORTIONS portion) &&
                 portion != Enums.PAGE_PORTIONS.ALL)
@@ -1180,7 +1180,7 @@ namespace TalraLor.Classes.Extensions
                         XBrush fontColor = cellClass.PreviewClass.BrushForColor(cellClass.FontColor);
                         string theString = cellClass.Text;
 
-                        if (cellClass.Orientation != (int)SpreadsheetGear.RightAngleRotation.None)
+                        if (cellClass.Orientation != SpreadsheetGear.RightAngleRotation.None)
                         {
                             // For rotated text, the origin moves to the cell's top-right corner
                             // and rotates by minus the orientation angle. Width and height are
@@ -1190,7 +1190,7 @@ namespace TalraLor.Classes.Extensions
                             pageGfx.TranslateTransform(theRectangle.X + theRectangle.Width, theRectangle.Y);
                             pageGfx.RotateTransform(-(int)cellClass.Orientation);
 
-                            if (cellClass.Orientation > (int)SpreadsheetGear.RightAngleRotation.None)
+                            if (cellClass.Orientation > SpreadsheetGear.RightAngleRotation.None)
                             {
                                 theRectangle = new XRect(-theRectangle.Height, -theRectangle.Width, theRectangle.Height, theRectangle.Width);
                             }
@@ -1241,7 +1241,7 @@ namespace TalraLor.Classes.Extensions
                                                                  theRectangle);
                         }
 
-                        if (cellClass.Orientation != (int)SpreadsheetGear.RightAngleRotation.None)
+                        if (cellClass.Orientation != SpreadsheetGear.RightAngleRotation.None)
                         {
                             pageGfx.Restore();
                         }

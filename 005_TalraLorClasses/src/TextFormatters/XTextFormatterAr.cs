@@ -1,6 +1,7 @@
 using System.Collections.Generic;
 using System.Linq;
 using PdfSharp.Drawing;
+using TalraLor.Classes.Extensions;
 
 namespace TalraLor.Classes.TextFormatters
 {
@@ -18,7 +19,7 @@ namespace TalraLor.Classes.TextFormatters
 
         protected override List<string> VisualWords(List<string> words)
         {
-            return words.AsEnumerable().Reverse().Select(word => word.Any(IsArabicLetter) ? new string(Enumerable.Reverse(word).ToArray()) : word).ToList();
+            return words.AsEnumerable().Reverse().Select(word => word.Any(IsArabicLetter) ? word.ReverseString() : word).ToList();
         }
 
         /// <summary>

@@ -109,10 +109,7 @@ namespace Infragistics.Win
         /// </summary>
         public Appearance(string key)
         {
-            Key = key;
         }
-
-        internal string Key { get; }
 
         /// <summary>
         /// The foreground image (an Image, or the object a resource manager returned).

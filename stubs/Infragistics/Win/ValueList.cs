@@ -38,11 +38,14 @@ namespace Infragistics.Win
         public ValueListItem(object dataValue, string displayText)
         {
             DataValue = dataValue;
-            DisplayText = displayText;
+            DisplayText = displayText ?? Convert.ToString(dataValue);
         }
 
         public object DataValue { get; }
 
+        /// <summary>
+        /// The text shown; the value as text when none was given.
+        /// </summary>
         internal string DisplayText { get; }
 
         /// <summary>

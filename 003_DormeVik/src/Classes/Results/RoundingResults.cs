@@ -4,6 +4,7 @@ using DranoVex.Structures;
 using System.Windows.Forms;
 using DranoVex.Views;
 using System.Data.SqlClient;
+using DXD = DormeVik.Classes.Results;
 
 namespace DormeVik.Classes.Results
 {

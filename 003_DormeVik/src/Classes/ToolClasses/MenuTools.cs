@@ -11,6 +11,7 @@ using DranoVex.Views;
 using SpreadsheetGear;
 using DormeVik.Classes.Common;
 using Xceed.FileSystem;
+using DXD = DormeVik.Classes.Results;
 using DormeVik.Classes.Results;
 using Microsoft.Win32;
 

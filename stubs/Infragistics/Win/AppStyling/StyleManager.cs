@@ -1,7 +1,7 @@
 // Stands in for the vendor's Infragistics.Win.AppStyling StyleManager. How far it goes: Load reads
 // the style library file it is given (failing as the vendor's does when the file is missing or
-// can't be read) and remembers it as the loaded style; the stand-in controls keep their default
-// look, since the vendor's style library format and its theming engine are not reproduced.
+// can't be read); the stand-in controls keep their default look, since the vendor's style library
+// format and its theming engine are not reproduced.
 using System.IO;
 
 namespace Infragistics.Win.AppStyling
@@ -11,17 +11,12 @@ namespace Infragistics.Win.AppStyling
     /// </summary>
     public static class StyleManager
     {
-        private static string loadedStyleFile;
-        private static byte[] loadedStyle;
-
         /// <summary>
         /// Reads the style library at path; throws when the file is missing or unreadable.
         /// </summary>
         public static void Load(string path)
         {
-            byte[] content = File.ReadAllBytes(path);
-            loadedStyle = content;
-            loadedStyleFile = Path.GetFullPath(path);
+            File.ReadAllBytes(path);
         }
     }
 }

@@ -31,7 +31,7 @@ namespace Infragistics.Win.UltraWinGrid
     /// <summary>
     /// Whether cells of a column can be edited.
     /// </summary>
-    public enum Activation { AllowEdit, ActivateOnly, NoEdit, Disabled }
+    public enum Activation { AllowEdit, NoEdit, Disabled }
 
     public enum ColumnStyle { Default, DropDownList }
 

@@ -1,8 +1,8 @@
 // Stands in for the event arguments and handler types of the vendor's Infragistics.Win.UltraWinGrid
-// grid. How far it goes: each carries the layout, row or cell the event is about and, where the
-// event can be refused, Cancel; the stand-in grid raises them from the Windows Forms grid it shows.
+// grid. How far it goes: each carries what the forms read (the layout, the initialized row, the
+// double-clicked cell, whether an edit is abandoned) and, where the event can be refused, Cancel;
+// the stand-in grid raises them from the Windows Forms grid it shows.
 using System;
-using System.Collections.Generic;
 using System.ComponentModel;
 
 namespace Infragistics.Win.UltraWinGrid
@@ -49,25 +49,19 @@ namespace Infragistics.Win.UltraWinGrid
     /// </summary>
     public class CancelableRowEventArgs : CancelEventArgs
     {
-        internal CancelableRowEventArgs(UltraGridRow row)
+        internal CancelableRowEventArgs()
         {
-            Row = row;
         }
-
-        internal UltraGridRow Row { get; }
     }
 
     /// <summary>
-    /// Names the row an event is about.
+    /// Raised after a row's edits are written to its record.
     /// </summary>
     public class RowEventArgs : EventArgs
     {
-        internal RowEventArgs(UltraGridRow row)
+        internal RowEventArgs()
         {
-            Row = row;
         }
-
-        internal UltraGridRow Row { get; }
     }
 
     /// <summary>
@@ -101,30 +95,19 @@ namespace Infragistics.Win.UltraWinGrid
     /// </summary>
     public class BeforeRowsDeletedEventArgs : CancelEventArgs
     {
-        internal BeforeRowsDeletedEventArgs(IList<UltraGridRow> rows)
+        internal BeforeRowsDeletedEventArgs()
         {
-            Rows = rows;
         }
-
-        internal IList<UltraGridRow> Rows { get; }
-
-        /// <summary>
-        /// Whether the grid asks the user to confirm the deletion.
-        /// </summary>
-        internal bool DisplayPromptMsg { get; set; } = true;
     }
 
     /// <summary>
-    /// Names the cell an event is about.
+    /// Raised when the user opens the drop-down of the cell being edited.
     /// </summary>
     public class CellEventArgs : EventArgs
     {
-        internal CellEventArgs(UltraGridCell cell)
+        internal CellEventArgs()
         {
-            Cell = cell;
         }
-
-        internal UltraGridCell Cell { get; }
     }
 
     /// <summary>
@@ -132,12 +115,9 @@ namespace Infragistics.Win.UltraWinGrid
     /// </summary>
     public class DoubleClickRowEventArgs : EventArgs
     {
-        internal DoubleClickRowEventArgs(UltraGridRow row)
+        internal DoubleClickRowEventArgs()
         {
-            Row = row;
         }
-
-        internal UltraGridRow Row { get; }
     }
 
     /// <summary>

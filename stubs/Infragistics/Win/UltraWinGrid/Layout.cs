@@ -554,16 +554,12 @@ namespace Infragistics.Win.UltraWinGrid
     /// </summary>
     public class SummarySettings
     {
-        internal SummarySettings(string key, SummaryType type, UltraGridColumn column)
+        internal SummarySettings(string key)
         {
             Key = key;
-            Type = type;
-            Column = column;
         }
 
         internal string Key { get; }
-        internal SummaryType Type { get; }
-        internal UltraGridColumn Column { get; }
 
         public string DisplayFormat { get; set; }
 
@@ -584,7 +580,7 @@ namespace Infragistics.Win.UltraWinGrid
 
         public SummarySettings Add(string key, SummaryType summaryType, UltraGridColumn sourceColumn)
         {
-            SummarySettings summary = new SummarySettings(key, summaryType, sourceColumn);
+            SummarySettings summary = new SummarySettings(key);
             summaries.Add(summary);
             return summary;
         }

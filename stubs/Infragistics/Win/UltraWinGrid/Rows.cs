@@ -4,10 +4,8 @@
 // template add row as a row object (the stand-in shows no add row), and the selected rows. Edits
 // made in the grid are held on the row until it is committed (BeforeRowUpdate / AfterRowUpdate);
 // a cell value set from code is written to the record at once. No filter rows or group-by rows.
-using System;
 using System.Collections;
 using System.Collections.Generic;
-using System.ComponentModel;
 using System.Windows.Forms;
 
 namespace Infragistics.Win.UltraWinGrid

@@ -2,13 +2,11 @@
 // goes: UltraGrid is the stand-in grid (see UltraGridBase) with the active row and cell, the selected
 // rows, PerformAction (commit row, move down, leave edit mode) and the events the forms handle,
 // raised when the user selects rows, moves to a row, starts or ends editing a cell, leaves an edited
-// row, deletes rows, double-clicks and opens a cell's drop-down. UltraDropDown is the same grid used
-// as a column's value list: its rows give the values (ValueMember) and texts (DisplayMember); the
-// vendor's multi-column drop-down window is not there.
+// row, deletes rows, double-clicks and opens a cell's drop-down. UltraDropDown is the same grid with
+// the ValueMember and DisplayMember it is given (kept; no form uses it as a column's value list, so
+// the vendor's multi-column drop-down window is not there).
 using System;
-using System.Collections.Generic;
 using System.ComponentModel;
-using System.Windows.Forms;
 
 namespace Infragistics.Win.UltraWinGrid
 {
@@ -142,27 +140,28 @@ namespace Infragistics.Win.UltraWinGrid
             return !e.Cancel;
         }
 
-        internal override bool OnBeforeRowUpdate(UltraGridRow row)
+        internal override bool OnBeforeRowUpdate()
         {
-            CancelableRowEventArgs e = new CancelableRowEventArgs(row);
+            CancelableRowEventArgs e = new CancelableRowEventArgs();
             BeforeRowUpdate?.Invoke(this, e);
             return !e.Cancel;
         }
 
-        internal override void OnAfterRowUpdate(UltraGridRow row)
+        internal override void OnAfterRowUpdate()
         {
-            AfterRowUpdate?.Invoke(this, new RowEventArgs(row));
+            AfterRowUpdate?.Invoke(this, new RowEventArgs());
         }
 
-        internal override bool OnBeforeRowsDeleted(BeforeRowsDeletedEventArgs e)
+        internal override bool OnBeforeRowsDeleted()
         {
+            BeforeRowsDeletedEventArgs e = new BeforeRowsDeletedEventArgs();
             BeforeRowsDeleted?.Invoke(this, e);
             return !e.Cancel;
         }
 
-        internal override void OnDoubleClickRow(UltraGridRow row)
+        internal override void OnDoubleClickRow()
         {
-            DoubleClickRow?.Invoke(this, new DoubleClickRowEventArgs(row));
+            DoubleClickRow?.Invoke(this, new DoubleClickRowEventArgs());
         }
 
         internal override void OnDoubleClickCell(UltraGridCell cell)
@@ -170,16 +169,16 @@ namespace Infragistics.Win.UltraWinGrid
             DoubleClickCell?.Invoke(this, new DoubleClickCellEventArgs(cell));
         }
 
-        internal override void OnClickCellButton(UltraGridCell cell)
+        internal override void OnClickCellButton()
         {
-            ClickCellButton?.Invoke(this, new CellEventArgs(cell));
+            ClickCellButton?.Invoke(this, new CellEventArgs());
         }
     }
 
     /// <summary>
-    /// A grid used as a column's drop-down list: each row gives one value and its text.
+    /// A grid meant as a column's drop-down list.
     /// </summary>
-    public class UltraDropDown : UltraGridBase, IValueList, IValueListSource
+    public class UltraDropDown : UltraGridBase
     {
         /// <summary>
         /// The column whose values the list stores.
@@ -190,20 +189,5 @@ namespace Infragistics.Win.UltraWinGrid
         /// The column whose texts the list shows.
         /// </summary>
         public string DisplayMember { get; set; }
-
-        public int SelectedItemIndex { get; set; } = -1;
-
-        IList<ValueListItem> IValueListSource.GetItems()
-        {
-            List<ValueListItem> items = new List<ValueListItem>();
-            ColumnsCollection columns = DisplayLayout.Bands[0].Columns;
-            foreach (UltraGridRow row in Rows)
-            {
-                object value = !string.IsNullOrEmpty(ValueMember) && columns.Exists(ValueMember) ? row.GetCellValue(ValueMember) : row.ListObject;
-                object text = !string.IsNullOrEmpty(DisplayMember) && columns.Exists(DisplayMember) ? row.GetCellValue(DisplayMember) : value;
-                items.Add(new ValueListItem(value, Convert.ToString(text)) { ListObject = row.ListObject });
-            }
-            return items;
-        }
     }
 }

@@ -13,27 +13,10 @@ using System.Collections;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
-using System.Runtime.CompilerServices;
 using System.Windows.Forms;
 
 namespace Infragistics.Win.UltraWinGrid
 {
-    /// <summary>
-    /// Compares records by reference, so equal-looking records keep separate rows.
-    /// </summary>
-    internal sealed class ReferenceComparer : IEqualityComparer<object>
-    {
-        public new bool Equals(object x, object y)
-        {
-            return ReferenceEquals(x, y);
-        }
-
-        public int GetHashCode(object obj)
-        {
-            return RuntimeHelpers.GetHashCode(obj);
-        }
-    }
-
     /// <summary>
     /// The Windows Forms grid inside the control; it keeps handle creation and rebinding from
     /// selecting a row on its own, which only the user should do.
@@ -142,7 +125,7 @@ namespace Infragistics.Win.UltraWinGrid
         internal readonly GridView View;
         private readonly GridCaption caption;
         private readonly RowsCollection rows;
-        private readonly Dictionary<object, UltraGridRow> rowsByObject = new Dictionary<object, UltraGridRow>(new ReferenceComparer());
+        private readonly Dictionary<object, UltraGridRow> rowsByObject = new Dictionary<object, UltraGridRow>();
         private object dataSource;
         private IList list;
         private IBindingList bindingList;
@@ -292,12 +275,12 @@ namespace Infragistics.Win.UltraWinGrid
         internal virtual bool OnBeforeEnterEditMode() { return true; }
         internal virtual void OnAfterEnterEditMode() { }
         internal virtual bool OnBeforeExitEditMode(bool cancelling) { return true; }
-        internal virtual bool OnBeforeRowUpdate(UltraGridRow row) { return true; }
-        internal virtual void OnAfterRowUpdate(UltraGridRow row) { }
-        internal virtual bool OnBeforeRowsDeleted(BeforeRowsDeletedEventArgs e) { return true; }
-        internal virtual void OnDoubleClickRow(UltraGridRow row) { }
+        internal virtual bool OnBeforeRowUpdate() { return true; }
+        internal virtual void OnAfterRowUpdate() { }
+        internal virtual bool OnBeforeRowsDeleted() { return true; }
+        internal virtual void OnDoubleClickRow() { }
         internal virtual void OnDoubleClickCell(UltraGridCell cell) { }
-        internal virtual void OnClickCellButton(UltraGridCell cell) { }
+        internal virtual void OnClickCellButton() { }
 
         // ---- binding -------------------------------------------------------------------------
 
@@ -541,7 +524,7 @@ namespace Infragistics.Win.UltraWinGrid
                         FlatStyle = FlatStyle.Flat
                     };
                     foreach (ValueListItem item in valueList.GetItems())
-                        combo.Items.Add(ItemText(item));
+                        combo.Items.Add(item.DisplayText);
                     if (column.ValueList is ValueList fixedList)
                         combo.MaxDropDownItems = Math.Max(1, fixedList.MaxDropDownItems);
                     viewColumn = combo;
@@ -662,11 +645,6 @@ namespace Infragistics.Win.UltraWinGrid
 
         // ---- values and texts --------------------------------------------------------------------
 
-        private static string ItemText(ValueListItem item)
-        {
-            return item.DisplayText ?? Convert.ToString(item.DataValue);
-        }
-
         /// <summary>
         /// The text a column shows for a value: the value-list text when the list holds the value.
         /// </summary>
@@ -679,7 +657,7 @@ namespace Infragistics.Win.UltraWinGrid
                 string text = Convert.ToString(value);
                 foreach (ValueListItem item in valueList.GetItems())
                     if (Equals(item.DataValue, value) || Convert.ToString(item.DataValue) == text)
-                        return ItemText(item);
+                        return item.DisplayText;
             }
             return Convert.ToString(value);
         }
@@ -691,7 +669,7 @@ namespace Infragistics.Win.UltraWinGrid
         {
             IList<ValueListItem> items = valueList.GetItems();
             for (int i = 0; i < items.Count; i++)
-                if (ItemText(items[i]) == text)
+                if (items[i].DisplayText == text)
                     return i;
             return -1;
         }
@@ -781,7 +759,7 @@ namespace Infragistics.Win.UltraWinGrid
         {
             if (row == null || !row.IsDirty)
                 return;
-            if (!OnBeforeRowUpdate(row))
+            if (!OnBeforeRowUpdate())
             {
                 row.Pending.Clear();
                 ReloadRowView(row);
@@ -795,7 +773,7 @@ namespace Infragistics.Win.UltraWinGrid
                 if (column?.Property != null && !column.Property.IsReadOnly)
                     column.Property.SetValue(row.ListObject, edit.Value);
             }
-            OnAfterRowUpdate(row);
+            OnAfterRowUpdate();
             FireInitializeRow(row);
             ReloadRowView(row);
         }
@@ -812,8 +790,8 @@ namespace Infragistics.Win.UltraWinGrid
         }
 
         /// <summary>
-        /// Deletes the selected rows' records from the list after BeforeRowsDeleted and, when it
-        /// asks for one, the user's confirmation.
+        /// Deletes the selected rows' records from the list after BeforeRowsDeleted and the user's
+        /// confirmation.
         /// </summary>
         private void DeleteSelectedRows()
         {
@@ -822,10 +800,9 @@ namespace Infragistics.Win.UltraWinGrid
             List<UltraGridRow> selected = new List<UltraGridRow>(SelectedRows());
             if (!allowed || list == null || list.IsReadOnly || list.IsFixedSize || selected.Count == 0)
                 return;
-            BeforeRowsDeletedEventArgs args = new BeforeRowsDeletedEventArgs(selected);
-            if (!OnBeforeRowsDeleted(args))
+            if (!OnBeforeRowsDeleted())
                 return;
-            if (args.DisplayPromptMsg && MessageBox.Show(this,
+            if (MessageBox.Show(this,
                     "You have selected " + selected.Count + " row(s) for deletion." + Environment.NewLine + "Choose Yes to delete the row(s) or No to exit.",
                     "Delete Rows", MessageBoxButtons.YesNo, MessageBoxIcon.Question) != DialogResult.Yes)
                 return;
@@ -915,9 +892,8 @@ namespace Infragistics.Win.UltraWinGrid
 
         private void Editor_DropDown(object sender, EventArgs e)
         {
-            UltraGridCell cell = ActiveCellInternal;
-            if (cell != null && SuspendEvents == 0)
-                OnClickCellButton(cell);
+            if (ActiveCellInternal != null && SuspendEvents == 0)
+                OnClickCellButton();
         }
 
         private void View_CellValidating(object sender, DataGridViewCellValidatingEventArgs e)
@@ -946,7 +922,7 @@ namespace Infragistics.Win.UltraWinGrid
                 string text = Convert.ToString(shown);
                 foreach (ValueListItem item in valueList.GetItems())
                 {
-                    if (ItemText(item) == text)
+                    if (item.DisplayText == text)
                     {
                         value = item.DataValue;
                         break;
@@ -980,7 +956,7 @@ namespace Infragistics.Win.UltraWinGrid
                 return;
             if (e.ColumnIndex >= 0)
                 OnDoubleClickCell(row.Cells[View.Columns[e.ColumnIndex].Name]);
-            OnDoubleClickRow(row);
+            OnDoubleClickRow();
         }
 
         private void View_ColumnHeaderMouseClick(object sender, DataGridViewCellMouseEventArgs e)

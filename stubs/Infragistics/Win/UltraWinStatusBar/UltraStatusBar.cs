@@ -12,7 +12,8 @@ using System.Windows.Forms;
 namespace Infragistics.Win.UltraWinStatusBar
 {
     /// <summary>
-    /// Space kept free around the panels.
+    /// Space kept free left of, above and below the panels (the panels run from the left, so the
+    /// right margin has no effect).
     /// </summary>
     public class UIElementMargins
     {
@@ -20,13 +21,11 @@ namespace Infragistics.Win.UltraWinStatusBar
         {
             Left = left;
             Top = top;
-            Right = right;
             Bottom = bottom;
         }
 
         internal int Left { get; }
         internal int Top { get; }
-        internal int Right { get; }
         internal int Bottom { get; }
     }
 

@@ -57,10 +57,7 @@ namespace Infragistics.Win.UltraWinToolbars
     {
         public RibbonGroup(string key)
         {
-            Key = key;
         }
-
-        internal string Key { get; }
 
         public string Caption { get; set; }
 
@@ -74,10 +71,7 @@ namespace Infragistics.Win.UltraWinToolbars
     {
         public RibbonTab(string key)
         {
-            Key = key;
         }
-
-        internal string Key { get; }
 
         public string Caption { get; set; }
 

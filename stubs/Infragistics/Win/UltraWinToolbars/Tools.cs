@@ -2,12 +2,13 @@
 // ComboBoxTool, LabelTool, TextBoxTool, PopupMenuTool, PopupGalleryTool, PopupColorPickerTool,
 // FontListTool), their shared and instance properties and the tools collections. How far it goes:
 // a tool placed in a ribbon group or menu is an instance of the root tool of the same key in the
-// manager's Tools; instances share SharedProps (caption, visible, enabled, large image, width) and
+// manager's Tools; instances share SharedProps (caption, visible, large image, width) and
 // keep their own InstanceProps (caption). Each instance becomes one Windows Forms tool strip item
-// (button, check button, combo box, label, text box, drop-down menu) that follows those properties
-// and raises the manager's ToolClick / ToolValueChanged when the user uses it. Gallery and colour
-// picker tools act as plain buttons; the vendor's key tips, customisation and small/large image
-// switching beyond "large image above the caption" are not there.
+// (button, check button, combo box, label, drop-down menu) that follows those properties
+// and raises the manager's ToolClick / ToolValueChanged when the user uses it. Text box, font list,
+// gallery and colour picker tools (which no form creates) act as plain buttons; the vendor's key
+// tips, customisation and small/large image switching beyond "large image above the caption" are
+// not there.
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -31,7 +32,6 @@ namespace Infragistics.Win.UltraWinToolbars
     public enum RibbonToolSize
     {
         Default,
-        Normal,
         Large
     }
 
@@ -67,7 +67,6 @@ namespace Infragistics.Win.UltraWinToolbars
         private readonly ToolBase owner;
         private string caption;
         private bool visible = true;
-        private bool enabled = true;
         private int width;
 
         internal SharedProps(ToolBase owner)
@@ -88,14 +87,8 @@ namespace Infragistics.Win.UltraWinToolbars
             set { visible = value; Changed(); }
         }
 
-        public bool Enabled
-        {
-            get { return enabled; }
-            set { enabled = value; Changed(); }
-        }
-
         /// <summary>
-        /// Width in pixels of tools with an edit area (combo and text boxes); 0 keeps the default.
+        /// Width in pixels of combo box tools; 0 keeps the default.
         /// </summary>
         public int Width
         {
@@ -114,7 +107,7 @@ namespace Infragistics.Win.UltraWinToolbars
 
         internal void Changed()
         {
-            owner.OnSharedPropsChanged();
+            owner.Manager?.ToolChanged(owner.Key);
         }
     }
 
@@ -137,7 +130,7 @@ namespace Infragistics.Win.UltraWinToolbars
         public string Caption
         {
             get { return caption; }
-            set { caption = value; owner.OnInstancePropsChanged(); }
+            set { caption = value; owner.Manager?.ToolChanged(owner.Key); }
         }
 
         public RibbonToolSize PreferredSizeOnRibbon { get; set; }
@@ -229,16 +222,6 @@ namespace Infragistics.Win.UltraWinToolbars
             Items = new List<ToolStripItem>();
         }
 
-        internal void OnSharedPropsChanged()
-        {
-            Manager?.ToolChanged(Key);
-        }
-
-        internal void OnInstancePropsChanged()
-        {
-            Manager?.ToolChanged(Key);
-        }
-
         /// <summary>
         /// The tool strip item for this instance, on a strip or in a drop-down menu.
         /// </summary>
@@ -264,20 +247,13 @@ namespace Infragistics.Win.UltraWinToolbars
         }
 
         /// <summary>
-        /// Brings this instance's items in line with its properties.
+        /// Brings one of this instance's items in line with its properties.
         /// </summary>
-        internal void SyncItems()
-        {
-            foreach (ToolStripItem item in Items)
-                SyncItem(item);
-        }
-
         internal virtual void SyncItem(ToolStripItem item)
         {
             SharedProps shared = SharedProps;
             item.Available = shared.Visible;
-            item.Enabled = shared.Enabled;
-            if (item is ToolStripComboBox || item is ToolStripTextBox)
+            if (item is ToolStripComboBox)
             {
                 if (shared.Width > 0)
                     item.Width = shared.Width;
@@ -431,18 +407,15 @@ namespace Infragistics.Win.UltraWinToolbars
 
         internal override void SyncItem(ToolStripItem item)
         {
-            if (!(item is ToolStripComboBox combo))
-            {
-                base.SyncItem(item);
-                return;
-            }
             base.SyncItem(item);
+            if (!(item is ToolStripComboBox combo))
+                return;
             syncing = true;
             try
             {
                 combo.Items.Clear();
                 foreach (ValueListItem entry in ValueList.ValueListItems)
-                    combo.Items.Add(entry.DisplayText ?? Convert.ToString(entry.DataValue));
+                    combo.Items.Add(entry.DisplayText);
                 combo.MaxDropDownItems = Math.Max(1, ValueList.MaxDropDownItems);
                 combo.SelectedIndex = SelectedIndex;
             }
@@ -454,38 +427,22 @@ namespace Infragistics.Win.UltraWinToolbars
     }
 
     /// <summary>
-    /// A text box on the strip; editing it raises ToolValueChanged.
+    /// A text box tool; here it acts as a button raising ToolClick.
     /// </summary>
     public class TextBoxTool : ToolBase
     {
         public TextBoxTool(string key) : base(key)
         {
         }
-
-        internal override ToolStripItem CreateItem(bool inMenu, bool large)
-        {
-            ToolStripTextBox box = new ToolStripTextBox();
-            box.TextChanged += (sender, e) => Manager?.RaiseToolValueChanged(this);
-            return box;
-        }
     }
 
     /// <summary>
-    /// A drop-down list of the installed font names; choosing one raises ToolValueChanged.
+    /// A font list tool; here it acts as a button raising ToolClick.
     /// </summary>
     public class FontListTool : ToolBase
     {
         public FontListTool(string key) : base(key)
         {
-        }
-
-        internal override ToolStripItem CreateItem(bool inMenu, bool large)
-        {
-            ToolStripComboBox combo = new ToolStripComboBox { DropDownStyle = ComboBoxStyle.DropDownList };
-            foreach (FontFamily family in FontFamily.Families)
-                combo.Items.Add(family.Name);
-            combo.SelectedIndexChanged += (sender, e) => Manager?.RaiseToolValueChanged(this);
-            return combo;
         }
     }
 

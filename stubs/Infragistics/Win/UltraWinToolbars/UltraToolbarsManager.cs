@@ -105,13 +105,9 @@ namespace Infragistics.Win.UltraWinToolbars
         private bool initializing;
         private bool syncPosted;
 
-        public UltraToolbarsManager()
+        public UltraToolbarsManager(IContainer container)
         {
             Tools = new ToolsCollection(this);
-        }
-
-        public UltraToolbarsManager(IContainer container) : this()
-        {
             container?.Add(this);
         }
 
@@ -166,7 +162,7 @@ namespace Infragistics.Win.UltraWinToolbars
         public event ToolClickEventHandler ToolClick;
 
         /// <summary>
-        /// Raised when the user changes the value of a combo box, text box or font tool.
+        /// Raised when the user changes the value of a combo box tool.
         /// </summary>
         public event ToolEventHandler ToolValueChanged;
 

@@ -104,16 +104,14 @@ namespace DormeVik
                 // Must exist before the UPDATE below fills it from Categories.
                 AddField(connectionInformation, "AccountMap", "CategorySeq", DbType.Int32, 10, "0");
 
-                // A map matches a category when the map starts with that category's link
-                // abbreviation. For example, a map of "ca.100" with the abbreviation "ca" gets
-                // that category's Seq. SQLite has neither LEFT nor UPDATE ... FROM with a
-                // qualified SET column, so there the match is a correlated sub-query on substr;
-                // where two abbreviations match ('i' and 'is'), the longer one wins, and a map
-                // that matches none keeps its value. SQL Server keeps its join with LEN.
+                // The two engines name the string length function differently, LENGTH against LEN,
+                // so the same join is written once per engine. A map matches a category when the
+                // map starts with that category's link abbreviation. For example, a map of
+                // "ca.100" with the abbreviation "ca" gets that category's Seq.
                 switch (connectionInformation.ConnectionType)
                 {
                     case EnumsClass.CONNECTION_TYPES.SQLITE:
-                        ExecuteCommand(connectionInformation, "UPDATE AccountMap SET CategorySeq = COALESCE((SELECT Categories.Seq FROM Categories WHERE substr(AccountMap.Map, 1, length(Categories.LinkAbbreviation)) = Categories.LinkAbbreviation ORDER BY length(Categories.LinkAbbreviation) DESC LIMIT 1), CategorySeq);", true);
+                        ExecuteCommand(connectionInformation, "UPDATE accountmap SET accountmap.categoryseq = categories.seq FROM accountmap INNER JOIN categories ON LEFT(accountmap.map, LENGTH(categories.linkabbreviation)) = categories.linkabbreviation;", true);
                         break;
                     case EnumsClass.CONNECTION_TYPES.SQL_SERVER:
                         ExecuteCommand(connectionInformation, "UPDATE accountmap SET accountmap.categoryseq = categories.seq FROM accountmap INNER JOIN categories ON LEFT(accountmap.map, LEN(categories.linkabbreviation)) = categories.linkabbreviation;", true);

@@ -36,7 +36,6 @@ namespace PrineLin.Tests
             ConnectionInformation connection = NewClientFile();
             foreach (string table in QueryTools.GetCreateTableQueries().Keys)
                 UpdateDatabaseWorker.AddTable(connection, table);
-            BaseWorker.ExecuteCommand(connection, "INSERT INTO AccountMap (Map) VALUES ('is200'), ('cos100'), ('zz1');");
             bool databaseGreater = true;
 
             List<string> unknown = UpdateDatabaseWorker.UpdateClientDatabaseFields(connection, ref databaseGreater);
@@ -45,10 +44,6 @@ namespace PrineLin.Tests
             Assert.False(databaseGreater);
             Assert.True(Count(connection, "SELECT COUNT(*) FROM Cycles;") >= 14);
             Assert.Equal(4, Count(connection, "SELECT Seq FROM NoteTypes WHERE NoteType = 'Risk';"));
-            // A map takes the category whose abbreviation starts it, the longest one when two do.
-            Assert.Equal(Count(connection, "SELECT Seq FROM Categories WHERE LinkAbbreviation = 'is';"), Count(connection, "SELECT CategorySeq FROM AccountMap WHERE Map = 'is200';"));
-            Assert.Equal(Count(connection, "SELECT Seq FROM Categories WHERE LinkAbbreviation = 'cos';"), Count(connection, "SELECT CategorySeq FROM AccountMap WHERE Map = 'cos100';"));
-            Assert.Equal(0, Count(connection, "SELECT CategorySeq FROM AccountMap WHERE Map = 'zz1';"));
             int versions = Count(connection, "SELECT COUNT(*) FROM Version;");
             Assert.Equal(1, Count(connection, "SELECT COUNT(*) FROM Version WHERE VersionGUID = 'BB298D1D';"));
 

@@ -213,7 +213,7 @@ namespace SpreadsheetGear.Implementation
         public string Name { get { return name; } }
         public string FullName { get; private set; }
         public FileFormat FileFormat { get; private set; }
-        public bool ProtectStructure { get { return XL.LockStructure; } set { XL.LockStructure = value; } }
+        public bool ProtectStructure { get { return XL.LockStructure; } set { if (XL.IsProtected) ((IXLWorkbook)XL).Protection.AllowElement(XLWorkbookProtectionElements.Structure, !value); else if (value) XL.Protect(); } }
         public bool ProtectWindows { get { return XL.LockWindows; } set { XL.LockWindows = value; } }
 
         public IWorksheet ActiveWorksheet

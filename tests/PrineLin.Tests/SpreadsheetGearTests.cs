@@ -49,5 +49,22 @@ namespace PrineLin.Tests
             }
             Directory.Delete(folder, true);
         }
+
+        [Fact]
+        public void UnlockAllWorksheetsUnprotectsTheSheetsOfAWorkbookWhoseStructureIsNotProtected()
+        {
+            string path = Path.Combine(Path.GetTempPath(), "sg-" + Guid.NewGuid().ToString("N") + ".xlsx");
+            using (var book = new XLWorkbook())
+            {
+                book.Worksheets.Add("CoData").Protect();
+                book.SaveAs(path);
+            }
+
+            IWorkbook workbook = SpreadTools.OpenWorkbook(path);
+            File.Delete(path);
+            SpreadTools.UnlockAllWorksheets(workbook, true);
+
+            Assert.False(workbook.Worksheets["CoData"].ProtectContents);
+        }
     }
 }

@@ -213,8 +213,8 @@ namespace SpreadsheetGear.Implementation
         public string Name { get { return name; } }
         public string FullName { get; private set; }
         public FileFormat FileFormat { get; private set; }
-        public bool ProtectStructure { get { return XL.LockStructure; } set { if (XL.IsProtected) ((IXLWorkbook)XL).Protection.AllowElement(XLWorkbookProtectionElements.Structure, !value); else if (value) XL.Protect(); } }
-        public bool ProtectWindows { get { return XL.LockWindows; } set { XL.LockWindows = value; } }
+        public bool ProtectStructure { get { return XL.LockStructure; } set { if (value && !XL.IsProtected) XL.Protect(); if (XL.IsProtected) ((IXLWorkbook)XL).Protection.AllowElement(XLWorkbookProtectionElements.Structure, !value); } }
+        public bool ProtectWindows { get { return XL.LockWindows; } set { if (value && !XL.IsProtected) XL.Protect(); if (XL.IsProtected) ((IXLWorkbook)XL).Protection.AllowElement(XLWorkbookProtectionElements.Windows, !value); } }
 
         public IWorksheet ActiveWorksheet
         {

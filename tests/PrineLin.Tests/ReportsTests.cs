@@ -1,7 +1,9 @@
 using System;
 using System.IO;
 using System.Linq;
+using DormeVik;
 using DormeVik.Classes;
+using DormeVik.Extensions;
 using DormeVik.ToolClasses;
 using DranoVex.Views;
 using GrapeCity.ActiveReports;
@@ -12,6 +14,55 @@ namespace PrineLin.Tests
 {
     public class ReportsTests
     {
+        /// <summary>
+        /// A client file made by the program's schema code, holding a risk and a later client note.
+        /// </summary>
+        private static ConnectionInformation ClientFileWithNotes()
+        {
+            string file = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".dxdb");
+            ConnectionInformation connection = new ConnectionInformation { ConnectionType = EnumsClass.CONNECTION_TYPES.SQLITE, Database = file };
+            BaseWorker.CreateSQLiteFile(file);
+            foreach (string table in DXD.DICTIONARIES.CreateTableDictionary.Keys)
+                UpdateDatabaseWorker.AddTable(connection, table);
+            bool databaseGreater = false;
+            UpdateDatabaseWorker.UpdateClientDatabaseFields(connection, ref databaseGreater);
+            NoteCollection notes = new NoteCollection();
+            notes.Items.Add(new NoteItem { NoteType = (int)NoteTypes.Risk, Description = "Cash not banked daily", AddedBy = "Ann", DateAdded = new DateTime(2024, 1, 10) });
+            notes.Items.Add(new NoteItem { NoteType = (int)NoteTypes.ClientNote, Description = "Ask for the bank letter", AddedBy = "Ann", DateAdded = new DateTime(2024, 1, 20) });
+            notes.CreateItems(connection);
+            return connection;
+        }
+
+        private static object BoundDescription(SectionReport report)
+        {
+            return report.Sections.OfType<Detail>().Single().Controls.OfType<TextBox>().Single(t => t.Name == "textBox2").Value;
+        }
+
+        [Fact]
+        public void ClientNotesRunsOverTheNotesReadFromTheClientFile()
+        {
+            ConnectionInformation connection = ClientFileWithNotes();
+            DXD.COLLECTIONS.NoteCollection.ReadItems(connection);
+
+            SectionReport report = ReportTools.ClientNotesReport(connection, new ReportDetailsClass { ReportName = "Client Notes", ClientName = "Acme" });
+
+            Assert.Equal("Ask for the bank letter", BoundDescription(report));
+            DXD.COLLECTIONS.NoteCollection.Items.Clear();
+            File.Delete(connection.Database);
+        }
+
+        [Fact]
+        public void RiskRegisterRunsOverTheRiskNotesOfTheOpenClient()
+        {
+            DXD.CLIENT.ConnectionInformation = ClientFileWithNotes();
+
+            SectionReport report = ReportTools.RiskRegisterReport(DXD.CLIENT.ConnectionInformation, new ReportDetailsClass { ReportName = "Risk Register", ClientName = "Acme" });
+
+            Assert.Equal("Cash not banked daily", BoundDescription(report));
+            File.Delete(DXD.CLIENT.ConnectionInformation.Database);
+            DXD.CLIENT.ConnectionInformation = null;
+        }
+
         [Fact]
         public void FinalTrialBalanceRunsTheReportsOwnCodeOverEveryRow()
         {

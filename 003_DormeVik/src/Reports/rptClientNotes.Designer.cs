@@ -46,6 +46,9 @@ namespace DormeVik.Reports
         private GrapeCity.ActiveReports.SectionReportModel.TextBox txtNoteType;
         private GrapeCity.ActiveReports.SectionReportModel.GroupFooter groupFooter1;
         private GrapeCity.ActiveReports.SectionReportModel.Line line1;
+        private GrapeCity.ActiveReports.SectionReportModel.Label lblDatePrintedHeader;
+        private GrapeCity.ActiveReports.SectionReportModel.Label label31;
+        private GrapeCity.ActiveReports.SectionReportModel.Label lblPrintedBy;
 
         protected override void Dispose(bool disposing)
         {
@@ -77,7 +80,7 @@ namespace DormeVik.Reports
             this.label9 = new GrapeCity.ActiveReports.SectionReportModel.Label();
             this.shape1 = new GrapeCity.ActiveReports.SectionReportModel.Shape();
             this.lblYearEnd = new GrapeCity.ActiveReports.SectionReportModel.Label();
-            this.lblPartnerReviewedBy = new GrapeCity.ActiveReports.SectionReportModel.Label();
+            this.lblDatePrintedHeader = new GrapeCity.ActiveReports.SectionReportModel.Label();
             this.lblReportNameHeader = new GrapeCity.ActiveReports.SectionReportModel.Label();
             this.label19 = new GrapeCity.ActiveReports.SectionReportModel.Label();
             this.label25 = new GrapeCity.ActiveReports.SectionReportModel.Label();
@@ -86,10 +89,10 @@ namespace DormeVik.Reports
             this.picture1 = new GrapeCity.ActiveReports.SectionReportModel.Picture();
             this.line6 = new GrapeCity.ActiveReports.SectionReportModel.Line();
             this.line7 = new GrapeCity.ActiveReports.SectionReportModel.Line();
-            this.lblEnd = new GrapeCity.ActiveReports.SectionReportModel.Label();
+            this.label31 = new GrapeCity.ActiveReports.SectionReportModel.Label();
             this.label32 = new GrapeCity.ActiveReports.SectionReportModel.Label();
             this.label27 = new GrapeCity.ActiveReports.SectionReportModel.Label();
-            this.lblPreparedBy = new GrapeCity.ActiveReports.SectionReportModel.Label();
+            this.lblPrintedBy = new GrapeCity.ActiveReports.SectionReportModel.Label();
             this.label28 = new GrapeCity.ActiveReports.SectionReportModel.Label();
             this.lblReviewedBy = new GrapeCity.ActiveReports.SectionReportModel.Label();
             this.label3 = new GrapeCity.ActiveReports.SectionReportModel.Label();
@@ -113,17 +116,17 @@ namespace DormeVik.Reports
             ((System.ComponentModel.ISupportInitialize)(this.lblDatePrinted)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.label9)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.lblYearEnd)).BeginInit();
-            ((System.ComponentModel.ISupportInitialize)(this.lblPartnerReviewedBy)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.lblDatePrintedHeader)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.lblReportNameHeader)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.label19)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.label25)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.label26)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.lblClient)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.picture1)).BeginInit();
-            ((System.ComponentModel.ISupportInitialize)(this.lblEnd)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.label31)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.label32)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.label27)).BeginInit();
-            ((System.ComponentModel.ISupportInitialize)(this.lblPreparedBy)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.lblPrintedBy)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.label28)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.lblReviewedBy)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.label3)).BeginInit();
@@ -342,7 +345,7 @@ namespace DormeVik.Reports
             this.label9,
             this.shape1,
             this.lblYearEnd,
-            this.lblPartnerReviewedBy,
+            this.lblDatePrintedHeader,
             this.lblReportNameHeader,
             this.label19,
             this.label25,
@@ -351,10 +354,10 @@ namespace DormeVik.Reports
             this.picture1,
             this.line6,
             this.line7,
-            this.lblEnd,
+            this.label31,
             this.label32,
             this.label27,
-            this.lblPreparedBy,
+            this.lblPrintedBy,
             this.label28,
             this.lblReviewedBy,
             this.label3,
@@ -401,18 +404,18 @@ namespace DormeVik.Reports
             // 
             // lblDatePrintedHeader
             // 
-            this.lblPartnerReviewedBy.Border.BottomStyle = GrapeCity.ActiveReports.BorderLineStyle.Solid;
-            this.lblPartnerReviewedBy.Border.LeftStyle = GrapeCity.ActiveReports.BorderLineStyle.Solid;
-            this.lblPartnerReviewedBy.Border.RightStyle = GrapeCity.ActiveReports.BorderLineStyle.Solid;
-            this.lblPartnerReviewedBy.Border.TopStyle = GrapeCity.ActiveReports.BorderLineStyle.Solid;
-            this.lblPartnerReviewedBy.Height = 0.1968504F;
-            this.lblPartnerReviewedBy.HyperLink = null;
-            this.lblPartnerReviewedBy.Left = 5.757777F;
-            this.lblPartnerReviewedBy.Name = "lblDatePrintedHeader";
-            this.lblPartnerReviewedBy.Style = "font-family: Calibri; font-size: 8.25pt; text-align: left; vertical-align: bottom; ddo-char-set: 0";
-            this.lblPartnerReviewedBy.Text = "";
-            this.lblPartnerReviewedBy.Top = 1.023524F;
-            this.lblPartnerReviewedBy.Width = 1.488485F;
+            this.lblDatePrintedHeader.Border.BottomStyle = GrapeCity.ActiveReports.BorderLineStyle.Solid;
+            this.lblDatePrintedHeader.Border.LeftStyle = GrapeCity.ActiveReports.BorderLineStyle.Solid;
+            this.lblDatePrintedHeader.Border.RightStyle = GrapeCity.ActiveReports.BorderLineStyle.Solid;
+            this.lblDatePrintedHeader.Border.TopStyle = GrapeCity.ActiveReports.BorderLineStyle.Solid;
+            this.lblDatePrintedHeader.Height = 0.1968504F;
+            this.lblDatePrintedHeader.HyperLink = null;
+            this.lblDatePrintedHeader.Left = 5.757777F;
+            this.lblDatePrintedHeader.Name = "lblDatePrintedHeader";
+            this.lblDatePrintedHeader.Style = "font-family: Calibri; font-size: 8.25pt; text-align: left; vertical-align: bottom; ddo-char-set: 0";
+            this.lblDatePrintedHeader.Text = "";
+            this.lblDatePrintedHeader.Top = 1.023524F;
+            this.lblDatePrintedHeader.Width = 1.488485F;
             // 
             // lblReportNameHeader
             // 
@@ -516,19 +519,19 @@ namespace DormeVik.Reports
             // 
             // label31
             // 
-            this.lblEnd.Border.BottomStyle = GrapeCity.ActiveReports.BorderLineStyle.Solid;
-            this.lblEnd.Border.LeftStyle = GrapeCity.ActiveReports.BorderLineStyle.Solid;
-            this.lblEnd.Border.RightStyle = GrapeCity.ActiveReports.BorderLineStyle.Solid;
-            this.lblEnd.Border.TopStyle = GrapeCity.ActiveReports.BorderLineStyle.Solid;
-            this.lblEnd.Height = 0.1968504F;
-            this.lblEnd.HyperLink = null;
-            this.lblEnd.Left = 4.767323F;
-            this.lblEnd.Name = "label31";
-            this.lblEnd.Padding = new GrapeCity.ActiveReports.PaddingEx(0, 0, 2, 0);
-            this.lblEnd.Style = "background-color: WhiteSmoke; font-family: Calibri; font-size: 8.25pt; text-align: right; vertical-align: bottom; ddo-char-set: 0";
-            this.lblEnd.Text = "Year End";
-            this.lblEnd.Top = 0.7503937F;
-            this.lblEnd.Width = 0.9535436F;
+            this.label31.Border.BottomStyle = GrapeCity.ActiveReports.BorderLineStyle.Solid;
+            this.label31.Border.LeftStyle = GrapeCity.ActiveReports.BorderLineStyle.Solid;
+            this.label31.Border.RightStyle = GrapeCity.ActiveReports.BorderLineStyle.Solid;
+            this.label31.Border.TopStyle = GrapeCity.ActiveReports.BorderLineStyle.Solid;
+            this.label31.Height = 0.1968504F;
+            this.label31.HyperLink = null;
+            this.label31.Left = 4.767323F;
+            this.label31.Name = "label31";
+            this.label31.Padding = new GrapeCity.ActiveReports.PaddingEx(0, 0, 2, 0);
+            this.label31.Style = "background-color: WhiteSmoke; font-family: Calibri; font-size: 8.25pt; text-align: right; vertical-align: bottom; ddo-char-set: 0";
+            this.label31.Text = "Year End";
+            this.label31.Top = 0.7503937F;
+            this.label31.Width = 0.9535436F;
             // 
             // label32
             // 
@@ -564,18 +567,18 @@ namespace DormeVik.Reports
             // 
             // lblPrintedBy
             // 
-            this.lblPreparedBy.Border.BottomStyle = GrapeCity.ActiveReports.BorderLineStyle.Solid;
-            this.lblPreparedBy.Border.LeftStyle = GrapeCity.ActiveReports.BorderLineStyle.Solid;
-            this.lblPreparedBy.Border.RightStyle = GrapeCity.ActiveReports.BorderLineStyle.Solid;
-            this.lblPreparedBy.Border.TopStyle = GrapeCity.ActiveReports.BorderLineStyle.Solid;
-            this.lblPreparedBy.Height = 0.1968504F;
-            this.lblPreparedBy.HyperLink = null;
-            this.lblPreparedBy.Left = 0.9369259F;
-            this.lblPreparedBy.Name = "lblPrintedBy";
-            this.lblPreparedBy.Style = "font-family: Calibri; font-size: 8.25pt; text-align: justify; vertical-align: bottom; ddo-char-set: 0";
-            this.lblPreparedBy.Text = "";
-            this.lblPreparedBy.Top = 1.020833F;
-            this.lblPreparedBy.Width = 1.41437F;
+            this.lblPrintedBy.Border.BottomStyle = GrapeCity.ActiveReports.BorderLineStyle.Solid;
+            this.lblPrintedBy.Border.LeftStyle = GrapeCity.ActiveReports.BorderLineStyle.Solid;
+            this.lblPrintedBy.Border.RightStyle = GrapeCity.ActiveReports.BorderLineStyle.Solid;
+            this.lblPrintedBy.Border.TopStyle = GrapeCity.ActiveReports.BorderLineStyle.Solid;
+            this.lblPrintedBy.Height = 0.1968504F;
+            this.lblPrintedBy.HyperLink = null;
+            this.lblPrintedBy.Left = 0.9369259F;
+            this.lblPrintedBy.Name = "lblPrintedBy";
+            this.lblPrintedBy.Style = "font-family: Calibri; font-size: 8.25pt; text-align: justify; vertical-align: bottom; ddo-char-set: 0";
+            this.lblPrintedBy.Text = "";
+            this.lblPrintedBy.Top = 1.020833F;
+            this.lblPrintedBy.Width = 1.41437F;
             // 
             // label28
             // 
@@ -709,17 +712,17 @@ namespace DormeVik.Reports
             ((System.ComponentModel.ISupportInitialize)(this.lblDatePrinted)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.label9)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.lblYearEnd)).EndInit();
-            ((System.ComponentModel.ISupportInitialize)(this.lblPartnerReviewedBy)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.lblDatePrintedHeader)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.lblReportNameHeader)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.label19)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.label25)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.label26)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.lblClient)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.picture1)).EndInit();
-            ((System.ComponentModel.ISupportInitialize)(this.lblEnd)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.label31)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.label32)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.label27)).EndInit();
-            ((System.ComponentModel.ISupportInitialize)(this.lblPreparedBy)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.lblPrintedBy)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.label28)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.lblReviewedBy)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.label3)).EndInit();

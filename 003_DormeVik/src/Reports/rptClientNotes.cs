@@ -34,14 +34,14 @@ namespace DormeVik.Reports
             this.lblReportName2.Text = this.reportDetails.ReportName + " Report";
             this.lblClient.Text = "  " + this.reportDetails.ClientName;
             this.lblYearEnd.Text = "  " + this.reportDetails.TaxYearEndDate.ToString("dd MMMM yyyy");
-            this.lblPartnerReviewedBy.Text = "  " + this.reportDetails.PartnerReviewedBy;
-            this.lblPreparedBy.Text = "  " + this.reportDetails.PreparedBy;
+            this.lblDatePrintedHeader.Text = "  " + this.reportDetails.PartnerReviewedBy;
+            this.lblPrintedBy.Text = "  " + this.reportDetails.PreparedBy;
             this.lblReviewedBy.Text = "  " + this.reportDetails.ReviewedBy;
 
             // Only the caption changes; the date shown is still TaxYearEndDate.
             if (this.reportDetails.OverrideDates)
             {
-                this.lblEnd.Text = "Period End";
+                this.label31.Text = "Period End";
             }
         }
 

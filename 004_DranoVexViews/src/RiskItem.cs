@@ -18,20 +18,23 @@ namespace DranoVex.Views
         [GUID]
         public string ComponentId { get; set; }
         [GUID]
-        public string AssertionsId { get; set; }
+        public string AssertionTypesId { get; set; }
         public int ComponentSeq { get; set; }
         public int AssertionSeq { get; set; }
 
+        [View]
         public string Component { get; set; }
+        [View]
         public string Assertion { get; set; }
 
         public string Risk { get; set; }
         /// <summary>
-        /// Likelihood and Impact are ints; the RiskAssessment text is stored alongside them, not
-        /// derived from them here.
+        /// Likelihood and Impact are ints; the RiskAssessment text is read with them, worked out
+        /// from them by the query, not stored.
         /// </summary>
         public int Likelihood { get; set; }
         public int Impact { get; set; }
+        [View]
         public string RiskAssessment { get; set; }
         /// <summary>
         /// When set, FinalRisk and OverrideReason carry the overridden outcome.

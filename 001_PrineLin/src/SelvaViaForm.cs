@@ -124,10 +124,13 @@ namespace PrineLin
             DXS.APPLICATION.DefaultTemplatesFolder = $@"{Path.Combine(DXS.APPLICATION.WORKING_PATH, "NewUserData")}";
             DXS.APPLICATION.TemplatesFolder = $@"{Path.Combine(DXS.APPLICATION.WORKING_PATH, "NewUserData")}";
 
-            // A first start creates the working folders and the warehouse; each start then brings
-            // the warehouse up to the current version.
+            // A first start creates the working folders, the shipped framework template and the
+            // warehouse; each start then brings the warehouse up to the current version.
+            string template = Path.Combine(DXS.APPLICATION.TemplatesFolder, "Frameworks", "IFRS for SMEs", "JalraVia.dxdb");
             Directory.CreateDirectory(DXS.APPLICATION.ClientsFolder);
-            Directory.CreateDirectory(Path.Combine(DXS.APPLICATION.TemplatesFolder, "Frameworks"));
+            Directory.CreateDirectory(Path.GetDirectoryName(template));
+            if (!File.Exists(template))
+                File.Copy(FileTools.CombinedPath(AppDomain.CurrentDomain.BaseDirectory, "Frameworks", "IFRS for SMEs", "JalraVia.dxdb"), template);
             Directory.CreateDirectory(Path.Combine(DXS.APPLICATION.TemplatesFolder, "Methodologies"));
             if (!File.Exists(DXD.APPLICATION.WarehouseConnectionInformation.Database))
                 BaseWorker.CreateSQLiteFile(DXD.APPLICATION.WarehouseConnectionInformation.Database);

@@ -17,7 +17,8 @@ namespace PrineLin.Tests
     {
         /// <summary>
         /// The main window's start on a working folder without a warehouse: the paths, the
-        /// warehouse it creates with the settings tables the start reads, the frameworks and
+        /// warehouse it creates with the settings tables the start reads, the shipped IFRS for
+        /// SMEs template (a blank client file) it copies to the templates folder, the frameworks and
         /// methodologies of the templates folder and the local client list (a client folder
         /// without a database is no client).
         /// </summary>
@@ -26,7 +27,8 @@ namespace PrineLin.Tests
         {
             string working = FileTools.GetPublicJalraviaFolder();
             string warehouse = Path.Combine(working, "Warehouse.dxdb");
-            string aside = warehouse + "." + Guid.NewGuid().ToString("N");
+            string template = Path.Combine(working, "NewUserData", "Frameworks", "IFRS for SMEs", "JalraVia.dxdb");
+            string aside = "." + Guid.NewGuid().ToString("N");
             string name = "Test " + Guid.NewGuid().ToString("N").Substring(0, 8);
             string[] created =
             {
@@ -40,8 +42,8 @@ namespace PrineLin.Tests
             Directory.CreateDirectory(client);
             Directory.CreateDirectory(Path.Combine(created[2], "2023_NoDatabase"));
             File.WriteAllBytes(Path.Combine(client, "JalraVia.dxdb"), new byte[0]);
-            if (File.Exists(warehouse))
-                File.Move(warehouse, aside);
+            foreach (string file in new[] { warehouse, template }.Where(File.Exists))
+                File.Move(file, file + aside);
             try
             {
                 using (SelvaViaForm form = new SelvaViaForm())
@@ -63,6 +65,7 @@ namespace PrineLin.Tests
                 Assert.Equal(EnumsClass.CONNECTION_TYPES.SQLITE, DXD.APPLICATION.WarehouseConnectionInformation.ConnectionType);
                 Assert.True(UpdateDatabaseWorker.TableExists(DXD.APPLICATION.WarehouseConnectionInformation, "Settings"));
                 Assert.True(UpdateDatabaseWorker.TableExists(DXD.APPLICATION.WarehouseConnectionInformation, "UserSettings"));
+                Assert.True(UpdateDatabaseWorker.TableExists(DormeVik.ToolClasses.ConnectionInformationTools.SQLiteConnectionInformation("Jalravia", template), "CompanySettings"));
                 Assert.Contains(DXD.COLLECTIONS.FrameworkCollection.Items, x => x.Framework == name);
                 Assert.Contains(DXD.COLLECTIONS.MethodologyCollection.Items, x => x.Methodology == name);
                 Assert.Equal(EnumsClass.CLIENT_TYPES.LOCAL_CLIENTS, DXS.APPLICATION.clientListType);
@@ -78,10 +81,10 @@ namespace PrineLin.Tests
             {
                 foreach (string folder in created)
                     Directory.Delete(folder, true);
-                if (File.Exists(aside))
+                foreach (string file in new[] { warehouse, template }.Where(x => File.Exists(x + aside)))
                 {
-                    File.Delete(warehouse);
-                    File.Move(aside, warehouse);
+                    File.Delete(file);
+                    File.Move(file + aside, file);
                 }
             }
         }

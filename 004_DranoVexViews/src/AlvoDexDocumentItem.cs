@@ -13,6 +13,7 @@ namespace DranoVex.Views
         public string Id { get; set; }
         [Identifier]
         public int Seq { get; set; }
+        [View]
         public string Description { get; set; }
 
         public int DocumentId { get; set; }

@@ -326,9 +326,9 @@ namespace DormeVik.ToolClasses
                         alvoDexDocumentItem.Status                 = "Created";
                         alvoDexDocumentItem.DateRequested          = DateTime.Now;
 
-                    // The new item is saved to the collection here. If this throws, the flow is
+                    // The new item is saved to the client's file here. If this throws, the flow is
                     // already live on the service with no local record.
-                    DXD.COLLECTIONS.AlvoDexDocumentCollection.UpdateItems();
+                    alvoDexDocumentItem.CreateItem(connectionInformation);
                 }
                 else
                 {

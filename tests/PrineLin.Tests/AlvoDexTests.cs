@@ -32,12 +32,7 @@ namespace PrineLin.Tests
         {
             string folder = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString());
             Directory.CreateDirectory(folder);
-            ConnectionInformation client = ConnectionInformationTools.SQLiteConnectionInformation("Jalravia", Path.Combine(folder, "JalraVia.dxdb"));
-            BaseWorker.CreateSQLiteFile(client.Database);
-            foreach (string table in DXD.DICTIONARIES.CreateTableDictionary.Keys)
-                UpdateDatabaseWorker.AddTable(client, table);
-            bool databaseGreater = false;
-            UpdateDatabaseWorker.UpdateClientDatabaseFields(client, ref databaseGreater);
+            ConnectionInformation client = ClientFile.Create(Path.Combine(folder, "JalraVia.dxdb"));
 
             var portFinder = new TcpListener(IPAddress.Loopback, 0);
             portFinder.Start();

@@ -59,12 +59,7 @@ namespace PrineLin.Tests
         private ConnectionInformation LocalClient(string path, bool withAccount)
         {
             Directory.CreateDirectory(path);
-            ConnectionInformation connection = ConnectionInformationTools.SQLiteConnectionInformation("Jalravia", Path.Combine(path, "JalraVia.dxdb"));
-            BaseWorker.CreateSQLiteFile(connection.Database);
-            foreach (string table in DXD.DICTIONARIES.CreateTableDictionary.Keys)
-                UpdateDatabaseWorker.AddTable(connection, table);
-            bool databaseGreater = false;
-            UpdateDatabaseWorker.UpdateClientDatabaseFields(connection, ref databaseGreater);
+            ConnectionInformation connection = ClientFile.Create(Path.Combine(path, "JalraVia.dxdb"));
             if (withAccount)
             {
                 CompanySettingsWorker.UpdateCompanySettingsAfterCreate(connection, "Acme", "IFRS for SMEs", "ISA", 2024, string.Empty);

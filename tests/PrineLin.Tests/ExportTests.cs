@@ -33,12 +33,7 @@ namespace PrineLin.Tests
         private ConnectionInformation NewClient()
         {
             Directory.CreateDirectory(folder);
-            ConnectionInformation client = ConnectionInformationTools.SQLiteConnectionInformation("Jalravia", Path.Combine(folder, "JalraVia.dxdb"));
-            BaseWorker.CreateSQLiteFile(client.Database);
-            foreach (string table in DXD.DICTIONARIES.CreateTableDictionary.Keys)
-                UpdateDatabaseWorker.AddTable(client, table);
-            bool databaseGreater = false;
-            UpdateDatabaseWorker.UpdateClientDatabaseFields(client, ref databaseGreater);
+            ConnectionInformation client = ClientFile.Create(Path.Combine(folder, "JalraVia.dxdb"));
             DXD.COLLECTIONS.CompanySettingCollection.ReadItems(client);
             CompanySettingsWorker.UpdateCompanySettingsAfterCreate(client, "Acme", "IFRS", "ISA", 2024, string.Empty);
             return client;

@@ -19,13 +19,7 @@ namespace PrineLin.Tests
         /// </summary>
         private static ConnectionInformation ClientFileWithNotes()
         {
-            string file = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".dxdb");
-            ConnectionInformation connection = new ConnectionInformation { ConnectionType = EnumsClass.CONNECTION_TYPES.SQLITE, Database = file };
-            BaseWorker.CreateSQLiteFile(file);
-            foreach (string table in DXD.DICTIONARIES.CreateTableDictionary.Keys)
-                UpdateDatabaseWorker.AddTable(connection, table);
-            bool databaseGreater = false;
-            UpdateDatabaseWorker.UpdateClientDatabaseFields(connection, ref databaseGreater);
+            ConnectionInformation connection = ClientFile.Create(Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".dxdb"));
             NoteCollection notes = new NoteCollection();
             notes.Items.Add(new NoteItem { NoteType = (int)NoteTypes.Risk, Description = "Cash not banked daily", AddedBy = "Ann", DateAdded = new DateTime(2024, 1, 10) });
             notes.Items.Add(new NoteItem { NoteType = (int)NoteTypes.ClientNote, Description = "Ask for the bank letter", AddedBy = "Ann", DateAdded = new DateTime(2024, 1, 20) });

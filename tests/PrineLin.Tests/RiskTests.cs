@@ -20,14 +20,9 @@ namespace PrineLin.Tests
         public void SavesRisksAndReadsThemBackWithTheirAssertion()
         {
             string file = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".dxdb");
-            BaseWorker.CreateSQLiteFile(file);
             try
             {
-                var connection = new ConnectionInformation { ConnectionType = EnumsClass.CONNECTION_TYPES.SQLITE, Database = file };
-                foreach (string table in QueryTools.GetCreateTableQueries().Keys)
-                    UpdateDatabaseWorker.AddTable(connection, table);
-                bool databaseGreater = false;
-                UpdateDatabaseWorker.UpdateClientDatabaseFields(connection, ref databaseGreater);
+                ConnectionInformation connection = ClientFile.Create(file);
                 var assertions = new AssertionCollection();
                 assertions.Items.Add(new AssertionItem { AssertionTypeSeq = 1, Assertion = "Cut-off" });
                 assertions.CreateItems(connection);

@@ -84,12 +84,7 @@ namespace PrineLin.Tests
                 { "Stock Summary", "<DSPACCNAME><DSPDISPNAME>Widgets</DSPDISPNAME></DSPACCNAME><DSPSTKCL><DSPCLQTY>10</DSPCLQTY><DSPCLRATE>5</DSPCLRATE><DSPCLAMTA>50.00</DSPCLAMTA></DSPSTKCL>" }
             };
             ServeHttp(request => "<ENVELOPE>" + reports[Regex.Match(request, "<REPORTNAME>(.*?)</REPORTNAME>").Groups[1].Value] + "</ENVELOPE>");
-            ConnectionInformation client = ConnectionInformationTools.SQLiteConnectionInformation("Jalravia", file);
-            BaseWorker.CreateSQLiteFile(file);
-            foreach (string table in DXD.DICTIONARIES.CreateTableDictionary.Keys)
-                UpdateDatabaseWorker.AddTable(client, table);
-            bool databaseGreater = false;
-            UpdateDatabaseWorker.UpdateClientDatabaseFields(client, ref databaseGreater);
+            ConnectionInformation client = ClientFile.Create(file);
             DXD.CLIENT.ConnectionInformation = client;
             var existing = new TrialBalanceCollection();
             existing.Items.Add(new TrialBalanceItem { AccountNo = "Cash", Name = "Bank and cash", TaxYear = 2024, OpeningBalance = 1m });
